@@ -1,0 +1,417 @@
+using System;
+using System.Globalization;
+using Android.Widget;
+
+namespace LorreNo.FragmentsGeo
+{
+	public partial class Geo05Frg02 : Android.Support.V4.App.Fragment, Android.Text.ITextWatcher, Android.Text.INoCopySpan, Android.Runtime.IJavaObject, IDisposable, Java.Interop.IJavaPeerable, Android.Views.View.IOnClickListener
+	{
+		public partial class QuantityB6 : Android.Support.V4.App.DialogFragment, Android.Text.ITextWatcher, Android.Text.INoCopySpan, Android.Runtime.IJavaObject, IDisposable, Java.Interop.IJavaPeerable, Android.Views.View.IOnClickListener
+		{
+			/// <summary>
+			/// Shared with QuantityHtt through the same "Quantities" file. The key
+			/// "unitQuantityString" holds the unit the value was last shown in, and is read below
+			/// to pick the conversion.
+			/// </summary>
+			private Android.Content.ISharedPreferences QuantitiesPreferences = Android.App.Application.Context.GetSharedPreferences("Quantities", Android.Content.FileCreationMode.Private);
+
+			private Android.Content.ISharedPreferences UnitsPreferences = Android.App.Application.Context.GetSharedPreferences("Units", Android.Content.FileCreationMode.Private);
+
+			/// <summary>
+			/// Converts the value in quant from the unit it was last shown in to the newly selected
+			/// unit. Exactly one of the 25 blocks below matches each pair of units. When both units
+			/// are the same, the factor is 1, so the text is only reformatted.
+			/// </summary>
+			private void spinner_ItemSelected(object sender, Android.Widget.AdapterView.ItemSelectedEventArgs e)
+			{
+				Android.Widget.Spinner spinner = (Android.Widget.Spinner)sender;
+				// This click must come before previousUnit is read. The click handler copies the
+				// new selection into textQuantityOculto. That text change runs BeforeTextChanged,
+				// which stores the old hidden text (the previous unit) under "unitQuantityString".
+				textQuantityOculto.PerformClick();
+				string previousUnit = QuantitiesPreferences.GetString("unitQuantityString", string.Empty);
+				if (previousUnit == Resources.GetString(2131362374) && spinner.SelectedItem.ToString() == Resources.GetString(2131362374) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				{
+					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+					double factor = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+					// Writing quant.Text starts the text watcher again. This means a converted
+					// value is checked against the caps in AfterTextChanged.
+					quant.Text = (factor * value).ToString();
+				}
+				if (previousUnit == Resources.GetString(2131362374) && spinner.SelectedItem.ToString() == Resources.GetString(2131362704) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				{
+					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+					// Example: 150 times 0.0328083 gives 4.921245. Each factor is applied directly
+					// and is not derived from the reverse pair, so a round trip can differ
+					// slightly from the starting value.
+					double factor = Convert.ToDouble("0.0328083", CultureInfo.InvariantCulture);
+					quant.Text = (factor * value).ToString();
+				}
+				if (previousUnit == Resources.GetString(2131362374) && spinner.SelectedItem.ToString() == Resources.GetString(2131362743) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				{
+					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+					double factor = Convert.ToDouble("0.3937008", CultureInfo.InvariantCulture);
+					quant.Text = (factor * value).ToString();
+				}
+				if (previousUnit == Resources.GetString(2131362374) && spinner.SelectedItem.ToString() == Resources.GetString(2131362865) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				{
+					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+					double factor = Convert.ToDouble("0.01", CultureInfo.InvariantCulture);
+					quant.Text = (factor * value).ToString();
+				}
+				if (previousUnit == Resources.GetString(2131362374) && spinner.SelectedItem.ToString() == Resources.GetString(2131362885) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				{
+					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+					double factor = Convert.ToDouble("10", CultureInfo.InvariantCulture);
+					quant.Text = (factor * value).ToString();
+				}
+				if (previousUnit == Resources.GetString(2131362704) && spinner.SelectedItem.ToString() == Resources.GetString(2131362374) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				{
+					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+					// Example: 2 times 30.48 gives 60.96.
+					double factor = Convert.ToDouble("30.48", CultureInfo.InvariantCulture);
+					quant.Text = (factor * value).ToString();
+				}
+				if (previousUnit == Resources.GetString(2131362704) && spinner.SelectedItem.ToString() == Resources.GetString(2131362704) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				{
+					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+					double factor = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+					quant.Text = (factor * value).ToString();
+				}
+				if (previousUnit == Resources.GetString(2131362704) && spinner.SelectedItem.ToString() == Resources.GetString(2131362743) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				{
+					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+					// Example: 1.5 times 12 gives 18.
+					double factor = Convert.ToDouble("12", CultureInfo.InvariantCulture);
+					quant.Text = (factor * value).ToString();
+				}
+				if (previousUnit == Resources.GetString(2131362704) && spinner.SelectedItem.ToString() == Resources.GetString(2131362865) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				{
+					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+					double factor = Convert.ToDouble("0.3048", CultureInfo.InvariantCulture);
+					quant.Text = (factor * value).ToString();
+				}
+				if (previousUnit == Resources.GetString(2131362704) && spinner.SelectedItem.ToString() == Resources.GetString(2131362885) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				{
+					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+					double factor = Convert.ToDouble("304.8", CultureInfo.InvariantCulture);
+					quant.Text = (factor * value).ToString();
+				}
+				if (previousUnit == Resources.GetString(2131362743) && spinner.SelectedItem.ToString() == Resources.GetString(2131362374) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				{
+					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+					double factor = Convert.ToDouble("2.54", CultureInfo.InvariantCulture);
+					// Example: 10 times 2.54 gives 25.4.
+					quant.Text = (factor * value).ToString();
+				}
+				if (previousUnit == Resources.GetString(2131362743) && spinner.SelectedItem.ToString() == Resources.GetString(2131362704) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				{
+					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+					double factor = Convert.ToDouble("0.08333", CultureInfo.InvariantCulture);
+					quant.Text = (factor * value).ToString();
+				}
+				if (previousUnit == Resources.GetString(2131362743) && spinner.SelectedItem.ToString() == Resources.GetString(2131362743) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				{
+					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+					double factor = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+					quant.Text = (factor * value).ToString();
+				}
+				if (previousUnit == Resources.GetString(2131362743) && spinner.SelectedItem.ToString() == Resources.GetString(2131362865) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				{
+					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+					double factor = Convert.ToDouble("0.0254", CultureInfo.InvariantCulture);
+					quant.Text = (factor * value).ToString();
+				}
+				if (previousUnit == Resources.GetString(2131362743) && spinner.SelectedItem.ToString() == Resources.GetString(2131362885) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				{
+					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+					double factor = Convert.ToDouble("25.4", CultureInfo.InvariantCulture);
+					quant.Text = (factor * value).ToString();
+				}
+				if (previousUnit == Resources.GetString(2131362865) && spinner.SelectedItem.ToString() == Resources.GetString(2131362374) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				{
+					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+					double factor = Convert.ToDouble("100", CultureInfo.InvariantCulture);
+					quant.Text = (factor * value).ToString();
+				}
+				if (previousUnit == Resources.GetString(2131362865) && spinner.SelectedItem.ToString() == Resources.GetString(2131362704) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				{
+					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+					// Example: 2 times 3.28083 gives 6.56166. That is above the 6.56 cap in
+					// AfterTextChanged, so it is cut back to 6.56.
+					double factor = Convert.ToDouble("3.28083", CultureInfo.InvariantCulture);
+					quant.Text = (factor * value).ToString();
+				}
+				if (previousUnit == Resources.GetString(2131362865) && spinner.SelectedItem.ToString() == Resources.GetString(2131362743) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				{
+					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+					double factor = Convert.ToDouble("39.36996", CultureInfo.InvariantCulture);
+					quant.Text = (factor * value).ToString();
+				}
+				if (previousUnit == Resources.GetString(2131362865) && spinner.SelectedItem.ToString() == Resources.GetString(2131362865) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				{
+					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+					double factor = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+					quant.Text = (factor * value).ToString();
+				}
+				if (previousUnit == Resources.GetString(2131362865) && spinner.SelectedItem.ToString() == Resources.GetString(2131362885) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				{
+					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+					// Example: 1.2 times 1000 gives 1200.
+					double factor = Convert.ToDouble("1000", CultureInfo.InvariantCulture);
+					quant.Text = (factor * value).ToString();
+				}
+				if (previousUnit == Resources.GetString(2131362885) && spinner.SelectedItem.ToString() == Resources.GetString(2131362374) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				{
+					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+					// Example: 500 times 0.1 gives 50.
+					double factor = Convert.ToDouble("0.1", CultureInfo.InvariantCulture);
+					quant.Text = (factor * value).ToString();
+				}
+				if (previousUnit == Resources.GetString(2131362885) && spinner.SelectedItem.ToString() == Resources.GetString(2131362704) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				{
+					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+					double factor = Convert.ToDouble("0.00328083", CultureInfo.InvariantCulture);
+					quant.Text = (factor * value).ToString();
+				}
+				if (previousUnit == Resources.GetString(2131362885) && spinner.SelectedItem.ToString() == Resources.GetString(2131362743) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				{
+					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+					double factor = Convert.ToDouble("0.03936996", CultureInfo.InvariantCulture);
+					quant.Text = (factor * value).ToString();
+				}
+				if (previousUnit == Resources.GetString(2131362885) && spinner.SelectedItem.ToString() == Resources.GetString(2131362865) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				{
+					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+					double factor = Convert.ToDouble("0.001", CultureInfo.InvariantCulture);
+					quant.Text = (factor * value).ToString();
+				}
+				if (previousUnit == Resources.GetString(2131362885) && spinner.SelectedItem.ToString() == Resources.GetString(2131362885) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				{
+					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+					double factor = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+					quant.Text = (factor * value).ToString();
+				}
+			}
+		}
+
+		public partial class QuantityHtt : Android.Support.V4.App.DialogFragment, Android.Text.ITextWatcher, Android.Text.INoCopySpan, Android.Runtime.IJavaObject, IDisposable, Java.Interop.IJavaPeerable, Android.Views.View.IOnClickListener
+		{
+			private Android.Widget.Button buttonQntProceed;
+
+			private Android.Widget.Spinner spinnerUnitQuantity;
+
+			private Android.Widget.EditText quant;
+
+			/// <summary>
+			/// This view is kept hidden and holds the currently selected unit. Its text changes let
+			/// BeforeTextChanged record the previous unit.
+			/// </summary>
+			private Android.Widget.TextView textQuantityOculto;
+
+			private Android.Views.View rootView;
+
+			public override Android.Views.View OnCreateView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container, Android.OS.Bundle savedInstanceState)
+			{
+				rootView = inflater.Inflate(2130968701, container, false);
+				Button buttonQntCancel = rootView.FindViewById<Button>(2131624166);
+				buttonQntProceed = rootView.FindViewById<Button>(2131624167);
+				spinnerUnitQuantity = rootView.FindViewById<Spinner>(2131624904);
+				TextView textTitle = rootView.FindViewById<TextView>(2131624169);
+				textQuantityOculto = rootView.FindViewById<TextView>(2131624159);
+				LinearLayout layoutQuantity = rootView.FindViewById<LinearLayout>(2131624161);
+				textTitle.Text = Resources.GetString(2131362376);
+				quant = rootView.FindViewById<EditText>(2131624903);
+				// These listeners must be attached before the line that sets
+				// textQuantityOculto.Text below. That first assignment then saves a starting unit
+				// to preferences through BeforeTextChanged.
+				textQuantityOculto.SetOnClickListener(this);
+				textQuantityOculto.AddTextChangedListener(this);
+				quant.AddTextChangedListener(this);
+				spinnerUnitQuantity.ItemSelected += spinner_ItemSelected;
+				ArrayAdapter adapter = ArrayAdapter.CreateFromResource(Activity, 2131755011, 2130968720);
+				adapter.SetDropDownViewResource(17367049);
+				spinnerUnitQuantity.Adapter = adapter;
+				// This seeds the hidden unit with the adapter's first selection. Without it, the
+				// first spinner change would find no matching previous unit and would not convert.
+				textQuantityOculto.Text = spinnerUnitQuantity.SelectedItem.ToString();
+				buttonQntCancel.Click += delegate
+				{
+					Dismiss();
+				};
+				buttonQntProceed.Click += delegate
+				{
+					// This resource string is compared as a selectable entry that is refused, and
+					// it shows its own message.
+					if (spinnerUnitQuantity.SelectedItem.ToString() == Resources.GetString(2131362925))
+					{
+						Toast.MakeText(Activity, 2131363037, ToastLength.Long).Show();
+					}
+					else if (quant.Text == "" || quant.Text == "." || quant.Text == "-" || quant.Text == "-.")
+					{
+						Toast.MakeText(Activity, 2131362762, ToastLength.Long).Show();
+					}
+					else if (spinnerUnitQuantity.SelectedItem.ToString() != Resources.GetString(2131362925) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+					{
+						string unitsSet = UnitsPreferences.GetString("UnitsSet", string.Empty);
+						// The value is stored only when the chosen unit matches the unit set in
+						// "UnitsSet": the first unit for "US", and the second unit for "SI" or
+						// "Metric". Any other pair only shows a message, and the dialog stays
+						// open.
+						if (spinnerUnitQuantity.SelectedItem.ToString() == Resources.GetString(2131362704) && unitsSet == "US")
+						{
+							string quantityText = quant.Text;
+							string unitText = spinnerUnitQuantity.SelectedItem.ToString();
+							Android.Content.ISharedPreferencesEditor editor = QuantitiesPreferences.Edit();
+							// "InputListoHtt" marks the entry as complete. It is written in the
+							// same Apply call as the value and unit, so all three keys are updated
+							// together.
+							editor.PutString("InputListoHtt", "Yes");
+							editor.PutString("cantidadHtt", quantityText);
+							editor.PutString("unidadHtt", unitText);
+							editor.Apply();
+							Dismiss();
+						}
+						else if (spinnerUnitQuantity.SelectedItem.ToString() == Resources.GetString(2131362865) && unitsSet == "SI")
+						{
+							string quantityText = quant.Text;
+							string unitText = spinnerUnitQuantity.SelectedItem.ToString();
+							Android.Content.ISharedPreferencesEditor editor = QuantitiesPreferences.Edit();
+							editor.PutString("InputListoHtt", "Yes");
+							editor.PutString("cantidadHtt", quantityText);
+							editor.PutString("unidadHtt", unitText);
+							editor.Apply();
+							Dismiss();
+						}
+						else if (spinnerUnitQuantity.SelectedItem.ToString() == Resources.GetString(2131362865) && unitsSet == "Metric")
+						{
+							string quantityText = quant.Text;
+							string unitText = spinnerUnitQuantity.SelectedItem.ToString();
+							Android.Content.ISharedPreferencesEditor editor = QuantitiesPreferences.Edit();
+							editor.PutString("InputListoHtt", "Yes");
+							editor.PutString("cantidadHtt", quantityText);
+							editor.PutString("unidadHtt", unitText);
+							editor.Apply();
+							Dismiss();
+						}
+						else
+						{
+							Toast.MakeText(Activity, 2131363133, ToastLength.Long).Show();
+						}
+					}
+				};
+				return rootView;
+			}
+
+			/// <summary>
+			/// This runs for changes to quant and also to textQuantityOculto, because the same
+			/// watcher is attached to both. It does nothing until a wall height ("cantidadHt") has
+			/// been stored.
+			/// </summary>
+			public void AfterTextChanged(Android.Text.IEditable s)
+			{
+				string heightText = QuantitiesPreferences.GetString("cantidadHt", string.Empty);
+				string quantityText = quant.Text;
+				if (quantityText != "" && quantityText != "," && quantityText != "." && heightText != "")
+				{
+					double quantity = Convert.ToDouble(quantityText);
+					double height = Convert.ToDouble(heightText);
+					string unit = spinnerUnitQuantity.SelectedItem.ToString();
+					// Each unit has its own upper cap. Setting quant.Text re-enters this method
+					// with the capped value, so the cap is checked again and passes.
+					if (unit == Resources.GetString(2131362865) && quantity > 2.0)
+					{
+						Toast.MakeText(Activity, 2131362600, ToastLength.Long).Show();
+						quant.Text = "2";
+					}
+					if (unit == Resources.GetString(2131362885) && quantity > 2000.0)
+					{
+						Toast.MakeText(Activity, 2131362600, ToastLength.Long).Show();
+						quant.Text = "2000";
+					}
+					if (unit == Resources.GetString(2131362374) && quantity > 200.0)
+					{
+						Toast.MakeText(Activity, 2131362600, ToastLength.Long).Show();
+						quant.Text = "200";
+					}
+					if (unit == Resources.GetString(2131362743) && quantity > 78.74)
+					{
+						Toast.MakeText(Activity, 2131362600, ToastLength.Long).Show();
+						quant.Text = "78.74";
+					}
+					if (unit == Resources.GetString(2131362704) && quantity > 6.56)
+					{
+						Toast.MakeText(Activity, 2131362600, ToastLength.Long).Show();
+						quant.Text = "6.56";
+					}
+					// The minimum is one twelfth of the stored height. Example: a height of 6
+					// gives a minimum of 0.5. Note that quantity still holds the value from before
+					// any cap above.
+					if (quantity < height / 12.0)
+					{
+						Toast.MakeText(Activity, 2131362366, ToastLength.Long).Show();
+						Android.Content.ISharedPreferencesEditor editor = QuantitiesPreferences.Edit();
+						// "InputListoHtt_Norma" records whether the entry meets the minimum. The
+						// entry is saved either way; this only adds a flag.
+						editor.PutString("InputListoHtt_Norma", "No");
+						editor.Apply();
+					}
+					else
+					{
+						Android.Content.ISharedPreferencesEditor editor = QuantitiesPreferences.Edit();
+						editor.PutString("InputListoHtt_Norma", "Yes");
+						editor.Apply();
+					}
+				}
+			}
+
+			/// <summary>
+			/// This runs before every change to either watched view. Only a change to
+			/// textQuantityOculto makes the stored value differ, because the value stored is always
+			/// the current hidden unit, taken just before that unit is replaced.
+			/// </summary>
+			public void BeforeTextChanged(Java.Lang.ICharSequence s, int start, int count, int after)
+			{
+				Android.Content.ISharedPreferencesEditor editor = QuantitiesPreferences.Edit();
+				editor.PutString("unitQuantityString", textQuantityOculto.Text);
+				editor.Apply();
+			}
+
+			public void OnTextChanged(Java.Lang.ICharSequence s, int start, int before, int count)
+			{
+				string quantityText = quant.Text.ToString(CultureInfo.CurrentCulture);
+				// When the text starts with '.' and is not just ".", Split gives at least two
+				// parts, so parts[1] exists.
+				string[] parts = quantityText.Split('.');
+				if (quantityText != "." && quantityText.StartsWith(".") && parts[1] != "")
+				{
+					// Example: ".5" becomes "0.5". The cursor is then moved to the end, because
+					// replacing the text resets the cursor position.
+					quant.Text = quant.Text.Replace("." + parts[1], "0." + parts[1]);
+					quant.SetSelection(quant.Text.Length);
+				}
+				if (quantityText == "-")
+				{
+					// A lone "-" is replaced with "0.", so the value is never negative and is
+					// never left as text that cannot be parsed.
+					quant.Text = "0.";
+					quant.SetSelection(quant.Text.Length);
+				}
+				if (quantityText == "..")
+				{
+					quant.Text = "0.";
+					quant.SetSelection(quant.Text.Length);
+				}
+			}
+
+			/// <summary>
+			/// This is triggered from spinner_ItemSelected by PerformClick. Changing the hidden
+			/// text here runs BeforeTextChanged, which saves the unit that is being replaced.
+			/// </summary>
+			public void OnClick(Android.Views.View v)
+			{
+				textQuantityOculto.Text = spinnerUnitQuantity.SelectedItem.ToString();
+			}
+		}
+	}
+}
