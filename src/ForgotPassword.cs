@@ -10,7 +10,6 @@ using Android.Views;
 using Android.Widget;
 using Android.Content;
 using Firebase.Auth;
-using Java.Util.Regex;
 
 namespace LorreNo
 {

@@ -14,7 +14,6 @@ using Android.Widget;
 using Firebase;
 using Firebase.Auth;
 using Firebase.Database;
-using Android.Support.V7.Content.Res;
 
 
 namespace LorreNo

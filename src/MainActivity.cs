@@ -1,0 +1,19 @@
+using Android.App;
+using Android.OS;
+using Android.Support.V7.App;
+
+namespace LorreNo
+{
+    /// <summary>
+    /// The main screen of the signed-in app, opened by the second splash, Registration and Login.
+    /// </summary>
+    [Activity(Label = "@string/app_name", Theme = "@style/Theme.Geo", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
+    public class MainActivity : AppCompatActivity
+    {
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            SetContentView(Resource.Layout.activity_main);
+        }
+    }
+}

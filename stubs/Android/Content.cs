@@ -1,0 +1,271 @@
+// Stand-in for Android.Content, Android.Content.Res and Android.OS: contexts, intents, resources,
+// SharedPreferences (kept in files) and the UI thread's Handler and Looper.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Xml.Linq;
+using StandIn;
+
+namespace Android.Content
+{
+    public enum FileCreationMode { Private = 0, Append = 32768, WorldReadable = 1, WorldWriteable = 2 }
+
+    public abstract class Context : Java.Lang.Object
+    {
+        public virtual Res.Resources Resources => Res.Resources.Instance;
+        public virtual string PackageName => Host.PackageName;
+        public virtual Context ApplicationContext => Android.App.Application.Context;
+        public string GetString(int resId) => Resources.GetString(resId);
+        public string GetString(int resId, params Java.Lang.Object[] args) => Resources.GetString(resId, args);
+        public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) => SharedPrefs.Get(name);
+        public virtual void StartActivity(Intent intent) => Host.StartActivity(intent);
+        public void StartActivity(Type type) => StartActivity(new Intent(this, type));
+    }
+
+    public class ContextWrapper : Context
+    {
+        public Context BaseContext { get; private set; }
+        protected virtual void AttachBaseContext(Context @base) { BaseContext = @base; }
+        internal void Attach(Context @base) => AttachBaseContext(@base);
+    }
+
+    public class Intent : Java.Lang.Object
+    {
+        readonly Dictionary<string, object> extras = new Dictionary<string, object>();
+        public Intent() { }
+        public Intent(Context context, Type type) { ComponentType = type; }
+        public Intent(string action) { Action = action; }
+        public Intent(string action, Android.Net.Uri uri) { Action = action; Data = uri; }
+
+        public const string ActionSend = "android.intent.action.SEND";
+        public const string ActionView = "android.intent.action.VIEW";
+        public const string ActionChooser = "android.intent.action.CHOOSER";
+        public const string ExtraEmail = "android.intent.extra.EMAIL";
+        public const string ExtraSubject = "android.intent.extra.SUBJECT";
+        public const string ExtraText = "android.intent.extra.TEXT";
+        public const string ExtraStream = "android.intent.extra.STREAM";
+        public const string ExtraIntent = "android.intent.extra.INTENT";
+        public const string ExtraTitle = "android.intent.extra.TITLE";
+
+        public Type ComponentType { get; private set; }
+        public string Action { get; set; }
+        public Android.Net.Uri Data { get; set; }
+        public string Type { get; set; }
+
+        public Intent SetType(string type) { Type = type; return this; }
+        public Intent SetAction(string action) { Action = action; return this; }
+        public Intent SetData(Android.Net.Uri data) { Data = data; return this; }
+        public Intent PutExtra(string name, string value) { extras[name] = value; return this; }
+        public Intent PutExtra(string name, string[] value) { extras[name] = value; return this; }
+        public Intent PutExtra(string name, int value) { extras[name] = value; return this; }
+        public Intent PutExtra(string name, bool value) { extras[name] = value; return this; }
+        public Intent PutExtra(string name, Android.OS.IParcelable value) { extras[name] = value; return this; }
+        public string GetStringExtra(string name) => extras.TryGetValue(name, out var v) ? v as string : null;
+
+        public static Intent CreateChooser(Intent target, string title)
+        {
+            var chooser = new Intent(ActionChooser);
+            chooser.extras[ExtraIntent] = target;
+            chooser.extras[ExtraTitle] = title;
+            return chooser;
+        }
+
+        /// <summary>What the device prints for an intent that leaves the app.</summary>
+        public string Describe()
+        {
+            string Show(object v) => v switch
+            {
+                string[] a => "[" + string.Join(", ", a) + "]",
+                Intent i => "{" + i.Describe() + "}",
+                _ => v?.ToString()
+            };
+            var parts = new List<string> { Action ?? "-", Data?.ToString() ?? "-", Type ?? "-" };
+            parts.AddRange(extras.Select(e => e.Key + "=" + Show(e.Value)));
+            return string.Join(" ", parts);
+        }
+    }
+
+    public interface ISharedPreferencesEditor
+    {
+        ISharedPreferencesEditor PutString(string key, string value);
+        ISharedPreferencesEditor PutInt(string key, int value);
+        ISharedPreferencesEditor PutBoolean(string key, bool value);
+        ISharedPreferencesEditor PutFloat(string key, float value);
+        ISharedPreferencesEditor PutLong(string key, long value);
+        ISharedPreferencesEditor Remove(string key);
+        ISharedPreferencesEditor Clear();
+        void Apply();
+        bool Commit();
+    }
+
+    public interface ISharedPreferences
+    {
+        string GetString(string key, string defValue);
+        int GetInt(string key, int defValue);
+        bool GetBoolean(string key, bool defValue);
+        float GetFloat(string key, float defValue);
+        long GetLong(string key, long defValue);
+        bool Contains(string key);
+        IDictionary<string, object> All { get; }
+        ISharedPreferencesEditor Edit();
+    }
+
+    /// <summary>SharedPreferences kept as Android keeps them: one XML file a name under the app's
+    /// shared_prefs folder; an applied edit is visible at once.</summary>
+    public sealed class SharedPrefs : ISharedPreferences
+    {
+        static readonly Dictionary<string, SharedPrefs> open = new Dictionary<string, SharedPrefs>();
+        readonly Dictionary<string, object> values = new Dictionary<string, object>();
+        readonly string path;
+
+        public static void Reset() { lock (open) open.Clear(); }
+
+        public static SharedPrefs Get(string name)
+        {
+            lock (open)
+            {
+                if (!open.TryGetValue(name, out var prefs)) open[name] = prefs = new SharedPrefs(Path.Combine(Host.DataDir, "shared_prefs", name + ".xml"));
+                return prefs;
+            }
+        }
+
+        SharedPrefs(string path)
+        {
+            this.path = path;
+            if (!File.Exists(path)) return;
+            foreach (var e in XDocument.Load(path).Root.Elements())
+            {
+                var key = (string)e.Attribute("name");
+                var value = (string)e.Attribute("value");
+                values[key] = e.Name.LocalName switch
+                {
+                    "int" => int.Parse(value, CultureInfo.InvariantCulture),
+                    "long" => long.Parse(value, CultureInfo.InvariantCulture),
+                    "float" => float.Parse(value, CultureInfo.InvariantCulture),
+                    "boolean" => bool.Parse(value),
+                    _ => e.Value
+                };
+            }
+        }
+
+        T Read<T>(string key, T defValue) { lock (values) return values.TryGetValue(key, out var v) ? (T)v : defValue; }
+        public string GetString(string key, string defValue) => Read(key, defValue);
+        public int GetInt(string key, int defValue) => Read(key, defValue);
+        public bool GetBoolean(string key, bool defValue) => Read(key, defValue);
+        public float GetFloat(string key, float defValue) => Read(key, defValue);
+        public long GetLong(string key, long defValue) => Read(key, defValue);
+        public bool Contains(string key) { lock (values) return values.ContainsKey(key); }
+        public IDictionary<string, object> All { get { lock (values) return new Dictionary<string, object>(values); } }
+        public ISharedPreferencesEditor Edit() => new Editor(this);
+
+        void Save()
+        {
+            var root = new XElement("map");
+            lock (values)
+                foreach (var (key, v) in values)
+                    root.Add(v switch
+                    {
+                        string s => new XElement("string", new XAttribute("name", key), s),
+                        bool b => new XElement("boolean", new XAttribute("name", key), new XAttribute("value", b ? "true" : "false")),
+                        _ => new XElement(v is int ? "int" : v is long ? "long" : "float", new XAttribute("name", key),
+                            new XAttribute("value", Convert.ToString(v, CultureInfo.InvariantCulture)))
+                    });
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            new XDocument(root).Save(path);
+        }
+
+        sealed class Editor : ISharedPreferencesEditor
+        {
+            readonly SharedPrefs prefs;
+            readonly List<Action<Dictionary<string, object>>> changes = new List<Action<Dictionary<string, object>>>();
+            bool clear;
+            public Editor(SharedPrefs prefs) { this.prefs = prefs; }
+            ISharedPreferencesEditor Put(string key, object value) { changes.Add(d => { if (value == null) d.Remove(key); else d[key] = value; }); return this; }
+            public ISharedPreferencesEditor PutString(string key, string value) => Put(key, value);
+            public ISharedPreferencesEditor PutInt(string key, int value) => Put(key, value);
+            public ISharedPreferencesEditor PutBoolean(string key, bool value) => Put(key, value);
+            public ISharedPreferencesEditor PutFloat(string key, float value) => Put(key, value);
+            public ISharedPreferencesEditor PutLong(string key, long value) => Put(key, value);
+            public ISharedPreferencesEditor Remove(string key) => Put(key, null);
+            public ISharedPreferencesEditor Clear() { clear = true; return this; }
+            public void Apply() => Commit();
+            public bool Commit()
+            {
+                lock (prefs.values)
+                {
+                    if (clear) prefs.values.Clear();
+                    foreach (var change in changes) change(prefs.values);
+                }
+                changes.Clear();
+                clear = false;
+                prefs.Save();
+                return true;
+            }
+        }
+    }
+}
+
+namespace Android.Content.PM
+{
+    public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1 }
+}
+
+namespace Android.Content.Res
+{
+    public class Resources : Java.Lang.Object
+    {
+        internal static readonly Resources Instance = new Resources();
+
+        public class NotFoundException : Exception
+        {
+            public NotFoundException(string message) : base(message) { }
+        }
+
+        public string GetString(int id) => AppRes.String(id);
+
+        /// <summary>Formats as Java's String.format does for %s, %d and %1$s.</summary>
+        public string GetString(int id, params Java.Lang.Object[] args)
+        {
+            int next = 0;
+            return Regex.Replace(AppRes.String(id), @"%(?:(\d+)\$)?[sdf]", m =>
+            {
+                int i = m.Groups[1].Success ? int.Parse(m.Groups[1].Value) - 1 : next++;
+                return args[i]?.ToString();
+            });
+        }
+
+        public string[] GetStringArray(int id) => AppRes.Array(id);
+        public Java.Lang.ICharSequence GetText(int id) => new Java.Lang.String(AppRes.String(id));
+    }
+}
+
+namespace Android.OS
+{
+    public interface IParcelable { }
+
+    public class Bundle : Java.Lang.Object
+    {
+        readonly Dictionary<string, object> values = new Dictionary<string, object>();
+        public void PutString(string key, string value) => values[key] = value;
+        public string GetString(string key) => values.TryGetValue(key, out var v) ? v as string : null;
+        public void PutInt(string key, int value) => values[key] = value;
+        public int GetInt(string key) => values.TryGetValue(key, out var v) ? (int)v : 0;
+    }
+
+    public class Looper : Java.Lang.Object
+    {
+        public static Looper MainLooper { get; } = new Looper();
+        public static Looper MyLooper() => Host.Loop.IsCurrent ? MainLooper : null;
+    }
+
+    public class Handler : Java.Lang.Object
+    {
+        public Handler() { }
+        public Handler(Looper looper) { }
+        public bool Post(Action action) { Host.Loop.Post(action); return true; }
+        public bool PostDelayed(Action action, long delayMillis) { Host.Loop.Post(action, delayMillis); return true; }
+    }
+}

@@ -1,0 +1,75 @@
+// Stand-in for Java interop types of Mono.Android: Java.Lang.Object, strings and the runtime attributes.
+using System;
+
+namespace Android.Runtime
+{
+    public interface IJavaObject : IDisposable { IntPtr Handle { get; } }
+
+    /// <summary>Names the app's Resource class, so the stand-in can map resource ids to names.</summary>
+    [AttributeUsage(AttributeTargets.Assembly)]
+    public class ResourceDesignerAttribute : Attribute
+    {
+        public ResourceDesignerAttribute(string fullName) { FullName = fullName; }
+        public string FullName { get; }
+        public bool IsApplication { get; set; }
+    }
+
+    public static class ResourceIdManager
+    {
+        public static void UpdateIdValues() { }
+    }
+
+    [AttributeUsage(AttributeTargets.All)]
+    public class PreserveAttribute : Attribute
+    {
+        public bool AllMembers;
+        public bool Conditional;
+    }
+
+    [AttributeUsage(AttributeTargets.All)]
+    public class GeneratedEnumAttribute : Attribute { }
+
+    [AttributeUsage(AttributeTargets.All)]
+    public class RegisterAttribute : Attribute
+    {
+        public RegisterAttribute(string name) { }
+    }
+}
+
+namespace Java.Interop
+{
+    public interface IJavaPeerable : IDisposable { }
+}
+
+namespace Java.Lang
+{
+    public interface ICharSequence
+    {
+        int Length();
+        string ToString();
+    }
+
+    public class Object : Android.Runtime.IJavaObject, Java.Interop.IJavaPeerable
+    {
+        public IntPtr Handle => IntPtr.Zero;
+        public virtual void Dispose() { }
+        public static implicit operator Object(string s) => new String(s);
+        public static explicit operator string(Object o) => o?.ToString();
+    }
+
+    public class String : Object, ICharSequence
+    {
+        readonly string value;
+        public String(string value) { this.value = value ?? ""; }
+        public int Length() => value.Length;
+        public override string ToString() => value;
+        public override bool Equals(object obj) => obj?.ToString() == value;
+        public override int GetHashCode() => value.GetHashCode();
+    }
+
+    public class Exception : System.Exception
+    {
+        public Exception() { }
+        public Exception(string message) : base(message) { }
+    }
+}

@@ -1,0 +1,214 @@
+// Stand-in for the Android support libraries: fragments and dialog fragments with their manager and
+// transactions, AppCompat activities and widgets, and the design library's views and Snackbar.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using StandIn;
+
+namespace Android.Support.V4.App
+{
+    public class Fragment : Java.Lang.Object
+    {
+        public FragmentActivity Activity { get; internal set; }
+        public Context Context => Activity;
+        public View View { get; internal set; }
+        public string Tag { get; internal set; }
+        public bool IsAdded => Activity != null;
+        public Bundle Arguments { get; set; }
+        public Android.Content.Res.Resources Resources => Activity.Resources;
+        public FragmentManager FragmentManager => Activity?.SupportFragmentManager;
+        public string GetString(int resId) => Resources.GetString(resId);
+
+        public virtual void OnAttach(Context context) { }
+        public virtual void OnCreate(Bundle savedInstanceState) { }
+        public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
+        public virtual void OnViewCreated(View view, Bundle savedInstanceState) { }
+        public virtual void OnActivityCreated(Bundle savedInstanceState) { }
+        public virtual void OnStart() { }
+        public virtual void OnResume() { }
+        public virtual void OnPause() { }
+        public virtual void OnStop() { }
+        public virtual void OnDestroyView() { }
+        public virtual void OnDestroy() { }
+        public virtual void OnDetach() { }
+
+        internal virtual void Create(FragmentActivity activity, ViewGroup container)
+        {
+            Activity = activity;
+            OnAttach(activity);
+            OnCreate(null);
+            View = OnCreateView(new LayoutInflater(activity), container, null);
+            if (View != null) { container?.AddView(View); OnViewCreated(View, null); }
+            OnActivityCreated(null);
+            OnStart();
+            if (activity.IsResumed) OnResume();
+        }
+
+        internal void Remove()
+        {
+            if (Activity == null) return;
+            if (Activity.IsResumed) OnPause();
+            OnStop();
+            OnDestroyView();
+            View?.Parent?.RemoveView(View);
+            OnDestroy();
+            OnDetach();
+            Activity = null;
+        }
+    }
+
+    public class DialogFragment : Fragment
+    {
+        public Dialog Dialog { get; private set; }
+        public bool Cancelable { get; set; } = true;
+
+        public void Show(FragmentTransaction transaction, string tag) => transaction.Add(this, tag).Commit();
+        public void Show(FragmentManager manager, string tag) => manager.BeginTransaction().Add(this, tag).Commit();
+        public virtual void SetStyle(int style, int theme) { }
+
+        internal override void Create(FragmentActivity activity, ViewGroup container)
+        {
+            Dialog = new Dialog();
+            activity.Dialogs.Add(this);
+            Host.Print("[dialog] " + Tag);
+            base.Create(activity, null);
+        }
+
+        public virtual void Dismiss()
+        {
+            var activity = Activity;
+            if (activity == null || !activity.Dialogs.Contains(this)) return;
+            activity.Dialogs.Remove(this);
+            Remove();
+            Host.Print("[dismiss] " + Tag);
+        }
+    }
+
+    public class FragmentManager : Java.Lang.Object
+    {
+        internal readonly FragmentActivity Activity;
+        internal readonly List<Fragment> Fragments = new List<Fragment>();
+        internal FragmentManager(FragmentActivity activity) { Activity = activity; }
+        public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
+        public Fragment FindFragmentByTag(string tag) => Fragments.Concat(Activity.Dialogs).FirstOrDefault(f => f.Tag == tag);
+    }
+
+    public class FragmentTransaction : Java.Lang.Object
+    {
+        readonly FragmentManager manager;
+        readonly List<Action> ops = new List<Action>();
+        internal FragmentTransaction(FragmentManager manager) { this.manager = manager; }
+
+        public FragmentTransaction Add(Fragment fragment, string tag)
+        {
+            ops.Add(() => { fragment.Tag = tag; Attach(fragment, null); });
+            return this;
+        }
+
+        public FragmentTransaction Add(int containerViewId, Fragment fragment)
+        {
+            ops.Add(() => Attach(fragment, manager.Activity.FindViewById<ViewGroup>(containerViewId)));
+            return this;
+        }
+
+        /// <summary>Removes the fragments shown in the container, then adds this one there.</summary>
+        public FragmentTransaction Replace(int containerViewId, Fragment fragment)
+        {
+            ops.Add(() =>
+            {
+                var container = manager.Activity.FindViewById<ViewGroup>(containerViewId);
+                foreach (var old in manager.Fragments.Where(f => f.View != null && f.View.Parent == container).ToList())
+                {
+                    manager.Fragments.Remove(old);
+                    old.Remove();
+                }
+                Attach(fragment, container);
+            });
+            return this;
+        }
+
+        public FragmentTransaction Remove(Fragment fragment)
+        {
+            ops.Add(() => { if (fragment is DialogFragment d) d.Dismiss(); else { manager.Fragments.Remove(fragment); fragment.Remove(); } });
+            return this;
+        }
+
+        public FragmentTransaction AddToBackStack(string name) => this;
+
+        void Attach(Fragment fragment, ViewGroup container)
+        {
+            if (fragment is not DialogFragment) manager.Fragments.Add(fragment);
+            fragment.Create(manager.Activity, container);
+        }
+
+        public int Commit()
+        {
+            foreach (var op in ops) op();
+            ops.Clear();
+            return 0;
+        }
+
+        public int CommitAllowingStateLoss() => Commit();
+    }
+
+    public class FragmentActivity : Activity
+    {
+        FragmentManager manager;
+        public FragmentManager SupportFragmentManager => manager ??= new FragmentManager(this);
+        internal bool IsResumed => Resumed;
+
+        internal override void OnFragmentsResumed()
+        {
+            foreach (var f in SupportFragmentManager.Fragments.Concat(Dialogs).ToList()) f.OnResume();
+        }
+
+        internal override void OnFragmentsPaused()
+        {
+            foreach (var f in SupportFragmentManager.Fragments.Concat(Dialogs).ToList()) f.OnPause();
+        }
+    }
+}
+
+namespace Android.Support.V4.Widget
+{
+    public class NestedScrollView : FrameLayout { public NestedScrollView(Context context) : base(context) { } }
+}
+
+namespace Android.Support.V7.App
+{
+    public class AppCompatActivity : Android.Support.V4.App.FragmentActivity { }
+}
+
+namespace Android.Support.V7.Widget
+{
+    public class AppCompatButton : Button { public AppCompatButton(Context context) : base(context) { } }
+    public class AppCompatTextView : TextView { public AppCompatTextView(Context context) : base(context) { } }
+    public class AppCompatCheckBox : CheckBox { public AppCompatCheckBox(Context context) : base(context) { } }
+}
+
+namespace Android.Support.Design.Widget
+{
+    public class CoordinatorLayout : ViewGroup { public CoordinatorLayout(Context context) : base(context) { } }
+
+    /// <summary>A text field's frame: its EditText is the child it holds.</summary>
+    public class TextInputLayout : LinearLayout
+    {
+        public TextInputLayout(Context context) : base(context) { }
+        public EditText EditText => Children.OfType<EditText>().FirstOrDefault();
+    }
+
+    public class Snackbar : Java.Lang.Object
+    {
+        public const int LengthIndefinite = -2, LengthShort = -1, LengthLong = 0;
+        readonly string text;
+        Snackbar(string text) { this.text = text; }
+        public static Snackbar Make(View view, string text, int duration) => new Snackbar(text);
+        public static Snackbar Make(View view, int resId, int duration) => new Snackbar(AppRes.String(resId));
+        public void Show() => Host.Print("[snackbar] " + text);
+    }
+}
