@@ -10,6 +10,7 @@ using Android.Views;
 using Android.Widget;
 using Android.Content;
 using Firebase.Auth;
+using Java.Util.Regex;
 
 namespace LorreNo
 {

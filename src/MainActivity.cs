@@ -1,6 +1,7 @@
 using Android.App;
 using Android.OS;
 using Android.Support.V7.App;
+using Android.Widget;
 
 namespace LorreNo
 {
@@ -14,6 +15,12 @@ namespace LorreNo
         {
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.activity_main);
+
+            Button btnGeo05 = FindViewById<Button>(Resource.Id.btnGeo05);
+            btnGeo05.Click += delegate
+            {
+                StartActivity(typeof(DesignTheory));
+            };
         }
     }
 }

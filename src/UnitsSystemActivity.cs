@@ -14,16 +14,13 @@ using SupportFragment = Android.Support.V4.App.Fragment;
 using Android.Support.V7.App;
 using Android.Support.V4.App;
 using Android.Support.V4.Widget;
-using Android.Support.V4.View;
 using Android.Support.V7.Widget;
-using Android.Support.V4.Content;
 
 
 using Android.Util;
 using Android.Support.Design.Widget;
 using Android.Text;
 using Android.Net;
-using Android.Speech;
 
 namespace LorreNo
 {
@@ -122,8 +119,7 @@ namespace LorreNo
                 unitsPrefEditor.Apply();
             }
 
-            // Both cancel buttons just close the screen. The choice is stored only on startup, not
-            // when the user switches tabs.
+            // Both cancel buttons just close the screen; the tab-change handler has stored the choice.
             canceD.Click += delegate
             {
                 this.Finish();
@@ -161,6 +157,9 @@ namespace LorreNo
         {
             TabHost tabHost = (TabHost)FindViewById(Resource.Id.unitsTabHost1);
             var ss = UnitsPreferences.GetString("UnitsSet", string.Empty);
+            // The picked tab's tag ("US", "SI" or "Metric") is the unit system that the input
+            // dialogs and the results read.
+            UnitsPreferences.Edit().PutString("UnitsSet", e.TabId).Apply();
 
             // This is true only when none of the three indicators is selected. The branch does
             // nothing.

@@ -73,3 +73,28 @@ namespace Java.Lang
         public Exception(string message) : base(message) { }
     }
 }
+
+namespace Java.Util.Regex
+{
+    /// <summary>Java's regular expressions on .NET's: possessive quantifiers become atomic groups.</summary>
+    public sealed class Pattern : Java.Lang.Object
+    {
+        readonly System.Text.RegularExpressions.Regex regex;
+        Pattern(string pattern)
+        {
+            var net = System.Text.RegularExpressions.Regex.Replace(pattern, @"(\[[^\]]*\]|\\.|[^\\()\[\]])(\{\d*,?\d*\}|[*+?])\+", "(?>$1$2)");
+            regex = new System.Text.RegularExpressions.Regex("^(?:" + net + ")$");
+        }
+        public static Pattern Compile(string regex) => new Pattern(regex);
+        public Matcher Matcher(Java.Lang.ICharSequence input) => new Matcher(regex, input?.ToString() ?? "");
+    }
+
+    public sealed class Matcher : Java.Lang.Object
+    {
+        readonly System.Text.RegularExpressions.Regex regex;
+        readonly string input;
+        internal Matcher(System.Text.RegularExpressions.Regex regex, string input) { this.regex = regex; this.input = input; }
+        /// <summary>True where the whole input matches.</summary>
+        public bool Matches() => regex.IsMatch(input);
+    }
+}

@@ -27,6 +27,7 @@ namespace Android.Views
         public virtual int Id { get; set; } = NoId;
         public virtual ViewStates Visibility { get; set; }
         public virtual bool Enabled { get; set; } = true;
+        public virtual bool Selected { get; set; }
         public Java.Lang.Object Tag { get; set; }
         public ViewGroup Parent { get; internal set; }
         public View RootView => Parent?.RootView ?? this;
@@ -242,7 +243,14 @@ namespace Android
         {
             public const int Text1 = 16908308;
             public const int Home = 16908332;
-            internal static int ByName(string name) => name == "text1" ? Text1 : name == "home" ? Home : AppRes.Id("id", "android:" + name, create: true);
+            public const int Title = 16908310;
+            public const int Tabs = 16908307;
+            public const int TabContent = 16908305;
+            internal static int ByName(string name) => name switch
+            {
+                "text1" => Text1, "home" => Home, "title" => Title, "tabs" => Tabs, "tabcontent" => TabContent,
+                _ => AppRes.Id("id", "android:" + name, create: true)
+            };
         }
     }
 }

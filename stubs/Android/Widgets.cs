@@ -11,9 +11,16 @@ namespace Android.Text
 {
     public interface INoCopySpan { }
 
-    public interface IEditable : Java.Lang.ICharSequence
+    public interface ISpanned : Java.Lang.ICharSequence { }
+
+    public interface IEditable : ISpanned
     {
         void Clear();
+    }
+
+    public interface IInputFilter
+    {
+        Java.Lang.ICharSequence FilterFormatted(Java.Lang.ICharSequence source, int start, int end, ISpanned dest, int dstart, int dend);
     }
 
     public interface ITextWatcher : INoCopySpan
@@ -58,6 +65,7 @@ namespace Android.Widget
     public class TextView : View, IXmlAttributes
     {
         readonly List<ITextWatcher> watchers = new List<ITextWatcher>();
+        IInputFilter[] filters = new IInputFilter[0];
         string text = "";
         public TextView(Context context) : base(context) { }
 
@@ -73,19 +81,24 @@ namespace Android.Widget
             set
             {
                 value ??= "";
+                // As Android's setText: each filter sees the new text replacing an empty one.
+                foreach (var f in filters)
+                    if (f.FilterFormatted(new Java.Lang.String(value), 0, value.Length, new Editable(""), 0, 0) is Java.Lang.ICharSequence s) value = s.ToString();
                 string old = text;
                 foreach (var w in watchers.ToList()) w.BeforeTextChanged(new Java.Lang.String(old), 0, old.Length, value.Length);
                 BeforeTextChanged?.Invoke(this, new TextChangedEventArgs(old, 0, old.Length, value.Length));
                 text = value;
                 foreach (var w in watchers.ToList()) w.OnTextChanged(new Java.Lang.String(value), 0, old.Length, value.Length);
                 TextChanged?.Invoke(this, new TextChangedEventArgs(value, 0, old.Length, value.Length));
-                var editable = new Editable(this);
+                var editable = new Editable(this, null);
                 foreach (var w in watchers.ToList()) w.AfterTextChanged(editable);
                 AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(editable));
             }
         }
 
         public void SetText(string value, BufferType type) => Text = value;
+        public void SetFilters(IInputFilter[] filters) => this.filters = filters;
+        public void SetTextColor(Android.Graphics.Color color) { }
         public void SetText(int resId) => Text = AppRes.String(resId);
         public void AddTextChangedListener(ITextWatcher watcher) => watchers.Add(watcher);
         public void RemoveTextChangedListener(ITextWatcher watcher) => watchers.Remove(watcher);
@@ -101,10 +114,12 @@ namespace Android.Widget
         sealed class Editable : IEditable
         {
             readonly TextView view;
-            public Editable(TextView view) { this.view = view; }
-            public int Length() => view.text.Length;
-            public override string ToString() => view.text;
-            public void Clear() => view.Text = "";
+            readonly string fixedText;
+            public Editable(TextView view, string fixedText) { this.view = view; this.fixedText = fixedText; }
+            public Editable(string fixedText) : this(null, fixedText) { }
+            public int Length() => ToString().Length;
+            public override string ToString() => view?.text ?? fixedText;
+            public void Clear() { if (view != null) view.Text = ""; }
         }
     }
 
@@ -303,4 +318,91 @@ namespace Android.Widget
     public class AbsSpinner : AdapterView<ISpinnerAdapter> { public AbsSpinner(Context context) : base(context) { } }
     public class Spinner : AbsSpinner { public Spinner(Context context) : base(context) { } }
     public class ListView : AdapterView<IListAdapter> { public ListView(Context context) : base(context) { } }
+}
+
+namespace Android.Widget
+{
+    using System.Linq;
+
+    public class TabWidget : LinearLayout
+    {
+        public TabWidget(Context context) : base(context) { }
+        public int TabCount => ChildCount;
+
+        /// <summary>Marks the indicator of that tab selected; it does not change the tab.</summary>
+        public void SetCurrentTab(int index)
+        {
+            for (int i = 0; i < ChildCount; i++) GetChildAt(i).Selected = i == index;
+        }
+    }
+
+    /// <summary>Tabs: each has an indicator in the TabWidget (clicking it selects the tab) and a
+    /// content view in the tab content frame, shown while its tab is current.</summary>
+    public class TabHost : FrameLayout, StandIn.ITagTarget
+    {
+        readonly List<TabSpec> tabs = new List<TabSpec>();
+        FrameLayout content;
+        public TabHost(Context context) : base(context) { }
+
+        public TabWidget TabWidget { get; private set; }
+        public int CurrentTab { get; private set; } = -1;
+        public string CurrentTabTag => CurrentTab >= 0 ? tabs[CurrentTab].Tag : null;
+
+        public class TabChangeEventArgs : EventArgs
+        {
+            public TabChangeEventArgs(string tabId) { TabId = tabId; }
+            public string TabId { get; }
+        }
+
+        public event EventHandler<TabChangeEventArgs> TabChanged;
+
+        public class TabSpec : Java.Lang.Object
+        {
+            internal TabSpec(string tag) { Tag = tag; }
+            public string Tag { get; }
+            internal string Indicator;
+            internal int ContentId;
+            public TabSpec SetIndicator(string label) { Indicator = label; return this; }
+            public TabSpec SetContent(int viewId) { ContentId = viewId; return this; }
+        }
+
+        public void Setup()
+        {
+            TabWidget = (TabWidget)FindViewById(Android.Resource.Id.Tabs);
+            content = (FrameLayout)FindViewById(Android.Resource.Id.TabContent);
+        }
+
+        public TabSpec NewTabSpec(string tag) => new TabSpec(tag);
+
+        public void AddTab(TabSpec spec)
+        {
+            var indicator = new LinearLayout(Context);
+            indicator.AddView(new TextView(Context) { Id = Android.Resource.Id.Title, Text = spec.Indicator });
+            int index = tabs.Count;
+            indicator.Click += delegate { SetCurrentTab(index); };
+            TabWidget.AddView(indicator);
+            tabs.Add(spec);
+            var view = content.FindViewById(spec.ContentId);
+            if (view != null) view.Visibility = ViewStates.Gone;
+            if (CurrentTab == -1) SetCurrentTab(0);
+        }
+
+        public void SetCurrentTab(int index)
+        {
+            if (index < 0 || index >= tabs.Count || index == CurrentTab) return;
+            for (int i = 0; i < tabs.Count; i++)
+                if (content.FindViewById(tabs[i].ContentId) is View v) v.Visibility = i == index ? ViewStates.Visible : ViewStates.Gone;
+            CurrentTab = index;
+            TabWidget.SetCurrentTab(index);
+            TabChanged?.Invoke(this, new TabChangeEventArgs(tabs[index].Tag));
+        }
+
+        public bool TapTag(string tag)
+        {
+            int index = tabs.FindIndex(t => t.Tag == tag);
+            if (index < 0) return false;
+            TabWidget.GetChildAt(index).PerformClick();
+            return true;
+        }
+    }
 }

@@ -1,0 +1,56 @@
+using Android.App;
+using Android.OS;
+using Android.Support.V7.App;
+using Android.Views;
+using LorreNo.FragmentsGeo;
+using Fragment = Android.Support.V4.App.Fragment;
+
+namespace LorreNo
+{
+    /// <summary>
+    /// The design screen: shows one of the design's tabs at a time, switched by its options menu.
+    /// </summary>
+    [Activity(Label = "@string/app_name", Theme = "@style/AppCompatThemeYes", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
+    public class Geo05 : AppCompatActivity
+    {
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            SetContentView(Resource.Layout.activity_main_geo05);
+
+            if (savedInstanceState == null)
+            {
+                ShowFragment(new Geo05Frg00());
+            }
+        }
+
+        public override bool OnCreateOptionsMenu(IMenu menu)
+        {
+            MenuInflater.Inflate(Resource.Menu.menu_main_geo05, menu);
+            return true;
+        }
+
+        public override bool OnOptionsItemSelected(IMenuItem item)
+        {
+            switch (item.ItemId)
+            {
+                case Resource.Id.geo05_soilData:
+                    ShowFragment(new Geo05Frg00());
+                    return true;
+
+                case Resource.Id.geo05_unitsSystem:
+                    StartActivity(typeof(UnitsSystemActivity));
+                    return true;
+
+                default: return base.OnOptionsItemSelected(item);
+            }
+        }
+
+        void ShowFragment(Fragment selectedFragment)
+        {
+            SupportFragmentManager.BeginTransaction()
+                .Replace(Resource.Id.container, selectedFragment)
+                .Commit();
+        }
+    }
+}
