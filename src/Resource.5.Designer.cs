@@ -1359,6 +1359,9 @@ namespace LorreNo {
 
 			public const int i_in = 2131820720;
 
+			// The length unit that Geo05Frg02's Ht dialog names "in" (its factors make it centimetres).
+			public const int @in = 2131821404;
+
 			public const int in1 = 2131820721;
 
 			public const int kNm = 2131820722;

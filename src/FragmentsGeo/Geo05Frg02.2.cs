@@ -2,34 +2,18 @@ using Android.Content;
 using Android.Graphics;
 using Android.OS;
 using Android.Runtime;
-using Android.Support.V4.Hardware.Display;
 using Android.Text;
-using Android.Text.Style;
 using Android.Widget;
 using Android.Content.Res;
 using Android.Views;
 using Java.Lang;
 using System;
 using Android.App;
-using Android.Graphics.Drawables;
 using Android.Support.V4.App;
-using Android.Support.V4.Content;
-using static Android.Manifest;
-using Android.Gms.Ads;
-using Android.Gms.Ads.Reward;
 using SkiaSharp;
 using LorreNo;
-using Android.Provider;
-using Java.IO;
 using SkiaSharp.Views.Android;
-using Android.Text.Method;
-using Syncfusion.Pdf.Parsing;
-using Syncfusion.SfPdfViewer.Android;
 using System.Globalization;
-using Android.Support.V4.View;
-using Syncfusion.Compression;
-using Android.Hardware;
-using static Android.Print.PrintAttributes;
 
 namespace LorreNo.FragmentsGeo
 {
@@ -639,10 +623,6 @@ namespace LorreNo.FragmentsGeo
 
             }
 
-            void spinner_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
-            {
-                Spinner spinner = (Spinner)sender;
-            }
         }
     }
 }

@@ -3,7 +3,6 @@ using System;
 using Android.App;
 using Android.Content;
 using Android.OS;
-using Android.Preferences;
 using Android.Support.V4.App;
 using Android.Text;
 using Android.Views;

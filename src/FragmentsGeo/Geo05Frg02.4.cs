@@ -9,20 +9,12 @@ using Android.Runtime;
 
 using System;
 
-using LorreNo.ClassGeo;
 
-using LorreNo.ClassRcc;
-using LorreNo.AdaptersRcc;
 
-using LorreNo.ClassGb;
 
-using Android.Views.InputMethods;
 using Android.Graphics;
 using Android.Content.PM;
 using Java.Util;
-using Android.Database;
-using LorreNo.ActivityGeo;
-using static Android.Graphics.ColorFilter;
 using static Android.Views.View;
 using Android.Text;
 using System.Globalization;

@@ -2,20 +2,17 @@ using System;
 using Android.App;
 using Android.Content;
 using Android.OS;
-using Android.Preferences;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Android.Graphics;
 using Android.Support.V7.App;
-using static Android.Graphics.Bitmap;
 using static Android.Views.View;
 using Android.Net;
 using Android.Support.V4.App;
 using SkiaSharp;
 using SkiaSharp.Views.Android;
 using Android.Text;
-using AlertDialog = Android.Support.V7.App.AlertDialog;
 using ProgressDialog = Android.App.ProgressDialog;
 using System.Globalization;
 
@@ -382,8 +379,8 @@ namespace LorreNo.FragmentsGeo
                 // saved. If the dialog was cancelled before any save, the row stays as it was.
                 if (cantidad != "")
                 {
-                    unidadB1_C.Text = cantidad;
-                    cantidadB1_C.Text = unidad;
+                    cantidadB1_C.Text = cantidad;
+                    unidadB1_C.Text = unidad;
                     imageB1_C.SetImageResource(Resource.Drawable.pressureField_check);
                 }
 

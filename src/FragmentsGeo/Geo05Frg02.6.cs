@@ -9,16 +9,10 @@ using Android.Widget;
 using Android.Support.V4.App;
 using System.Timers;
 using System.Globalization;
-using Syncfusion.SfPdfViewer.Android;
-using Android.Webkit;
 using Android.Graphics;
-using Android.Database.Sqlite;
-using Java.IO;
 using Environment = System.Environment;
 using File = System.IO.File;
 using Android.Text;
-using AlertDialog = Android.App.AlertDialog;
-using Android.Text.Style;
 
 
 namespace LorreNo.FragmentsGeo

@@ -2,19 +2,13 @@ using System;
 using System.Globalization;
 using Android.App;
 using Android.Content;
-using Android.Gms.Ads;
 using Android.OS;
 using Android.Support.V4.App;
-using Android.Support.V4.View;
 using Android.Text;
-using Android.Text.Method;
 using Android.Views;
-using Android.Views.InputMethods;
 using Android.Widget;
 using static Android.Views.View;
 using Fragment = Android.Support.V4.App.Fragment;
-using Xamarin.Essentials;
-using Plugin.CurrentActivity;
 using Android.Support.Design.Widget;
 
 namespace LorreNo.FragmentsGeo
@@ -435,8 +429,8 @@ namespace LorreNo.FragmentsGeo
                 // stored value and unit are shown along with the completion mark.
                 if (cantb5 != "")
                 {
-                    unidadB5.Text = cantb5;
-                    cantidadB5.Text = unitb5;
+                    cantidadB5.Text = cantb5;
+                    unidadB5.Text = unitb5;
                     progressImage5.SetImageResource(Resource.Drawable.checkD);
                 }
 

@@ -15,16 +15,11 @@ using System.Text;
 using Android.Text;
 using Android.Net;
 using Java.Lang;
-using static Android.App.ActionBar;
-using Android.Text.Style;
 using static Android.Widget.AdapterView;
 using Android.Content.Res;
-using AlertDialog = Android.App.AlertDialog;
-using File = Java.IO.File;
 using Uri = Android.Net.Uri;
 using System.Globalization;
 using Android.Content.PM;
-using Xamarin.Essentials;
 
 namespace LorreNo.FragmentsGeo
 {

@@ -7,18 +7,14 @@ using Android.Support.Design.Widget;
 using Android.Support.V4.App;
 using Android.Views;
 using Android.Widget;
-using LorreNo.Inputs;
-using LorreNo.EditorsReportForArchitects;
-using Android.Gms.Ads;
 using Android.Net;
 using Android.Text;
 using Android.Util;
 using Android.Runtime;
-using LorreNo.Resources.values;
-using Android.Preferences;
 using Android.Text;
 using System.Globalization;
 using Android.Content;
+using static Android.Widget.AdapterView;
 
 namespace LorreNo.FragmentsGeo
 {

@@ -96,7 +96,7 @@ namespace LorreNo.FragmentsGeo
                 textUnitHk = _rootView2.FindViewById<TextView>(Resource.Id.textUnitHk);
                 textUnitHtt = _rootView2.FindViewById<TextView>(Resource.Id.textUnitHtt);
                 textGammaCF = (TextView)_rootView2.FindViewById(Resource.Id.textGammaCF);
-                textUnitGammaCF = (TextView)_rootView2.FindViewById(Resource.Id.textGammaCF);
+                textUnitGammaCF = (TextView)_rootView2.FindViewById(Resource.Id.textUnitGammaCF);
                 //Images
                 imageBt = (ImageView)_rootView2.FindViewById(Resource.Id.imageBt);
                 imageHt = (ImageView)_rootView2.FindViewById(Resource.Id.imageHt);
