@@ -4,21 +4,16 @@ using Android.OS;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
-using Org.Apache.Http.Impl;
 using Java.Util;
 using Android.App;
 using Android.Content.PM;
 using Java.Interop;
 using Android.Graphics;
-using Android.Webkit;
 using Java.Lang;
 using Android.Content.Res;
 using Android.Support.V7.App;
-using Android.Text.Method;
 using Android.Text;
 using DialogFragment = Android.Support.V4.App.DialogFragment;
-using Java.Lang.Reflect;
-using Android.Preferences;
 
 namespace LorreNo
 {

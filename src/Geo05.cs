@@ -38,12 +38,34 @@ namespace LorreNo
                     ShowFragment(new Geo05Frg00());
                     return true;
 
+                case Resource.Id.geo05_formulas:
+                    ShowDialog(new FormulaClass5(), "FormulaClass5");
+                    return true;
+
+                case Resource.Id.geo05_symbols:
+                    ShowDialog(new SymbolsClass5(), "SymbolsClass5");
+                    return true;
+
+                case Resource.Id.geo05_references:
+                    ShowDialog(new ReferencesClass5(), "ReferencesClass5");
+                    return true;
+
+                case Resource.Id.geo05_exit:
+                    ShowDialog(new ExitMenugeoType5(), "ExitMenugeoType5");
+                    return true;
+
                 case Resource.Id.geo05_unitsSystem:
                     StartActivity(typeof(UnitsSystemActivity));
                     return true;
 
                 default: return base.OnOptionsItemSelected(item);
             }
+        }
+
+        void ShowDialog(Android.Support.V4.App.DialogFragment dialogFragment, string tag)
+        {
+            Android.Support.V4.App.FragmentTransaction transaction = SupportFragmentManager.BeginTransaction();
+            dialogFragment.Show(transaction, tag);
         }
 
         void ShowFragment(Fragment selectedFragment)

@@ -134,6 +134,7 @@ namespace Android.App
         public void SetTitle(string title) { Title = title; }
         public void SetTitle(int titleId) { Title = AppRes.String(titleId); }
         public void SetCanceledOnTouchOutside(bool cancel) { }
+        public bool RequestWindowFeature(int featureId) => true;
         public virtual void Dismiss() { }
     }
 

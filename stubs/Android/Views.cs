@@ -12,6 +12,8 @@ namespace Android.Views
 {
     public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
 
+    public enum WindowFeatures { NoTitle = 1 }
+
     public interface IAttributeSet { }
 
     public class View : Java.Lang.Object

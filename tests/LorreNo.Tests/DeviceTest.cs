@@ -45,6 +45,28 @@ namespace LorreNo.Tests
         /// <summary>The text of a string resource, as the app shows it.</summary>
         protected static string Text(int id) => AppRes.String(id);
 
+        /// <summary>The text shown by a visible view of the top dialog or of the screen; null where
+        /// no such view is shown.</summary>
+        protected static string TextOf(string id)
+        {
+            string text = null;
+            Host.Loop.Invoke(() =>
+            {
+                var views = new[] { Host.Current.Dialogs.LastOrDefault()?.View, Host.Current.ContentView };
+                text = views.Select(v => v?.FindViewById(AppRes.Id("id", id))).OfType<Android.Widget.TextView>().FirstOrDefault(v => v.IsShown)?.Text;
+            });
+            return text;
+        }
+
+        /// <summary>From the main screen, starts a design with that theory ("Rankine" or
+        /// "Coulomb") and unit system ("US", "SI" or "Metric"), as a person does.</summary>
+        protected void StartDesign(string theory, string units)
+        {
+            Do("tap btnGeo05", theory == "Rankine" ? "tap radioRakine" : "tap radioCoulomb", "tap contbtn011",
+               "menu geo05_unitsSystem", "tap " + units, "tap cancelden");
+            Assert.Equal("Geo05", Screen);
+        }
+
         protected static string Screen => Host.Current?.GetType().Name;
 
         protected static string NewEmail() => "user" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com";
