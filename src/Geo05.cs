@@ -38,6 +38,14 @@ namespace LorreNo
                     ShowFragment(new Geo05Frg00());
                     return true;
 
+                case Resource.Id.geo05_design:
+                    ShowFragment(new Geo05Frg06());
+                    return true;
+
+                case Resource.Id.geo05_stability:
+                    ShowFragment(new Geo05Frg08());
+                    return true;
+
                 case Resource.Id.geo05_unitsSystem:
                     StartActivity(typeof(UnitsSystemActivity));
                     return true;

@@ -142,8 +142,8 @@ namespace LorreNo.FragmentsGeo
                                 // degrees, and dividing by 57.2958 turns them into radians. Worked
                                 // example: with Tita 90, Phi 30, Beta 0 and Delta 0, the numerator
                                 // is sin²(120°) = 0.75. The denominator is 1 · 1 · (1 +
-                                // √(0.866·0.5 / 1))² ≈ 2.749, which gives about 0.273.
-                                double PtActiveCoulomb = (Java.Lang.Math.Pow(Java.Lang.Math.Sin((dblTita + dblPhi) / 57.2958), 2) / ((Java.Lang.Math.Pow(Java.Lang.Math.Sin(dblTita / 57.2958), 2)) * Java.Lang.Math.Sin((dblTita - dblDelta) / 57.2958) * (Java.Lang.Math.Pow(1 + Java.Lang.Math.Pow((Java.Lang.Math.Sin((dblPhi + dblTita) / 57.2958) * Java.Lang.Math.Sin((dblPhi - dblBeta) / 57.2958)) / (Java.Lang.Math.Sin((dblTita - dblDelta) / 57.2958) * Java.Lang.Math.Sin((dblTita + dblBeta) / 57.2958)), 0.5), 2))));
+                                // √(0.5·0.5 / 1))² = 2.25, which gives 1/3, as Rankine does.
+                                double PtActiveCoulomb = (Java.Lang.Math.Pow(Java.Lang.Math.Sin((dblTita + dblPhi) / 57.2958), 2) / ((Java.Lang.Math.Pow(Java.Lang.Math.Sin(dblTita / 57.2958), 2)) * Java.Lang.Math.Sin((dblTita - dblDelta) / 57.2958) * (Java.Lang.Math.Pow(1 + Java.Lang.Math.Pow((Java.Lang.Math.Sin((dblPhi + dblDelta) / 57.2958) * Java.Lang.Math.Sin((dblPhi - dblBeta) / 57.2958)) / (Java.Lang.Math.Sin((dblTita - dblDelta) / 57.2958) * Java.Lang.Math.Sin((dblTita + dblBeta) / 57.2958)), 0.5), 2))));
                                 double dblGammaS = Convert.ToDouble(PrGammaS);
                                 // "Metric" and "SI" share the same factors here. Any UnitsSet
                                 // value other than Metric, SI or US skips the calculation

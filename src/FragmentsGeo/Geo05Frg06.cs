@@ -8,7 +8,6 @@ using Android.Support.V4.App;
 using Android.Views;
 using Android.Widget;
 using LorreNo.FragmentsGeo;
-using Xamarin.Essentials;
 
 namespace LorreNo.FragmentsGeo
 {
@@ -390,7 +389,7 @@ namespace LorreNo.FragmentsGeo
 
                     double TitaSinSubtract = Math.Sin((doubleCantidaTita - doubleCantidadDelta) / 57.2958);
 
-                    double SinPhiTita = Math.Sin((doubleCantidadPhi + doubleCantidaTita) / 57.2958);
+                    double SinPhiTita = Math.Sin((doubleCantidadPhi + doubleCantidadDelta) / 57.2958);
 
                     double SinPhiBeta = Math.Sin((doubleCantidadPhi - doubleCantidadBeta) / 57.2958);
 
@@ -439,13 +438,13 @@ namespace LorreNo.FragmentsGeo
 
                         double cantidadKp= Math.Pow(Math.Sin((doubleCantidaTita - doubleCantidadPhi) / 57.2958), 2) / (Math.Pow(Math.Sin(doubleCantidaTita / 57.2958), 2) *
                         Math.Sin((doubleCantidaTita + doubleCantidadDelta) / 57.2958)
-                        * Math.Pow(1 - Math.Pow((Math.Sin((doubleCantidadPhi + doubleCantidaTita) / 57.2958) *
-                        Math.Sin((doubleCantidadPhi - doubleCantidadBeta) / 57.2958)) /
+                        * Math.Pow(1 - Math.Pow((Math.Sin((doubleCantidadPhi + doubleCantidadDelta) / 57.2958) *
+                        Math.Sin((doubleCantidadPhi + doubleCantidadBeta) / 57.2958)) /
                         (Math.Sin((doubleCantidaTita + doubleCantidadDelta) / 57.2958) * Math.Sin((doubleCantidaTita + doubleCantidadBeta) / 57.2958))
                         , 0.5), 2));
 
                         double cantidadPp= 0.5 * cantidadKp * doubleCantidadGammaS * Math.Pow(cantidadHp, 2)
-                        - 2 * doubleCantidadCohesion * cantidadHp * Math.Pow(cantidadKp, 0.5);
+                        + 2 * doubleCantidadCohesion * cantidadHp * Math.Pow(cantidadKp, 0.5);
 
                         shrPreferencesEditor.PutString("cantidadKp", cantidadKp.ToString());
                         shrPreferencesEditor.PutString("cantidadPp", cantidadPp.ToString());
@@ -790,12 +789,10 @@ namespace LorreNo.FragmentsGeo
                                 textQtyP_water_aV.Text = cantidadWT_A_V.ToString("#.##");
 
                                 shrPreferencesEditor = ShrPreferences.Edit();
-                                // In this branch the water loads are saved already rounded to four
-                                // decimals, and an exact zero is saved as an empty string.
-                                shrPreferencesEditor.PutString("cantidadWT_A", cantidadWT_A.ToString("#.####"));
-                                shrPreferencesEditor.PutString("cantidadWT_A_H", cantidadWT_A_H.ToString("#.####"));
-                                shrPreferencesEditor.PutString("cantidadWT_A_V", cantidadWT_A_V.ToString("#.####"));
-                                shrPreferencesEditor.PutString("cantidadWT_P", cantidadWT_P.ToString("#.####"));
+                                shrPreferencesEditor.PutString("cantidadWT_A", cantidadWT_A.ToString());
+                                shrPreferencesEditor.PutString("cantidadWT_A_H", cantidadWT_A_H.ToString());
+                                shrPreferencesEditor.PutString("cantidadWT_A_V", cantidadWT_A_V.ToString());
+                                shrPreferencesEditor.PutString("cantidadWT_P", cantidadWT_P.ToString());
                                 shrPreferencesEditor.Apply();
                             }
 
@@ -817,10 +814,10 @@ namespace LorreNo.FragmentsGeo
                                 textQtyP_water_aV.Text = cantidadWT_A_V.ToString("#.##");
 
                                 shrPreferencesEditor = ShrPreferences.Edit();
-                                shrPreferencesEditor.PutString("cantidadWT_A", cantidadWT_A.ToString("#.####"));
-                                shrPreferencesEditor.PutString("cantidadWT_A_H", cantidadWT_A_H.ToString("#.####"));
-                                shrPreferencesEditor.PutString("cantidadWT_A_V", cantidadWT_A_V.ToString("#.####"));
-                                shrPreferencesEditor.PutString("cantidadWT_P", cantidadWT_P.ToString("#.####"));
+                                shrPreferencesEditor.PutString("cantidadWT_A", cantidadWT_A.ToString());
+                                shrPreferencesEditor.PutString("cantidadWT_A_H", cantidadWT_A_H.ToString());
+                                shrPreferencesEditor.PutString("cantidadWT_A_V", cantidadWT_A_V.ToString());
+                                shrPreferencesEditor.PutString("cantidadWT_P", cantidadWT_P.ToString());
                                 shrPreferencesEditor.Apply();
                             }
 
@@ -842,10 +839,10 @@ namespace LorreNo.FragmentsGeo
                                 textQtyP_water_aV.Text = cantidadWT_A_V.ToString("#.##");
 
                                 shrPreferencesEditor = ShrPreferences.Edit();
-                                shrPreferencesEditor.PutString("cantidadWT_A", cantidadWT_A.ToString("#.####"));
-                                shrPreferencesEditor.PutString("cantidadWT_A_H", cantidadWT_A_H.ToString("#.####"));
-                                shrPreferencesEditor.PutString("cantidadWT_A_V", cantidadWT_A_V.ToString("#.####"));
-                                shrPreferencesEditor.PutString("cantidadWT_P", cantidadWT_P.ToString("#.####"));
+                                shrPreferencesEditor.PutString("cantidadWT_A", cantidadWT_A.ToString());
+                                shrPreferencesEditor.PutString("cantidadWT_A_H", cantidadWT_A_H.ToString());
+                                shrPreferencesEditor.PutString("cantidadWT_A_V", cantidadWT_A_V.ToString());
+                                shrPreferencesEditor.PutString("cantidadWT_P", cantidadWT_P.ToString());
                                 shrPreferencesEditor.Apply();
                             }
                         }

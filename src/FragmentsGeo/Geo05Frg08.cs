@@ -16,7 +16,6 @@ using Android.Text;
 using Android.Graphics;
 
 
-using LorreNo.Resources;
 
 namespace LorreNo.FragmentsGeo
 {
@@ -590,16 +589,16 @@ namespace LorreNo.FragmentsGeo
 					if (dblPCuarenta < dblFS_Slipping)
 					{
 						textPcomparisonSlipping.Text = Resources.GetString(Resource.String.smallerthan);
-						textFailedSlipping.Text = Resources.GetString(Resource.String.passed);
-						textFSSlipping1.Text = Resources.GetString(Resource.String.passed);
-						imgWarnSlipping.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedSlipping.Text = Resources.GetString(Resource.String.failed);
+						textFSSlipping1.Text = Resources.GetString(Resource.String.failed);
+						imgWarnSlipping.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 					if (dblPCuarenta > dblFS_Slipping)
 					{
 						textPcomparisonSlipping.Text = Resources.GetString(Resource.String.greaterthan);
-						textFailedSlipping.Text = Resources.GetString(Resource.String.failed);
-						textFSSlipping1.Text = Resources.GetString(Resource.String.failed);
-						imgWarnSlipping.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedSlipping.Text = Resources.GetString(Resource.String.passed);
+						textFSSlipping1.Text = Resources.GetString(Resource.String.passed);
+						imgWarnSlipping.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 
 					// This check also uses strict comparisons only. Equality or NaN leaves the
@@ -607,16 +606,16 @@ namespace LorreNo.FragmentsGeo
 					if (dblSH1MS1Pratio1 < dblFS_Overtuning)
 					{
 						textMcomparisonOverturning.Text = Resources.GetString(Resource.String.smallerthanOverturning);
-						textFailedOverturning.Text = Resources.GetString(Resource.String.passed);
-						textFSOverturning1.Text = Resources.GetString(Resource.String.passed);
-						imgWarnOverturning.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedOverturning.Text = Resources.GetString(Resource.String.failed);
+						textFSOverturning1.Text = Resources.GetString(Resource.String.failed);
+						imgWarnOverturning.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 					if (dblSH1MS1Pratio1 > dblFS_Overtuning)
 					{
 						textMcomparisonOverturning.Text = Resources.GetString(Resource.String.greaterthanOverturning);
-						textFailedOverturning.Text = Resources.GetString(Resource.String.failed);
-						textFSOverturning1.Text = Resources.GetString(Resource.String.failed);
-						imgWarnOverturning.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedOverturning.Text = Resources.GetString(Resource.String.passed);
+						textFSOverturning1.Text = Resources.GetString(Resource.String.passed);
+						imgWarnOverturning.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 
 					// Compares the factored maximum edge pressure, FS times the larger pressure,
@@ -624,16 +623,16 @@ namespace LorreNo.FragmentsGeo
 					if (dblFS_Bearing * dblSH1MS21 > dblSigmaS)
 					{
 						textcomparisonBasePressure.Text = Resources.GetString(Resource.String.greaterthanBasePressure);
-						textFailedBasePressure.Text = Resources.GetString(Resource.String.passed);
-						textFSBasePressure1.Text = Resources.GetString(Resource.String.passed);
-						imgWarnBasePressure.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedBasePressure.Text = Resources.GetString(Resource.String.failed);
+						textFSBasePressure1.Text = Resources.GetString(Resource.String.failed);
+						imgWarnBasePressure.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 					if (dblFS_Bearing * dblSH1MS21 < dblSigmaS)
 					{
 						textcomparisonBasePressure.Text = Resources.GetString(Resource.String.smallerthanBasePressure);
-						textFailedBasePressure.Text = Resources.GetString(Resource.String.failed);
-						textFSBasePressure1.Text = Resources.GetString(Resource.String.failed);
-						imgWarnBasePressure.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedBasePressure.Text = Resources.GetString(Resource.String.passed);
+						textFSBasePressure1.Text = Resources.GetString(Resource.String.passed);
+						imgWarnBasePressure.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 
 					// The same check on the effective-width pressure is repeated in the next pair
@@ -642,31 +641,31 @@ namespace LorreNo.FragmentsGeo
 					if (dblFS_Bearing * dblSH1MS22 > dblSigmaS)
 					{
 						textcomparisonBasePressure_.Text = Resources.GetString(Resource.String.greaterthanBasePressure_);
-						textFailedBasePressure_.Text = Resources.GetString(Resource.String.passed);
-						textFSBasePressure1_.Text = Resources.GetString(Resource.String.passed);
-						imgWarnBasePressure_.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedBasePressure_.Text = Resources.GetString(Resource.String.failed);
+						textFSBasePressure1_.Text = Resources.GetString(Resource.String.failed);
+						imgWarnBasePressure_.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 					if (dblFS_Bearing * dblSH1MS22 < dblSigmaS)
 					{
 						textcomparisonBasePressure_.Text = Resources.GetString(Resource.String.smallerthanBasePressure_);
-						textFailedBasePressure_.Text = Resources.GetString(Resource.String.failed);
-						textFSBasePressure1_.Text = Resources.GetString(Resource.String.failed);
-						imgWarnBasePressure_.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedBasePressure_.Text = Resources.GetString(Resource.String.passed);
+						textFSBasePressure1_.Text = Resources.GetString(Resource.String.passed);
+						imgWarnBasePressure_.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 
 					if (dblFS_Bearing * dblSH1MS22 > dblSigmaS)
 					{
 						textcomparisonBasePressure_.Text = Resources.GetString(Resource.String.greaterthanBasePressure_);
-						textFailedBasePressure_.Text = Resources.GetString(Resource.String.passed);
-						textFSBasePressure1_.Text = Resources.GetString(Resource.String.passed);
-						imgWarnBasePressure_.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedBasePressure_.Text = Resources.GetString(Resource.String.failed);
+						textFSBasePressure1_.Text = Resources.GetString(Resource.String.failed);
+						imgWarnBasePressure_.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 					if (dblFS_Bearing * dblSH1MS22 < dblSigmaS)
 					{
 						textcomparisonBasePressure_.Text = Resources.GetString(Resource.String.smallerthanBasePressure_);
-						textFailedBasePressure_.Text = Resources.GetString(Resource.String.failed);
-						textFSBasePressure1_.Text = Resources.GetString(Resource.String.failed);
-						imgWarnBasePressure_.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedBasePressure_.Text = Resources.GetString(Resource.String.passed);
+						textFSBasePressure1_.Text = Resources.GetString(Resource.String.passed);
+						imgWarnBasePressure_.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 
 					// Unlike the other checks, this pair is an if and else-if that covers every
@@ -675,16 +674,16 @@ namespace LorreNo.FragmentsGeo
 					if (dbleActual < dbleMax)
 					{
 						textPcomparisonEccentricity.Text = Resources.GetString(Resource.String.smallerthanEccentricity);
-						textFailedEccentricity.Text = Resources.GetString(Resource.String.failed);
-						texteLimit.Text = Resources.GetString(Resource.String.failed);
-						imgWarneLimit.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedEccentricity.Text = Resources.GetString(Resource.String.passed);
+						texteLimit.Text = Resources.GetString(Resource.String.passed);
+						imgWarneLimit.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 					else if (dbleActual >= dbleMax)
 					{
 						textPcomparisonEccentricity.Text = Resources.GetString(Resource.String.greaterthanEccentricity);
-						textFailedEccentricity.Text = Resources.GetString(Resource.String.passed);
-						texteLimit.Text = Resources.GetString(Resource.String.passed);
-						imgWarneLimit.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedEccentricity.Text = Resources.GetString(Resource.String.failed);
+						texteLimit.Text = Resources.GetString(Resource.String.failed);
+						imgWarneLimit.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 				}
 
@@ -808,76 +807,76 @@ namespace LorreNo.FragmentsGeo
 					if (dblPCuarenta < dblFS_Slipping)
 					{
 						textPcomparisonSlipping.Text = Resources.GetString(Resource.String.smallerthan);
-						textFailedSlipping.Text = Resources.GetString(Resource.String.passed);
-						textFSSlipping1.Text = Resources.GetString(Resource.String.passed);
-						imgWarnSlipping.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedSlipping.Text = Resources.GetString(Resource.String.failed);
+						textFSSlipping1.Text = Resources.GetString(Resource.String.failed);
+						imgWarnSlipping.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 					if (dblPCuarenta > dblFS_Slipping)
 					{
 						textPcomparisonSlipping.Text = Resources.GetString(Resource.String.greaterthan);
-						textFailedSlipping.Text = Resources.GetString(Resource.String.failed);
-						textFSSlipping1.Text = Resources.GetString(Resource.String.failed);
-						imgWarnSlipping.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedSlipping.Text = Resources.GetString(Resource.String.passed);
+						textFSSlipping1.Text = Resources.GetString(Resource.String.passed);
+						imgWarnSlipping.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 
 					if (dblSH1MS1Pratio1 < dblFS_Overtuning)
 					{
 						textMcomparisonOverturning.Text = Resources.GetString(Resource.String.smallerthanOverturning);
-						textFailedOverturning.Text = Resources.GetString(Resource.String.passed);
-						textFSOverturning1.Text = Resources.GetString(Resource.String.passed);
-						imgWarnOverturning.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedOverturning.Text = Resources.GetString(Resource.String.failed);
+						textFSOverturning1.Text = Resources.GetString(Resource.String.failed);
+						imgWarnOverturning.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 					if (dblSH1MS1Pratio1 > dblFS_Overtuning)
 					{
 						textMcomparisonOverturning.Text = Resources.GetString(Resource.String.greaterthanOverturning);
-						textFailedOverturning.Text = Resources.GetString(Resource.String.failed);
-						textFSOverturning1.Text = Resources.GetString(Resource.String.failed);
-						imgWarnOverturning.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedOverturning.Text = Resources.GetString(Resource.String.passed);
+						textFSOverturning1.Text = Resources.GetString(Resource.String.passed);
+						imgWarnOverturning.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 
 					if (dblFS_Bearing * dblSH1MS21 > dblSigmaS)
 					{
 						textcomparisonBasePressure.Text = Resources.GetString(Resource.String.greaterthanBasePressure);
-						textFailedBasePressure.Text = Resources.GetString(Resource.String.passed);
-						textFSBasePressure1.Text = Resources.GetString(Resource.String.passed);
-						imgWarnBasePressure.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedBasePressure.Text = Resources.GetString(Resource.String.failed);
+						textFSBasePressure1.Text = Resources.GetString(Resource.String.failed);
+						imgWarnBasePressure.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 					if (dblFS_Bearing * dblSH1MS21 < dblSigmaS)
 					{
 						textcomparisonBasePressure.Text = Resources.GetString(Resource.String.smallerthanBasePressure);
-						textFailedBasePressure.Text = Resources.GetString(Resource.String.failed);
-						textFSBasePressure1.Text = Resources.GetString(Resource.String.failed);
-						imgWarnBasePressure.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedBasePressure.Text = Resources.GetString(Resource.String.passed);
+						textFSBasePressure1.Text = Resources.GetString(Resource.String.passed);
+						imgWarnBasePressure.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 
 					if (dblFS_Bearing * dblSH1MS22 > dblSigmaS)
 					{
 						textcomparisonBasePressure_.Text = Resources.GetString(Resource.String.greaterthanBasePressure_);
-						textFailedBasePressure_.Text = Resources.GetString(Resource.String.passed);
-						textFSBasePressure1_.Text = Resources.GetString(Resource.String.passed);
-						imgWarnBasePressure_.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedBasePressure_.Text = Resources.GetString(Resource.String.failed);
+						textFSBasePressure1_.Text = Resources.GetString(Resource.String.failed);
+						imgWarnBasePressure_.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 					if (dblFS_Bearing * dblSH1MS22 < dblSigmaS)
 					{
 						textcomparisonBasePressure_.Text = Resources.GetString(Resource.String.smallerthanBasePressure_);
-						textFailedBasePressure_.Text = Resources.GetString(Resource.String.failed);
-						textFSBasePressure1_.Text = Resources.GetString(Resource.String.failed);
-						imgWarnBasePressure_.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedBasePressure_.Text = Resources.GetString(Resource.String.passed);
+						textFSBasePressure1_.Text = Resources.GetString(Resource.String.passed);
+						imgWarnBasePressure_.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 
 					if (dbleActual < dbleMax)
 					{
 						textPcomparisonEccentricity.Text = Resources.GetString(Resource.String.smallerthanEccentricity);
-						textFailedEccentricity.Text = Resources.GetString(Resource.String.failed);
-						texteLimit.Text = Resources.GetString(Resource.String.failed);
-						imgWarneLimit.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedEccentricity.Text = Resources.GetString(Resource.String.passed);
+						texteLimit.Text = Resources.GetString(Resource.String.passed);
+						imgWarneLimit.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 					else if (dbleActual >= dbleMax)
 					{
 						textPcomparisonEccentricity.Text = Resources.GetString(Resource.String.greaterthanEccentricity);
-						textFailedEccentricity.Text = Resources.GetString(Resource.String.passed);
-						texteLimit.Text = Resources.GetString(Resource.String.passed);
-						imgWarneLimit.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedEccentricity.Text = Resources.GetString(Resource.String.failed);
+						texteLimit.Text = Resources.GetString(Resource.String.failed);
+						imgWarneLimit.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 				}
 			}
@@ -1022,76 +1021,76 @@ namespace LorreNo.FragmentsGeo
 					if (dblPCuarenta < dblFS_Slipping)
 					{
 						textPcomparisonSlipping.Text = Resources.GetString(Resource.String.smallerthan);
-						textFailedSlipping.Text = Resources.GetString(Resource.String.passed);
-						textFSSlipping1.Text = Resources.GetString(Resource.String.passed);
-						imgWarnSlipping.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedSlipping.Text = Resources.GetString(Resource.String.failed);
+						textFSSlipping1.Text = Resources.GetString(Resource.String.failed);
+						imgWarnSlipping.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 					if (dblPCuarenta > dblFS_Slipping)
 					{
 						textPcomparisonSlipping.Text = Resources.GetString(Resource.String.greaterthan);
-						textFailedSlipping.Text = Resources.GetString(Resource.String.failed);
-						textFSSlipping1.Text = Resources.GetString(Resource.String.failed);
-						imgWarnSlipping.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedSlipping.Text = Resources.GetString(Resource.String.passed);
+						textFSSlipping1.Text = Resources.GetString(Resource.String.passed);
+						imgWarnSlipping.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 
 					if (dblSH1MS1Pratio1 < dblFS_Overtuning)
 					{
 						textMcomparisonOverturning.Text = Resources.GetString(Resource.String.smallerthanOverturning);
-						textFailedOverturning.Text = Resources.GetString(Resource.String.passed);
-						textFSOverturning1.Text = Resources.GetString(Resource.String.passed);
-						imgWarnOverturning.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedOverturning.Text = Resources.GetString(Resource.String.failed);
+						textFSOverturning1.Text = Resources.GetString(Resource.String.failed);
+						imgWarnOverturning.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 					if (dblSH1MS1Pratio1 > dblFS_Overtuning)
 					{
 						textMcomparisonOverturning.Text = Resources.GetString(Resource.String.greaterthanOverturning);
-						textFailedOverturning.Text = Resources.GetString(Resource.String.failed);
-						textFSOverturning1.Text = Resources.GetString(Resource.String.failed);
-						imgWarnOverturning.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedOverturning.Text = Resources.GetString(Resource.String.passed);
+						textFSOverturning1.Text = Resources.GetString(Resource.String.passed);
+						imgWarnOverturning.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 
 					if (dblFS_Bearing * dblSH1MS21 > dblSigmaS)
 					{
 						textcomparisonBasePressure.Text = Resources.GetString(Resource.String.greaterthanBasePressure);
-						textFailedBasePressure.Text = Resources.GetString(Resource.String.passed);
-						textFSBasePressure1.Text = Resources.GetString(Resource.String.passed);
-						imgWarnBasePressure.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedBasePressure.Text = Resources.GetString(Resource.String.failed);
+						textFSBasePressure1.Text = Resources.GetString(Resource.String.failed);
+						imgWarnBasePressure.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 					if (dblFS_Bearing * dblSH1MS21 < dblSigmaS)
 					{
 						textcomparisonBasePressure.Text = Resources.GetString(Resource.String.smallerthanBasePressure);
-						textFailedBasePressure.Text = Resources.GetString(Resource.String.failed);
-						textFSBasePressure1.Text = Resources.GetString(Resource.String.failed);
-						imgWarnBasePressure.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedBasePressure.Text = Resources.GetString(Resource.String.passed);
+						textFSBasePressure1.Text = Resources.GetString(Resource.String.passed);
+						imgWarnBasePressure.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 
 					if (dblFS_Bearing * dblSH1MS22 > dblSigmaS)
 					{
 						textcomparisonBasePressure_.Text = Resources.GetString(Resource.String.greaterthanBasePressure_);
-						textFailedBasePressure_.Text = Resources.GetString(Resource.String.passed);
-						textFSBasePressure1_.Text = Resources.GetString(Resource.String.passed);
-						imgWarnBasePressure_.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedBasePressure_.Text = Resources.GetString(Resource.String.failed);
+						textFSBasePressure1_.Text = Resources.GetString(Resource.String.failed);
+						imgWarnBasePressure_.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 					if (dblFS_Bearing * dblSH1MS22 < dblSigmaS)
 					{
 						textcomparisonBasePressure_.Text = Resources.GetString(Resource.String.smallerthanBasePressure_);
-						textFailedBasePressure_.Text = Resources.GetString(Resource.String.failed);
-						textFSBasePressure1_.Text = Resources.GetString(Resource.String.failed);
-						imgWarnBasePressure_.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedBasePressure_.Text = Resources.GetString(Resource.String.passed);
+						textFSBasePressure1_.Text = Resources.GetString(Resource.String.passed);
+						imgWarnBasePressure_.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 
 					if (dbleActual < dbleMax)
 					{
 						textPcomparisonEccentricity.Text = Resources.GetString(Resource.String.smallerthanEccentricity);
-						textFailedEccentricity.Text = Resources.GetString(Resource.String.failed);
-						texteLimit.Text = Resources.GetString(Resource.String.failed);
-						imgWarneLimit.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedEccentricity.Text = Resources.GetString(Resource.String.passed);
+						texteLimit.Text = Resources.GetString(Resource.String.passed);
+						imgWarneLimit.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 					else if (dbleActual >= dbleMax)
 					{
 						textPcomparisonEccentricity.Text = Resources.GetString(Resource.String.greaterthanEccentricity);
-						textFailedEccentricity.Text = Resources.GetString(Resource.String.passed);
-						texteLimit.Text = Resources.GetString(Resource.String.passed);
-						imgWarneLimit.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedEccentricity.Text = Resources.GetString(Resource.String.failed);
+						texteLimit.Text = Resources.GetString(Resource.String.failed);
+						imgWarneLimit.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 				}
 
@@ -1211,76 +1210,76 @@ namespace LorreNo.FragmentsGeo
 					if (dblPCuarenta < dblFS_Slipping)
 					{
 						textPcomparisonSlipping.Text = Resources.GetString(Resource.String.smallerthan);
-						textFailedSlipping.Text = Resources.GetString(Resource.String.passed);
-						textFSSlipping1.Text = Resources.GetString(Resource.String.passed);
-						imgWarnSlipping.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedSlipping.Text = Resources.GetString(Resource.String.failed);
+						textFSSlipping1.Text = Resources.GetString(Resource.String.failed);
+						imgWarnSlipping.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 					if (dblPCuarenta > dblFS_Slipping)
 					{
 						textPcomparisonSlipping.Text = Resources.GetString(Resource.String.greaterthan);
-						textFailedSlipping.Text = Resources.GetString(Resource.String.failed);
-						textFSSlipping1.Text = Resources.GetString(Resource.String.failed);
-						imgWarnSlipping.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedSlipping.Text = Resources.GetString(Resource.String.passed);
+						textFSSlipping1.Text = Resources.GetString(Resource.String.passed);
+						imgWarnSlipping.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 
 					if (dblSH1MS1Pratio1 < dblFS_Overtuning)
 					{
 						textMcomparisonOverturning.Text = Resources.GetString(Resource.String.smallerthanOverturning);
-						textFailedOverturning.Text = Resources.GetString(Resource.String.passed);
-						textFSOverturning1.Text = Resources.GetString(Resource.String.passed);
-						imgWarnOverturning.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedOverturning.Text = Resources.GetString(Resource.String.failed);
+						textFSOverturning1.Text = Resources.GetString(Resource.String.failed);
+						imgWarnOverturning.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 					if (dblSH1MS1Pratio1 > dblFS_Overtuning)
 					{
 						textMcomparisonOverturning.Text = Resources.GetString(Resource.String.greaterthanOverturning);
-						textFailedOverturning.Text = Resources.GetString(Resource.String.failed);
-						textFSOverturning1.Text = Resources.GetString(Resource.String.failed);
-						imgWarnOverturning.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedOverturning.Text = Resources.GetString(Resource.String.passed);
+						textFSOverturning1.Text = Resources.GetString(Resource.String.passed);
+						imgWarnOverturning.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 
 					if (dblFS_Bearing * dblSH1MS21 > dblSigmaS)
 					{
 						textcomparisonBasePressure.Text = Resources.GetString(Resource.String.greaterthanBasePressure);
-						textFailedBasePressure.Text = Resources.GetString(Resource.String.passed);
-						textFSBasePressure1.Text = Resources.GetString(Resource.String.passed);
-						imgWarnBasePressure.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedBasePressure.Text = Resources.GetString(Resource.String.failed);
+						textFSBasePressure1.Text = Resources.GetString(Resource.String.failed);
+						imgWarnBasePressure.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 					if (dblFS_Bearing * dblSH1MS21 < dblSigmaS)
 					{
 						textcomparisonBasePressure.Text = Resources.GetString(Resource.String.smallerthanBasePressure);
-						textFailedBasePressure.Text = Resources.GetString(Resource.String.failed);
-						textFSBasePressure1.Text = Resources.GetString(Resource.String.failed);
-						imgWarnBasePressure.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedBasePressure.Text = Resources.GetString(Resource.String.passed);
+						textFSBasePressure1.Text = Resources.GetString(Resource.String.passed);
+						imgWarnBasePressure.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 
 					if (dblFS_Bearing * dblSH1MS22 > dblSigmaS)
 					{
 						textcomparisonBasePressure_.Text = Resources.GetString(Resource.String.greaterthanBasePressure_);
-						textFailedBasePressure_.Text = Resources.GetString(Resource.String.passed);
-						textFSBasePressure1_.Text = Resources.GetString(Resource.String.passed);
-						imgWarnBasePressure_.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedBasePressure_.Text = Resources.GetString(Resource.String.failed);
+						textFSBasePressure1_.Text = Resources.GetString(Resource.String.failed);
+						imgWarnBasePressure_.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 					if (dblFS_Bearing * dblSH1MS22 < dblSigmaS)
 					{
 						textcomparisonBasePressure_.Text = Resources.GetString(Resource.String.smallerthanBasePressure_);
-						textFailedBasePressure_.Text = Resources.GetString(Resource.String.failed);
-						textFSBasePressure1_.Text = Resources.GetString(Resource.String.failed);
-						imgWarnBasePressure_.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedBasePressure_.Text = Resources.GetString(Resource.String.passed);
+						textFSBasePressure1_.Text = Resources.GetString(Resource.String.passed);
+						imgWarnBasePressure_.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 
 					if (dbleActual < dbleMax)
 					{
 						textPcomparisonEccentricity.Text = Resources.GetString(Resource.String.smallerthanEccentricity);
-						textFailedEccentricity.Text = Resources.GetString(Resource.String.failed);
-						texteLimit.Text = Resources.GetString(Resource.String.failed);
-						imgWarneLimit.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedEccentricity.Text = Resources.GetString(Resource.String.passed);
+						texteLimit.Text = Resources.GetString(Resource.String.passed);
+						imgWarneLimit.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 					else if (dbleActual >= dbleMax)
 					{
 						textPcomparisonEccentricity.Text = Resources.GetString(Resource.String.greaterthanEccentricity);
-						textFailedEccentricity.Text = Resources.GetString(Resource.String.passed);
-						texteLimit.Text = Resources.GetString(Resource.String.passed);
-						imgWarneLimit.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedEccentricity.Text = Resources.GetString(Resource.String.failed);
+						texteLimit.Text = Resources.GetString(Resource.String.failed);
+						imgWarneLimit.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 				}
 			}
@@ -1423,76 +1422,76 @@ namespace LorreNo.FragmentsGeo
 					if (dblPCuarenta < dblFS_Slipping)
 					{
 						textPcomparisonSlipping.Text = Resources.GetString(Resource.String.smallerthan);
-						textFailedSlipping.Text = Resources.GetString(Resource.String.passed);
-						textFSSlipping1.Text = Resources.GetString(Resource.String.passed);
-						imgWarnSlipping.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedSlipping.Text = Resources.GetString(Resource.String.failed);
+						textFSSlipping1.Text = Resources.GetString(Resource.String.failed);
+						imgWarnSlipping.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 					if (dblPCuarenta > dblFS_Slipping)
 					{
 						textPcomparisonSlipping.Text = Resources.GetString(Resource.String.greaterthan);
-						textFailedSlipping.Text = Resources.GetString(Resource.String.failed);
-						textFSSlipping1.Text = Resources.GetString(Resource.String.failed);
-						imgWarnSlipping.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedSlipping.Text = Resources.GetString(Resource.String.passed);
+						textFSSlipping1.Text = Resources.GetString(Resource.String.passed);
+						imgWarnSlipping.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 
 					if (dblSH1MS1Pratio1 < dblFS_Overtuning)
 					{
 						textMcomparisonOverturning.Text = Resources.GetString(Resource.String.smallerthanOverturning);
-						textFailedOverturning.Text = Resources.GetString(Resource.String.passed);
-						textFSOverturning1.Text = Resources.GetString(Resource.String.passed);
-						imgWarnOverturning.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedOverturning.Text = Resources.GetString(Resource.String.failed);
+						textFSOverturning1.Text = Resources.GetString(Resource.String.failed);
+						imgWarnOverturning.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 					if (dblSH1MS1Pratio1 > dblFS_Overtuning)
 					{
 						textMcomparisonOverturning.Text = Resources.GetString(Resource.String.greaterthanOverturning);
-						textFailedOverturning.Text = Resources.GetString(Resource.String.failed);
-						textFSOverturning1.Text = Resources.GetString(Resource.String.failed);
-						imgWarnOverturning.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedOverturning.Text = Resources.GetString(Resource.String.passed);
+						textFSOverturning1.Text = Resources.GetString(Resource.String.passed);
+						imgWarnOverturning.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 
 					if (dblFS_Bearing * dblSH1MS21 > dblSigmaS)
 					{
 						textcomparisonBasePressure.Text = Resources.GetString(Resource.String.greaterthanBasePressure);
-						textFailedBasePressure.Text = Resources.GetString(Resource.String.passed);
-						textFSBasePressure1.Text = Resources.GetString(Resource.String.passed);
-						imgWarnBasePressure.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedBasePressure.Text = Resources.GetString(Resource.String.failed);
+						textFSBasePressure1.Text = Resources.GetString(Resource.String.failed);
+						imgWarnBasePressure.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 					if (dblFS_Bearing * dblSH1MS21 < dblSigmaS)
 					{
 						textcomparisonBasePressure.Text = Resources.GetString(Resource.String.smallerthanBasePressure);
-						textFailedBasePressure.Text = Resources.GetString(Resource.String.failed);
-						textFSBasePressure1.Text = Resources.GetString(Resource.String.failed);
-						imgWarnBasePressure.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedBasePressure.Text = Resources.GetString(Resource.String.passed);
+						textFSBasePressure1.Text = Resources.GetString(Resource.String.passed);
+						imgWarnBasePressure.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 
 					if (dblFS_Bearing * dblSH1MS22 > dblSigmaS)
 					{
 						textcomparisonBasePressure_.Text = Resources.GetString(Resource.String.greaterthanBasePressure_);
-						textFailedBasePressure_.Text = Resources.GetString(Resource.String.passed);
-						textFSBasePressure1_.Text = Resources.GetString(Resource.String.passed);
-						imgWarnBasePressure_.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedBasePressure_.Text = Resources.GetString(Resource.String.failed);
+						textFSBasePressure1_.Text = Resources.GetString(Resource.String.failed);
+						imgWarnBasePressure_.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 					if (dblFS_Bearing * dblSH1MS22 < dblSigmaS)
 					{
 						textcomparisonBasePressure_.Text = Resources.GetString(Resource.String.smallerthanBasePressure_);
-						textFailedBasePressure_.Text = Resources.GetString(Resource.String.failed);
-						textFSBasePressure1_.Text = Resources.GetString(Resource.String.failed);
-						imgWarnBasePressure_.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedBasePressure_.Text = Resources.GetString(Resource.String.passed);
+						textFSBasePressure1_.Text = Resources.GetString(Resource.String.passed);
+						imgWarnBasePressure_.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 
 					if (dbleActual < dbleMax)
 					{
 						textPcomparisonEccentricity.Text = Resources.GetString(Resource.String.smallerthanEccentricity);
-						textFailedEccentricity.Text = Resources.GetString(Resource.String.failed);
-						texteLimit.Text = Resources.GetString(Resource.String.failed);
-						imgWarneLimit.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedEccentricity.Text = Resources.GetString(Resource.String.passed);
+						texteLimit.Text = Resources.GetString(Resource.String.passed);
+						imgWarneLimit.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 					else if (dbleActual >= dbleMax)
 					{
 						textPcomparisonEccentricity.Text = Resources.GetString(Resource.String.greaterthanEccentricity);
-						textFailedEccentricity.Text = Resources.GetString(Resource.String.passed);
-						texteLimit.Text = Resources.GetString(Resource.String.passed);
-						imgWarneLimit.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedEccentricity.Text = Resources.GetString(Resource.String.failed);
+						texteLimit.Text = Resources.GetString(Resource.String.failed);
+						imgWarneLimit.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 				}
 
@@ -1612,76 +1611,76 @@ namespace LorreNo.FragmentsGeo
 					if (dblPCuarenta < dblFS_Slipping)
 					{
 						textPcomparisonSlipping.Text = Resources.GetString(Resource.String.smallerthan);
-						textFailedSlipping.Text = Resources.GetString(Resource.String.passed);
-						textFSSlipping1.Text = Resources.GetString(Resource.String.passed);
-						imgWarnSlipping.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedSlipping.Text = Resources.GetString(Resource.String.failed);
+						textFSSlipping1.Text = Resources.GetString(Resource.String.failed);
+						imgWarnSlipping.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 					if (dblPCuarenta > dblFS_Slipping)
 					{
 						textPcomparisonSlipping.Text = Resources.GetString(Resource.String.greaterthan);
-						textFailedSlipping.Text = Resources.GetString(Resource.String.failed);
-						textFSSlipping1.Text = Resources.GetString(Resource.String.failed);
-						imgWarnSlipping.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedSlipping.Text = Resources.GetString(Resource.String.passed);
+						textFSSlipping1.Text = Resources.GetString(Resource.String.passed);
+						imgWarnSlipping.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 
 					if (dblSH1MS1Pratio1 < dblFS_Overtuning)
 					{
 						textMcomparisonOverturning.Text = Resources.GetString(Resource.String.smallerthanOverturning);
-						textFailedOverturning.Text = Resources.GetString(Resource.String.passed);
-						textFSOverturning1.Text = Resources.GetString(Resource.String.passed);
-						imgWarnOverturning.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedOverturning.Text = Resources.GetString(Resource.String.failed);
+						textFSOverturning1.Text = Resources.GetString(Resource.String.failed);
+						imgWarnOverturning.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 					if (dblSH1MS1Pratio1 > dblFS_Overtuning)
 					{
 						textMcomparisonOverturning.Text = Resources.GetString(Resource.String.greaterthanOverturning);
-						textFailedOverturning.Text = Resources.GetString(Resource.String.failed);
-						textFSOverturning1.Text = Resources.GetString(Resource.String.failed);
-						imgWarnOverturning.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedOverturning.Text = Resources.GetString(Resource.String.passed);
+						textFSOverturning1.Text = Resources.GetString(Resource.String.passed);
+						imgWarnOverturning.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 
 					if (dblFS_Bearing * dblSH1MS21 > dblSigmaS)
 					{
 						textcomparisonBasePressure.Text = Resources.GetString(Resource.String.greaterthanBasePressure);
-						textFailedBasePressure.Text = Resources.GetString(Resource.String.passed);
-						textFSBasePressure1.Text = Resources.GetString(Resource.String.passed);
-						imgWarnBasePressure.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedBasePressure.Text = Resources.GetString(Resource.String.failed);
+						textFSBasePressure1.Text = Resources.GetString(Resource.String.failed);
+						imgWarnBasePressure.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 					if (dblFS_Bearing * dblSH1MS21 < dblSigmaS)
 					{
 						textcomparisonBasePressure.Text = Resources.GetString(Resource.String.smallerthanBasePressure);
-						textFailedBasePressure.Text = Resources.GetString(Resource.String.failed);
-						textFSBasePressure1.Text = Resources.GetString(Resource.String.failed);
-						imgWarnBasePressure.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedBasePressure.Text = Resources.GetString(Resource.String.passed);
+						textFSBasePressure1.Text = Resources.GetString(Resource.String.passed);
+						imgWarnBasePressure.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 
 					if (dblFS_Bearing * dblSH1MS22 > dblSigmaS)
 					{
 						textcomparisonBasePressure_.Text = Resources.GetString(Resource.String.greaterthanBasePressure_);
-						textFailedBasePressure_.Text = Resources.GetString(Resource.String.passed);
-						textFSBasePressure1_.Text = Resources.GetString(Resource.String.passed);
-						imgWarnBasePressure_.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedBasePressure_.Text = Resources.GetString(Resource.String.failed);
+						textFSBasePressure1_.Text = Resources.GetString(Resource.String.failed);
+						imgWarnBasePressure_.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 					if (dblFS_Bearing * dblSH1MS22 < dblSigmaS)
 					{
 						textcomparisonBasePressure_.Text = Resources.GetString(Resource.String.smallerthanBasePressure_);
-						textFailedBasePressure_.Text = Resources.GetString(Resource.String.failed);
-						textFSBasePressure1_.Text = Resources.GetString(Resource.String.failed);
-						imgWarnBasePressure_.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedBasePressure_.Text = Resources.GetString(Resource.String.passed);
+						textFSBasePressure1_.Text = Resources.GetString(Resource.String.passed);
+						imgWarnBasePressure_.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 
 					if (dbleActual < dbleMax)
 					{
 						textPcomparisonEccentricity.Text = Resources.GetString(Resource.String.smallerthanEccentricity);
-						textFailedEccentricity.Text = Resources.GetString(Resource.String.failed);
-						texteLimit.Text = Resources.GetString(Resource.String.failed);
-						imgWarneLimit.SetImageResource(Resource.Drawable.RedIndicator);
+						textFailedEccentricity.Text = Resources.GetString(Resource.String.passed);
+						texteLimit.Text = Resources.GetString(Resource.String.passed);
+						imgWarneLimit.SetImageResource(Resource.Drawable.GreenIndicator);
 					}
 					else if (dbleActual >= dbleMax)
 					{
 						textPcomparisonEccentricity.Text = Resources.GetString(Resource.String.greaterthanEccentricity);
-						textFailedEccentricity.Text = Resources.GetString(Resource.String.passed);
-						texteLimit.Text = Resources.GetString(Resource.String.passed);
-						imgWarneLimit.SetImageResource(Resource.Drawable.GreenIndicator);
+						textFailedEccentricity.Text = Resources.GetString(Resource.String.failed);
+						texteLimit.Text = Resources.GetString(Resource.String.failed);
+						imgWarneLimit.SetImageResource(Resource.Drawable.RedIndicator);
 					}
 				}
 			}

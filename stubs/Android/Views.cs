@@ -219,6 +219,7 @@ namespace Android.Views.Animations
         public long StartOffset { get; set; }
         public RepeatMode RepeatMode { get; set; }
         public int RepeatCount { get; set; }
+        public const int Infinite = -1;
     }
 
     public class AlphaAnimation : Animation
