@@ -5,7 +5,6 @@ using Android.Util;
 using Java.Lang;
 using Android.Content;
 using Plugin.InAppBilling;
-using Android.Graphics;
 using Android.Preferences;
 using Android.Content.Res;
 using Plugin.CurrentActivity;

@@ -1,6 +1,8 @@
 using Android.App;
+using Android.Content;
 using Android.OS;
 using Android.Support.V7.App;
+using Android.Widget;
 
 namespace LorreNo
 {
@@ -10,10 +12,23 @@ namespace LorreNo
     [Activity(Label = "@string/app_name", Theme = "@style/Theme.Geo", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
     public class MainActivity : AppCompatActivity
     {
+        protected override void AttachBaseContext(Context @base)
+        {
+            base.AttachBaseContext(LanguageSettings.OnAttach(@base));
+        }
+
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.activity_main);
+
+            new DatabaseHelper(this).CreateDataBase();
+
+            Button mbtnShop = FindViewById<Button>(Resource.Id.mbtnShop);
+            mbtnShop.Click += (o, e) => StartActivity(new Intent(this, typeof(ShopActivity)));
+
+            Button sendButton = FindViewById<Button>(Resource.Id.sendButton);
+            sendButton.Click += (o, e) => StartActivity(new Intent(this, typeof(SendEmail)));
         }
     }
 }

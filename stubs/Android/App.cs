@@ -22,6 +22,8 @@ namespace Android.App
         public Android.Content.PM.ScreenOrientation ScreenOrientation { get; set; }
     }
 
+    public enum Result { Canceled = 0, Ok = -1, FirstUser = 1 }
+
     public class Application : ContextWrapper
     {
         public static Context Context { get; internal set; }
@@ -50,6 +52,7 @@ namespace Android.App
         protected virtual void OnPause() { }
         protected virtual void OnStop() { }
         protected virtual void OnDestroy() { }
+        protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent data) { }
         public virtual void OnBackPressed() => Finish();
         public virtual bool OnCreateOptionsMenu(IMenu menu) => true;
         public virtual bool OnOptionsItemSelected(IMenuItem item) => false;

@@ -1,5 +1,5 @@
-// Stand-in for Android.Content, Android.Content.Res and Android.OS: contexts, intents, resources,
-// SharedPreferences (kept in files) and the UI thread's Handler and Looper.
+// Stand-in for Android.Content, Android.Content.Res, Android.OS, Android.Preferences and Android.Util: contexts,
+// intents, resources and assets, SharedPreferences (kept in files), the UI thread's Handler and Looper, the build.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -12,10 +12,13 @@ using StandIn;
 namespace Android.Content
 {
     public enum FileCreationMode { Private = 0, Append = 32768, WorldReadable = 1, WorldWriteable = 2 }
+    [Flags] public enum ActivityFlags { NewTask = 268435456 }
 
     public abstract class Context : Java.Lang.Object
     {
+        public const string ConnectivityService = "connectivity";
         public virtual Res.Resources Resources => Res.Resources.Instance;
+        public Res.AssetManager Assets => Res.AssetManager.Instance;
         public virtual string PackageName => Host.PackageName;
         public virtual Context ApplicationContext => Android.App.Application.Context;
         public string GetString(int resId) => Resources.GetString(resId);
@@ -23,11 +26,22 @@ namespace Android.Content
         public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) => SharedPrefs.Get(name);
         public virtual void StartActivity(Intent intent) => Host.StartActivity(intent);
         public void StartActivity(Type type) => StartActivity(new Intent(this, type));
+        public Java.Lang.Object GetSystemService(string name) => name == ConnectivityService ? new Android.Net.ConnectivityManager() : null;
+        public Context CreateConfigurationContext(Res.Configuration overrideConfiguration) => new ConfigurationContext(this, overrideConfiguration);
+
+        /// <summary>A context whose resources carry another configuration (its locale).</summary>
+        sealed class ConfigurationContext : ContextWrapper
+        {
+            readonly Res.Resources resources;
+            public ConfigurationContext(Context @base, Res.Configuration configuration) { Attach(@base); resources = new Res.Resources(configuration); }
+            public override Res.Resources Resources => resources;
+        }
     }
 
     public class ContextWrapper : Context
     {
         public Context BaseContext { get; private set; }
+        public override Res.Resources Resources => BaseContext?.Resources ?? base.Resources;
         protected virtual void AttachBaseContext(Context @base) { BaseContext = @base; }
         internal void Attach(Context @base) => AttachBaseContext(@base);
     }
@@ -54,8 +68,10 @@ namespace Android.Content
         public string Action { get; set; }
         public Android.Net.Uri Data { get; set; }
         public string Type { get; set; }
+        public ActivityFlags Flags { get; set; }
 
         public Intent SetType(string type) { Type = type; return this; }
+        public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
         public Intent SetAction(string action) { Action = action; return this; }
         public Intent SetData(Android.Net.Uri data) { Data = data; return this; }
         public Intent PutExtra(string name, string value) { extras[name] = value; return this; }
@@ -217,7 +233,14 @@ namespace Android.Content.Res
 {
     public class Resources : Java.Lang.Object
     {
-        internal static readonly Resources Instance = new Resources();
+        internal static readonly Resources Instance = new Resources(null);
+        Configuration configuration;
+        internal Resources(Configuration configuration) { this.configuration = configuration; }
+
+        /// <summary>The configuration set on these resources, else one in the process's default locale.</summary>
+        public Configuration Configuration => configuration ?? new Configuration { Locale = Java.Util.Locale.Default };
+        public Android.Util.DisplayMetrics DisplayMetrics { get; } = new Android.Util.DisplayMetrics();
+        public void UpdateConfiguration(Configuration config, Android.Util.DisplayMetrics metrics) => configuration = config;
 
         public class NotFoundException : Exception
         {
@@ -240,11 +263,48 @@ namespace Android.Content.Res
         public string[] GetStringArray(int id) => AppRes.Array(id);
         public Java.Lang.ICharSequence GetText(int id) => new Java.Lang.String(AppRes.String(id));
     }
+
+    public class Configuration : Java.Lang.Object
+    {
+        public Java.Util.Locale Locale { get; set; }
+    }
+
+    /// <summary>The app's assets: the files under its Assets folder, embedded as "assets/NAME".</summary>
+    public class AssetManager : Java.Lang.Object
+    {
+        internal static readonly AssetManager Instance = new AssetManager();
+        public Stream Open(string fileName) => AppRes.Open("assets/" + fileName) ?? throw new FileNotFoundException(fileName);
+    }
+}
+
+namespace Android.Util
+{
+    public class DisplayMetrics : Java.Lang.Object { }
+}
+
+namespace Android.Preferences
+{
+    public static class PreferenceManager
+    {
+        /// <summary>The app's default preferences: the file named after its package.</summary>
+        public static Android.Content.ISharedPreferences GetDefaultSharedPreferences(Android.Content.Context context) => Android.Content.SharedPrefs.Get(context.PackageName + "_preferences");
+    }
 }
 
 namespace Android.OS
 {
     public interface IParcelable { }
+
+    public enum BuildVersionCodes { N = 24, P = 28 }
+
+    public static class Build
+    {
+        public static class VERSION
+        {
+            /// <summary>The device's Android version: 9 (Pie).</summary>
+            public static BuildVersionCodes SdkInt => BuildVersionCodes.P;
+        }
+    }
 
     public class Bundle : Java.Lang.Object
     {

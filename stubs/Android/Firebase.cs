@@ -12,6 +12,8 @@ using StandIn;
 namespace Android.Gms.Tasks
 {
     public interface IOnCompleteListener { void OnComplete(Task task); }
+    public interface IOnSuccessListener { void OnSuccess(Java.Lang.Object result); }
+    public interface IOnFailureListener { void OnFailure(Java.Lang.Exception e); }
 
     /// <summary>A finished task: its listeners are called on the UI thread.</summary>
     public class Task : Java.Lang.Object

@@ -1,4 +1,4 @@
-// Stand-in for Java interop types of Mono.Android: Java.Lang.Object, strings and the runtime attributes.
+// Stand-in for Java interop types of Mono.Android: Java.Lang.Object, strings, Java.Util.Locale and the runtime attributes.
 using System;
 
 namespace Android.Runtime
@@ -39,6 +39,20 @@ namespace Android.Runtime
 namespace Java.Interop
 {
     public interface IJavaPeerable : IDisposable { }
+}
+
+namespace Java.Util
+{
+    public class Locale : Java.Lang.Object
+    {
+        public Locale(string language) { Language = language.ToLowerInvariant(); }
+        public string Language { get; }
+
+        /// <summary>The device's language, English: the default locale of each start until the app sets another.</summary>
+        internal static readonly Locale Device = new Locale("en");
+        public static Locale Default { get; set; } = Device;
+        public override string ToString() => Language;
+    }
 }
 
 namespace Java.Lang

@@ -1,5 +1,5 @@
-// Stand-ins for services that are not rebuilt: connectivity answers connected and calls no network;
-// the media player plays nothing; Uri holds its text.
+// Stand-ins for services that are not rebuilt: connectivity (the plugin and ConnectivityManager) answers connected
+// and calls no network; the media player plays nothing; Uri holds its text.
 using System.Threading.Tasks;
 using Android.Content;
 using StandIn;
@@ -45,6 +45,16 @@ namespace Android.Media
 
 namespace Android.Net
 {
+    public class ConnectivityManager : Java.Lang.Object
+    {
+        public NetworkInfo ActiveNetworkInfo { get; } = new NetworkInfo();
+    }
+
+    public class NetworkInfo : Java.Lang.Object
+    {
+        public bool IsConnected => true;
+    }
+
     public class Uri : Java.Lang.Object
     {
         readonly string text;

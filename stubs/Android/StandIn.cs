@@ -232,6 +232,7 @@ namespace StandIn
             if (reset && Directory.Exists(DataDir)) Directory.Delete(DataDir, true);
             Directory.CreateDirectory(DataDir);
             Android.Content.SharedPrefs.Reset();
+            Java.Util.Locale.Default = Java.Util.Locale.Device;
             Loop = new UiLoop();
             var launcher = app.GetTypes().First(t => t.GetCustomAttribute<Android.App.ActivityAttribute>()?.MainLauncher == true);
             Loop.Invoke(() =>
