@@ -14,6 +14,7 @@ using Android.Content.Res;
 using Android.Support.V7.App;
 using Android.Text;
 using DialogFragment = Android.Support.V4.App.DialogFragment;
+using Android.Preferences;
 
 namespace LorreNo
 {
