@@ -10,6 +10,7 @@ using Java.Lang;
 using System;
 using Android.App;
 using Android.Support.V4.App;
+using Android.Gms.Ads;
 using SkiaSharp;
 using LorreNo;
 using SkiaSharp.Views.Android;

@@ -15,6 +15,7 @@ using System;
 using Android.Graphics;
 using Android.Content.PM;
 using Java.Util;
+using Android.Database;
 using static Android.Views.View;
 using Android.Text;
 using System.Globalization;

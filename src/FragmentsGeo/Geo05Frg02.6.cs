@@ -10,6 +10,7 @@ using Android.Support.V4.App;
 using System.Timers;
 using System.Globalization;
 using Android.Graphics;
+using Android.Database.Sqlite;
 using Environment = System.Environment;
 using File = System.IO.File;
 using Android.Text;

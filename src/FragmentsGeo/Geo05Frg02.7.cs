@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using Android.App;
 using Android.Content;
+using Android.Gms.Ads;
 using Android.OS;
 using Android.Support.V4.App;
 using Android.Text;
@@ -9,6 +10,7 @@ using Android.Views;
 using Android.Widget;
 using static Android.Views.View;
 using Fragment = Android.Support.V4.App.Fragment;
+using Plugin.CurrentActivity;
 using Android.Support.Design.Widget;
 
 namespace LorreNo.FragmentsGeo
