@@ -38,6 +38,18 @@ namespace LorreNo
                     ShowFragment(new Geo05Frg00());
                     return true;
 
+                case Resource.Id.geo05_loads:
+                    ShowFragment(new Geo05Frg0301());
+                    return true;
+
+                case Resource.Id.geo05_draw:
+                    ShowFragment(new Geo05Frg04());
+                    return true;
+
+                case Resource.Id.geo05_geometry:
+                    ShowFragment(new Geo05Frg05());
+                    return true;
+
                 case Resource.Id.geo05_unitsSystem:
                     StartActivity(typeof(UnitsSystemActivity));
                     return true;

@@ -581,6 +581,8 @@ namespace LorreNo.FragmentsGeo
                 if (setQuantity2 != "" && setQuantity2 != "." && setQuantity2 != "," && setUnitQuantity == this.Resources.GetString(Resource.String.unit_ft))
                 {
                     double setHtForScaling = System.Convert.ToDouble(setQuantity2);
+                    // Feet drawn in metres' size: the foot bands reuse the metre bands' Scale values.
+                    TwoDPreferences.Edit().PutString("Scale2DX", "0.3048").PutString("Scale2DY", "0.3048").Apply();
 
                     // The foot bands mirror the metre bands at roughly 3 ft per step, e.g. 24 ft
                     // falls in [23, 26) and stores "75", the same as 7 m to 8 m. The bands are

@@ -637,21 +637,21 @@ namespace LorreNo.FragmentsGeo
             if (PrUnits == "US")
             {
                 textUnitLoadsSurcharge.Text = GetString(Resource.String.msgUnitPoundsBySqrFt);
-                textUnitLoadsSurchargeR.Text = GetString(Resource.String.msgUnitPoundsBySqrFt);
+                textUnitLoadsSurchargeR.Text = GetString(Resource.String.msgUnitPoundsBySqrFtR);
                 textUnitLoadsPoint.Text = GetString(Resource.String.msgUnitPounds);
                 textUnitLoadsFFR.Text = GetString(Resource.String.msgUnitPoundsBySqrFt);
             }
             if (PrUnits == "SI")
             {
                 textUnitLoadsSurcharge.Text = GetString(Resource.String.msgUnitkNbySqrMetre);
-                textUnitLoadsSurchargeR.Text = GetString(Resource.String.msgUnitkNbySqrMetre);
+                textUnitLoadsSurchargeR.Text = GetString(Resource.String.msgUnitkNbySqrMetreR);
                 textUnitLoadsPoint.Text = GetString(Resource.String.msgUnitkN);
                 textUnitLoadsFFR.Text = GetString(Resource.String.msgUnitkNbySqrMetre);
             }
             if (PrUnits == "Metric")
             {
                 textUnitLoadsSurcharge.Text = GetString(Resource.String.msgUnitTonneBySqrMetre);
-                textUnitLoadsSurchargeR.Text = GetString(Resource.String.msgUnitTonneBySqrMetre);
+                textUnitLoadsSurchargeR.Text = GetString(Resource.String.msgUnitkNbySqrMetreR);
                 textUnitLoadsPoint.Text = GetString(Resource.String.msgUnitTonne);
                 textUnitLoadsFFR.Text = GetString(Resource.String.msgUnitTonneBySqrMetre);
             }

@@ -420,8 +420,7 @@ namespace LorreNo.FragmentsGeo
 
 					canvas.Translate(width / 2, height / 5);
 					// The US path scales x and y separately, using the general scale times
-					// Scale2DX and Scale2DY. Those two values are parsed here but are not part of
-					// the emptiness check before it, so an empty one makes float.Parse throw.
+					// Scale2DX and Scale2DY, which the Ht dialog writes with a height in feet.
 					canvas.Scale(Scale2X * generalScale, Scale2Y * generalScale);
 
 					//Dibujo del muro

@@ -72,6 +72,14 @@ namespace Java.Lang
         public Exception() { }
         public Exception(string message) : base(message) { }
     }
+
+    public static class Math
+    {
+        public static double Sin(double a) => System.Math.Sin(a);
+        public static double Cos(double a) => System.Math.Cos(a);
+        public static double Tan(double a) => System.Math.Tan(a);
+        public static double Pow(double a, double b) => System.Math.Pow(a, b);
+    }
 }
 
 namespace Java.Util.Regex

@@ -2,6 +2,8 @@
 // fixed size when it is drawn, and saves what was painted as a PNG.
 using System;
 using System.IO;
+using System.Linq;
+using Android.App;
 using Android.Content;
 using Android.Views;
 using SkiaSharp;
@@ -19,11 +21,30 @@ namespace SkiaSharp.Views.Android
     public class SKCanvasView : View
     {
         public const int Width = 1080, Height = 1080;
-        public SKCanvasView(Context context) : base(context) { }
+        bool framePending;
+        public SKCanvasView(Context context) : base(context) { ScheduleFrame(); }
         public event EventHandler<SKPaintSurfaceEventArgs> PaintSurface;
 
-        /// <summary>Draws now: paints a new surface and saves it under the app's data.</summary>
-        public override void Invalidate()
+        public override ViewStates Visibility { get => base.Visibility; set { base.Visibility = value; ScheduleFrame(); } }
+
+        /// <summary>Asks for a new frame: the view is drawn on the UI thread's next turn.</summary>
+        public override void Invalidate() => ScheduleFrame();
+
+        /// <summary>As Android's next frame: the view is drawn once the work in hand is done, if it is
+        /// then shown on the current screen or one of its dialogs.</summary>
+        void ScheduleFrame()
+        {
+            if (framePending || Host.Loop == null) return;
+            framePending = true;
+            Host.Loop.Post(() =>
+            {
+                framePending = false;
+                if (IsShown && Host.Current is Activity a && (RootView == a.ContentView || a.Dialogs.Any(d => d.View == RootView))) Draw();
+            });
+        }
+
+        /// <summary>Paints a new surface and saves it under the app's data.</summary>
+        void Draw()
         {
             var info = new SKImageInfo(Width, Height);
             using var surface = SKSurface.Create(info);

@@ -215,6 +215,7 @@ namespace Android.Views.Animations
 
     public class Animation : Java.Lang.Object
     {
+        public const int Infinite = -1;
         public long Duration { get; set; }
         public long StartOffset { get; set; }
         public RepeatMode RepeatMode { get; set; }
