@@ -74,18 +74,18 @@ namespace LorreNo.Tests
         }
 
         [Fact]
-        public void InUsTheEdgeTakesTheFootBandsAndTheCollisionItsUsForceWhichTurningOffZeroes()
+        public void UnderCoulombInUsTheEdgeTakesTheFootBandsAndTheCollisionItsUsForceWhichTurningOffZeroes()
         {
             LaunchSignedIn();
-            StartDesign("Rankine", "US");
-            Inputs("cantidadPhi", "30", "cantidadBeta", "10", "cantidadGammaS", "120",
+            StartDesign("Coulomb", "US");
+            Inputs("cantidadTita", "90", "cantidadPhi", "30", "cantidadDelta", "20", "cantidadBeta", "0", "cantidadGammaS", "120",
                    "cantidadHt", "12", "cantidadHtt", "1.5", "cantidadB6", "6");
             Do("menu geo05_loads");
             Assert.Equal(("psf", "ft", "lb", "psf"), (TextOf("textUnitLoadsSurcharge"), TextOf("textUnitLoadsSurchargeR"), TextOf("textUnitLoadsPoint"), TextOf("textUnitLoadsFFR")));
             EnterLoad("llLoadsSurchargeR", "0", "ft");
 
             Do("tap llEdge", "tap llCollision");
-            Assert.Equal(("1981.7783", "2520"), (Quantity("cantidadVehH"), Quantity("cantidadVehV")));   // Ka 0.34951 (beta 10) x 3.5 x 120 x 13.5; 3.5 x 120 x 6
+            Assert.Equal(("1685.7716", "2520"), (Quantity("cantidadVehH"), Quantity("cantidadVehV")));   // Ka 0.2973 x 3.5 x 120 x 13.5; 3.5 x 120 x 6
             Assert.Equal("2.9983", Quantity("cantidadPc"));                                              // 54 / (1.75 + 13.5 + 2.76)
             Do("tap llCollision");
             Assert.Equal(("No", "0", "No"), (Quantity("CollisionOption"), Quantity("cantidadPc"), TextOf("CollisionYes")));
