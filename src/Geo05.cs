@@ -38,6 +38,10 @@ namespace LorreNo
                     ShowFragment(new Geo05Frg00());
                     return true;
 
+                case Resource.Id.geo05_report:
+                    ShowFragment(new Geo05Frg12());
+                    return true;
+
                 case Resource.Id.geo05_unitsSystem:
                     StartActivity(typeof(UnitsSystemActivity));
                     return true;

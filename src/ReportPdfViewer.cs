@@ -5,7 +5,6 @@ using Android.Support.V7.App;
 using Android.Support.V4.App;
 using Android.Views;
 using Android.Widget;
-using Syncfusion.Pdf.Parsing;
 using Syncfusion.SfPdfViewer.Android;
 using System.IO;
 

@@ -1,11 +1,9 @@
 using System;
-using Plugin.CurrentActivity;
 using Android.Content;
 using Android.Net;
 using Android.OS;
 using Java.IO;
 using File = Java.IO.File;
-using Xamarin.Forms;
 using System.IO;
 
 namespace LorreNo

@@ -35,8 +35,8 @@ namespace LorreNo.FragmentsGeo
         }
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            // The prices and units handles are opened here but not read in this method. Only the
-            // "Quantities" file supplies the four values shown below.
+            // The units and quantities handles are opened here but not read in this method. Only the
+            // "Prices" file, where the dialogs save them, supplies the four values shown below.
             ISharedPreferences PricesPreferences = Application.Context.GetSharedPreferences("Prices", FileCreationMode.Private);
             ISharedPreferences UnitsPreferences = Application.Context.GetSharedPreferences("Units", FileCreationMode.Private);
             ISharedPreferences QuantityPreferences = Application.Context.GetSharedPreferences("Quantities", FileCreationMode.Private);
@@ -55,10 +55,10 @@ namespace LorreNo.FragmentsGeo
             ImageView imageGreenTick4 = (ImageView)_rootView5.FindViewById(Resource.Id.imageViewTickSettings4);
             // Each value defaults to an empty string when the key is absent, and the checks below
             // treat that as "not entered yet".
-            string textName = QuantityPreferences.GetString("cantidadProjectName", string.Empty);
-            string company = QuantityPreferences.GetString("cantidadProjectCompany", string.Empty);
-            string locate = QuantityPreferences.GetString("cantidadProjectLocation", string.Empty);
-            string engine = QuantityPreferences.GetString("cantidadProjectEngineer", string.Empty);
+            string textName = PricesPreferences.GetString("cantidadProjectName", string.Empty);
+            string company = PricesPreferences.GetString("cantidadProjectCompany", string.Empty);
+            string locate = PricesPreferences.GetString("cantidadProjectLocation", string.Empty);
+            string engine = PricesPreferences.GetString("cantidadProjectEngineer", string.Empty);
             // A row only gets its text and tick when a value exists. An empty value leaves
             // whatever the layout shows by default, so the tick is never cleared here.
             if (textName != "")

@@ -1,5 +1,5 @@
 // Stand-in for Android.Content, Android.Content.Res and Android.OS: contexts, intents, resources,
-// SharedPreferences (kept in files) and the UI thread's Handler and Looper.
+// SharedPreferences (kept in files), the UI thread's Handler and Looper, and external storage.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -58,6 +58,8 @@ namespace Android.Content
         public Intent SetType(string type) { Type = type; return this; }
         public Intent SetAction(string action) { Action = action; return this; }
         public Intent SetData(Android.Net.Uri data) { Data = data; return this; }
+        public ActivityFlags Flags { get; private set; }
+        public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
         public Intent PutExtra(string name, string value) { extras[name] = value; return this; }
         public Intent PutExtra(string name, string[] value) { extras[name] = value; return this; }
         public Intent PutExtra(string name, int value) { extras[name] = value; return this; }
@@ -86,6 +88,15 @@ namespace Android.Content
             parts.AddRange(extras.Select(e => e.Key + "=" + Show(e.Value)));
             return string.Join(" ", parts);
         }
+    }
+
+    [Flags]
+    public enum ActivityFlags { ClearTop = 0x4000000, NewTask = 0x10000000 }
+
+    public class DialogClickEventArgs : EventArgs
+    {
+        public DialogClickEventArgs(int which) { Which = which; }
+        public int Which { get; }
     }
 
     public interface ISharedPreferencesEditor
@@ -255,10 +266,38 @@ namespace Android.OS
         public int GetInt(string key) => values.TryGetValue(key, out var v) ? (int)v : 0;
     }
 
+    /// <summary>A thread's message loop: the UI thread's, or one that another thread prepared; a
+    /// prepared thread's Loop runs until the app's process ends.</summary>
     public class Looper : Java.Lang.Object
     {
-        public static Looper MainLooper { get; } = new Looper();
-        public static Looper MyLooper() => Host.Loop.IsCurrent ? MainLooper : null;
+        [ThreadStatic] static Looper prepared;
+        readonly UiLoop process;
+        Looper(UiLoop process) { this.process = process; }
+        public static Looper MainLooper { get; } = new Looper(null);
+        public static Looper MyLooper() => Host.Loop.IsCurrent ? MainLooper : prepared;
+
+        public static void Prepare() => prepared = new Looper(Host.Loop);
+        public static void Loop() => prepared?.process.WaitStopped();
+    }
+
+    public static class Environment
+    {
+        public static Java.IO.File ExternalStorageDirectory => new Java.IO.File(Host.ExternalStorage);
+        public static bool IsExternalStorageEmulated => true;
+    }
+
+    public static class StrictMode
+    {
+        public static void SetVmPolicy(VmPolicy policy) { }
+
+        public sealed class VmPolicy : Java.Lang.Object
+        {
+            public sealed class Builder : Java.Lang.Object
+            {
+                public Builder DetectFileUriExposure() => this;
+                public VmPolicy Build() => new VmPolicy();
+            }
+        }
     }
 
     public class Handler : Java.Lang.Object

@@ -119,6 +119,7 @@ namespace StandIn
             string text = view is TextView tv && tv.Text != "" ? " \"" + tv.Text + "\"" : "";
             string state = (view is CompoundButton cb ? (cb.Checked ? " checked" : " unchecked") : "")
                 + (view is Spinner sp ? " [" + sp.SelectedItem + "]" : "")
+                + (view is ImageView iv && iv.ImageResource != 0 ? " [" + AppRes.NameOf(iv.ImageResource) + "]" : "")
                 + (view.Enabled ? "" : " disabled");
             bool shown = name != null || text != "";
             if (shown) Host.Print(new string(' ', depth * 2) + (name ?? "-") + " " + view.GetType().Name + text + state);

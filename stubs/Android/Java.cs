@@ -1,4 +1,5 @@
-// Stand-in for Java interop types of Mono.Android: Java.Lang.Object, strings and the runtime attributes.
+// Stand-in for Java interop types of Mono.Android: Java.Lang.Object, strings and the runtime attributes;
+// Java.IO's files on the host's file system.
 using System;
 
 namespace Android.Runtime
@@ -96,5 +97,45 @@ namespace Java.Util.Regex
         internal Matcher(System.Text.RegularExpressions.Regex regex, string input) { this.regex = regex; this.input = input; }
         /// <summary>True where the whole input matches.</summary>
         public bool Matches() => regex.IsMatch(input);
+    }
+}
+
+namespace Java.IO
+{
+    /// <summary>A path on the device's file system, as Java's File.</summary>
+    public class File : Java.Lang.Object
+    {
+        public File(string path) { Path = path; }
+        public File(File dir, string name) { Path = System.IO.Path.Combine(dir.Path, name); }
+        public string Path { get; }
+        public string AbsolutePath => System.IO.Path.GetFullPath(Path);
+        public bool Exists() => System.IO.File.Exists(Path) || System.IO.Directory.Exists(Path);
+
+        /// <summary>Makes this folder only where its parent exists and it does not.</summary>
+        public bool Mkdir()
+        {
+            if (Exists() || !System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(AbsolutePath))) return false;
+            System.IO.Directory.CreateDirectory(Path);
+            return true;
+        }
+
+        public bool Delete()
+        {
+            if (System.IO.File.Exists(Path)) System.IO.File.Delete(Path);
+            else if (System.IO.Directory.Exists(Path)) System.IO.Directory.Delete(Path);
+            else return false;
+            return true;
+        }
+
+        public override string ToString() => Path;
+    }
+
+    public class FileOutputStream : Java.Lang.Object
+    {
+        readonly System.IO.FileStream stream;
+        public FileOutputStream(File file) { stream = new System.IO.FileStream(file.Path, System.IO.FileMode.Create, System.IO.FileAccess.Write); }
+        public void Write(byte[] buffer) => stream.Write(buffer, 0, buffer.Length);
+        public void Flush() => stream.Flush();
+        public void Close() => stream.Dispose();
     }
 }

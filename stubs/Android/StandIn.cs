@@ -18,6 +18,7 @@ namespace StandIn
         readonly Thread thread;
         long seq;
         bool running = true, busy;
+        readonly ManualResetEventSlim stopped = new ManualResetEventSlim();
 
         public UiLoop()
         {
@@ -66,7 +67,11 @@ namespace StandIn
         public void Stop()
         {
             lock (gate) { running = false; queue.Clear(); Monitor.PulseAll(gate); }
+            stopped.Set();
         }
+
+        /// <summary>Blocks until the loop stops: the app's process ends.</summary>
+        public void WaitStopped() => stopped.Wait();
 
         void Loop()
         {
@@ -231,6 +236,7 @@ namespace StandIn
             PackageName = (string)manifest.Root.Attribute("package");
             if (reset && Directory.Exists(DataDir)) Directory.Delete(DataDir, true);
             Directory.CreateDirectory(DataDir);
+            Directory.CreateDirectory(ExternalStorage);
             Android.Content.SharedPrefs.Reset();
             Loop = new UiLoop();
             var launcher = app.GetTypes().First(t => t.GetCustomAttribute<Android.App.ActivityAttribute>()?.MainLauncher == true);

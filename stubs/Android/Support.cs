@@ -23,6 +23,7 @@ namespace Android.Support.V4.App
         public Android.Content.Res.Resources Resources => Activity.Resources;
         public FragmentManager FragmentManager => Activity?.SupportFragmentManager;
         public string GetString(int resId) => Resources.GetString(resId);
+        public void StartActivity(Intent intent) => Activity.StartActivity(intent);
 
         public virtual void OnAttach(Context context) { }
         public virtual void OnCreate(Bundle savedInstanceState) { }
@@ -79,8 +80,10 @@ namespace Android.Support.V4.App
             base.Create(activity, null);
         }
 
+        /// <summary>Closes the dialog; called from another thread, it is posted to the UI thread.</summary>
         public virtual void Dismiss()
         {
+            if (!Host.Loop.IsCurrent) { Host.Loop.Post(Dismiss); return; }
             var activity = Activity;
             if (activity == null || !activity.Dialogs.Contains(this)) return;
             activity.Dialogs.Remove(this);
@@ -156,6 +159,14 @@ namespace Android.Support.V4.App
         public int CommitAllowingStateLoss() => Commit();
     }
 
+    public static class ActivityCompat
+    {
+        public static bool ShouldShowRequestPermissionRationale(Activity activity, string permission) => false;
+
+        /// <summary>The device's storage needs no grant: a request asks nothing.</summary>
+        public static void RequestPermissions(Activity activity, string[] permissions, int requestCode) { }
+    }
+
     public class FragmentActivity : Activity
     {
         FragmentManager manager;
@@ -182,6 +193,60 @@ namespace Android.Support.V4.Widget
 namespace Android.Support.V7.App
 {
     public class AppCompatActivity : Android.Support.V4.App.FragmentActivity { }
+
+    /// <summary>A message with its buttons, shown over the activity as a dialog tagged "AlertDialog";
+    /// its buttons are android:button1 (positive) and android:button2 (negative). A button calls its
+    /// handler, then closes the dialog.</summary>
+    public class AlertDialog : Dialog
+    {
+        readonly Context context;
+        string message;
+        bool cancelable = true;
+        readonly Dictionary<int, (string text, EventHandler<DialogClickEventArgs> handler)> buttons = new Dictionary<int, (string, EventHandler<DialogClickEventArgs>)>();
+        Window window;
+        AlertDialog(Context context) { this.context = context; }
+
+        public class Builder : Java.Lang.Object
+        {
+            readonly AlertDialog dialog;
+            public Builder(Context context) { dialog = new AlertDialog(context); }
+            public Builder SetMessage(int messageId) { dialog.message = AppRes.String(messageId); return this; }
+            public Builder SetTitle(int titleId) { dialog.SetTitle(titleId); return this; }
+            public Builder SetCancelable(bool cancelable) { dialog.cancelable = cancelable; return this; }
+            public Builder SetPositiveButton(int textId, EventHandler<DialogClickEventArgs> handler) => Button(-1, textId, handler);
+            public Builder SetNegativeButton(int textId, EventHandler<DialogClickEventArgs> handler) => Button(-2, textId, handler);
+            Builder Button(int which, int textId, EventHandler<DialogClickEventArgs> handler) { dialog.buttons[which] = (AppRes.String(textId), handler); return this; }
+            public AlertDialog Create() => dialog;
+        }
+
+        public void Show() => Host.OnUi(() =>
+        {
+            window = new Window(this) { Cancelable = cancelable };
+            window.Show(((Android.Support.V4.App.FragmentActivity)context).SupportFragmentManager, "AlertDialog");
+        });
+
+        public override void Dismiss() => Host.OnUi(() => window?.Dismiss());
+
+        sealed class Window : Android.Support.V4.App.DialogFragment
+        {
+            readonly AlertDialog alert;
+            public Window(AlertDialog alert) { this.alert = alert; }
+
+            public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+            {
+                if (alert.Title != null) Dialog.SetTitle(alert.Title);
+                var root = new LinearLayout(Context);
+                root.AddView(new TextView(Context) { Id = Android.Resource.Id.ByName("message"), Text = alert.message });
+                foreach (var (which, (text, handler)) in alert.buttons.OrderByDescending(b => b.Key))
+                {
+                    var button = new Button(Context) { Id = Android.Resource.Id.ByName(which == -1 ? "button1" : "button2"), Text = text };
+                    button.Click += delegate { handler?.Invoke(alert, new DialogClickEventArgs(which)); Dismiss(); };
+                    root.AddView(button);
+                }
+                return root;
+            }
+        }
+    }
 }
 
 namespace Android.Support.V7.Widget
@@ -200,6 +265,33 @@ namespace Android.Support.Design.Widget
     {
         public TextInputLayout(Context context) : base(context) { }
         public EditText EditText => Children.OfType<EditText>().FirstOrDefault();
+    }
+
+    /// <summary>A bar of menu items, read from its app:menu; selecting one calls the listener, and
+    /// the item is checked where the listener answers true.</summary>
+    public class BottomNavigationView : FrameLayout, IXmlAttributes, StandIn.IMenuHost
+    {
+        readonly Menu menu;
+        IOnNavigationItemSelectedListener listener;
+        public BottomNavigationView(Context context) : base(context) { menu = new Menu(context); }
+
+        public interface IOnNavigationItemSelectedListener { bool OnNavigationItemSelected(IMenuItem item); }
+
+        public IMenu Menu => menu;
+        public void SetOnNavigationItemSelectedListener(IOnNavigationItemSelectedListener listener) => this.listener = listener;
+
+        public void Apply(string name, string value)
+        {
+            if (name == "menu") new MenuInflater(Context).Inflate(AppRes.Id("menu", value.Split('/').Last()), menu);
+        }
+
+        public bool SelectItem(int itemId)
+        {
+            var item = menu.FindItem(itemId);
+            if (item == null) return false;
+            if (listener?.OnNavigationItemSelected(item) == true) item.SetChecked(true);
+            return true;
+        }
     }
 
     public class Snackbar : Java.Lang.Object

@@ -215,6 +215,7 @@ namespace Android.Views.Animations
 
     public class Animation : Java.Lang.Object
     {
+        public const int Infinite = -1;
         public long Duration { get; set; }
         public long StartOffset { get; set; }
         public RepeatMode RepeatMode { get; set; }
@@ -229,6 +230,14 @@ namespace Android.Views.Animations
 
 namespace Android
 {
+    public static class Manifest
+    {
+        public static class Permission
+        {
+            public const string WriteExternalStorage = "android.permission.WRITE_EXTERNAL_STORAGE";
+        }
+    }
+
     /// <summary>The platform's own resource ids that the app names.</summary>
     public partial class Resource
     {

@@ -23,6 +23,23 @@ namespace Android.Text
         Java.Lang.ICharSequence FilterFormatted(Java.Lang.ICharSequence source, int start, int end, ISpanned dest, int dstart, int dend);
     }
 
+    /// <summary>Keeps the text to at most Max characters, as Android's LengthFilter.</summary>
+    public class InputFilterLengthFilter : Java.Lang.Object, IInputFilter
+    {
+        public InputFilterLengthFilter(int max) { Max = max; }
+        public int Max { get; }
+
+        public Java.Lang.ICharSequence FilterFormatted(Java.Lang.ICharSequence source, int start, int end, ISpanned dest, int dstart, int dend)
+        {
+            int keep = Max - (dest.Length() - (dend - dstart));
+            if (keep >= end - start) return null;
+            return new Java.Lang.String(keep <= 0 ? "" : source.ToString().Substring(start, keep));
+        }
+    }
+
+    [Flags]
+    public enum InputTypes { TextFlagCapCharacters = 4096, TextFlagCapWords = 8192 }
+
     public interface ITextWatcher : INoCopySpan
     {
         void AfterTextChanged(IEditable s);
@@ -73,6 +90,8 @@ namespace Android.Widget
         public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
 
         public string Hint { get; set; }
+        public InputTypes InputType { get; set; }
+        public void SetHint(int resId) => Hint = AppRes.String(resId);
 
         /// <summary>Setting the text calls the watchers at once, as Android does.</summary>
         public virtual string Text
@@ -190,6 +209,8 @@ namespace Android.Widget
         public int ImageResource { get; private set; }
         public void SetImageResource(int resId) => ImageResource = resId;
     }
+
+    public class ProgressBar : View { public ProgressBar(Context context) : base(context) { } }
 
     public class ImageButton : ImageView { public ImageButton(Context context) : base(context) { } }
 
