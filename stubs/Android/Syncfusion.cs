@@ -12,8 +12,8 @@ namespace Syncfusion.Licensing
 {
     public static class SyncfusionLicenseProvider
     {
-        public static string Key { get; private set; }
-        public static void RegisterLicense(string licenseKey) => Key = licenseKey;
+        /// <summary>The stand-in asks no licence: a registered key changes nothing.</summary>
+        public static void RegisterLicense(string licenseKey) { }
     }
 }
 
@@ -22,24 +22,24 @@ namespace Syncfusion.Drawing
     public struct PointF
     {
         public PointF(float x, float y) { X = x; Y = y; }
-        public float X { get; set; }
-        public float Y { get; set; }
+        public float X { get; }
+        public float Y { get; }
     }
 
     public struct SizeF
     {
         public SizeF(float width, float height) { Width = width; Height = height; }
-        public float Width { get; set; }
-        public float Height { get; set; }
+        public float Width { get; }
+        public float Height { get; }
     }
 
     public struct RectangleF
     {
         public RectangleF(float x, float y, float width, float height) { X = x; Y = y; Width = width; Height = height; }
-        public float X { get; set; }
-        public float Y { get; set; }
-        public float Width { get; set; }
-        public float Height { get; set; }
+        public float X { get; }
+        public float Y { get; }
+        public float Width { get; }
+        public float Height { get; }
     }
 }
 
@@ -68,7 +68,6 @@ namespace Syncfusion.Pdf
         readonly PdfDocument document;
         internal readonly List<PdfPage> All = new List<PdfPage>();
         internal PdfPageCollection(PdfDocument document) { this.document = document; }
-        public int Count => All.Count;
 
         public PdfPage Add()
         {
@@ -260,13 +259,11 @@ namespace Syncfusion.SfPdfViewer.Android
     public class SfPdfViewer : global::Android.Views.View
     {
         public SfPdfViewer(Context context) : base(context) { }
-        public int PageCount { get; private set; }
 
         public void LoadDocument(Stream pdfStream)
         {
             using var document = PdfSharpCore.Pdf.IO.PdfReader.Open(pdfStream, PdfSharpCore.Pdf.IO.PdfDocumentOpenMode.ReadOnly);
-            PageCount = document.PageCount;
-            Host.Print("[pdf] " + PageCount + " pages");
+            Host.Print("[pdf] " + document.PageCount + " pages");
         }
     }
 }

@@ -26,12 +26,12 @@ namespace Android.Text
     /// <summary>Keeps the text to at most Max characters, as Android's LengthFilter.</summary>
     public class InputFilterLengthFilter : Java.Lang.Object, IInputFilter
     {
-        public InputFilterLengthFilter(int max) { Max = max; }
-        public int Max { get; }
+        readonly int max;
+        public InputFilterLengthFilter(int max) { this.max = max; }
 
         public Java.Lang.ICharSequence FilterFormatted(Java.Lang.ICharSequence source, int start, int end, ISpanned dest, int dstart, int dend)
         {
-            int keep = Max - (dest.Length() - (dend - dstart));
+            int keep = max - (dest.Length() - (dend - dstart));
             if (keep >= end - start) return null;
             return new Java.Lang.String(keep <= 0 ? "" : source.ToString().Substring(start, keep));
         }
