@@ -12,6 +12,8 @@ namespace Android.Views
 {
     public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
 
+    public enum WindowFeatures { NoTitle = 1 }
+
     public interface IAttributeSet { }
 
     public class View : Java.Lang.Object
@@ -215,11 +217,11 @@ namespace Android.Views.Animations
 
     public class Animation : Java.Lang.Object
     {
-        public const int Infinite = -1;
         public long Duration { get; set; }
         public long StartOffset { get; set; }
         public RepeatMode RepeatMode { get; set; }
         public int RepeatCount { get; set; }
+        public const int Infinite = -1;
     }
 
     public class AlphaAnimation : Animation
