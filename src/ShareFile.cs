@@ -1,4 +1,5 @@
 using System;
+using Plugin.CurrentActivity;
 using Android.Content;
 using Android.Net;
 using Android.OS;

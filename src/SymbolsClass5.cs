@@ -9,6 +9,7 @@ using Android.Content.PM;
 using Java.Interop;
 using Android.Graphics;
 using Java.Lang;
+using Android.Preferences;
 using Android.Content.Res;
 using Android.Support.V7.App;
 using Android.Text;

@@ -22,10 +22,5 @@ namespace Android.Graphics
 
 namespace Android.Util
 {
-    public class DisplayMetrics : Java.Lang.Object
-    {
-        public float Density { get; set; } = 1;
-        public int WidthPixels { get; set; } = 1080;
-        public int HeightPixels { get; set; } = 1920;
-    }
+    public class DisplayMetrics : Java.Lang.Object { }
 }

@@ -238,6 +238,7 @@ namespace StandIn
             Directory.CreateDirectory(DataDir);
             Directory.CreateDirectory(ExternalStorage);
             Android.Content.SharedPrefs.Reset();
+            Java.Util.Locale.Default = Java.Util.Locale.Device;
             Loop = new UiLoop();
             var launcher = app.GetTypes().First(t => t.GetCustomAttribute<Android.App.ActivityAttribute>()?.MainLauncher == true);
             Loop.Invoke(() =>
