@@ -62,6 +62,10 @@ namespace LorreNo
                     ShowFragment(new Geo05Frg08());
                     return true;
 
+                case Resource.Id.geo05_report:
+                    ShowFragment(new Geo05Frg12());
+                    return true;
+
                 case Resource.Id.geo05_formulas:
                     ShowDialog(new FormulaClass5(), "FormulaClass5");
                     return true;

@@ -5,7 +5,6 @@ using Android.Net;
 using Android.OS;
 using Java.IO;
 using File = Java.IO.File;
-using Xamarin.Forms;
 using System.IO;
 
 namespace LorreNo

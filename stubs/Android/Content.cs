@@ -1,5 +1,6 @@
 // Stand-in for Android.Content, Android.Content.Res, Android.OS, Android.Preferences and Android.Util: contexts,
-// intents, resources and assets, SharedPreferences (kept in files), the UI thread's Handler and Looper, the build.
+// intents, resources and assets, SharedPreferences (kept in files), the UI thread's Handler and Looper, the build,
+// external storage.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -12,7 +13,7 @@ using StandIn;
 namespace Android.Content
 {
     public enum FileCreationMode { Private = 0, Append = 32768, WorldReadable = 1, WorldWriteable = 2 }
-    [Flags] public enum ActivityFlags { NewTask = 268435456 }
+    [Flags] public enum ActivityFlags { ClearTop = 67108864, NewTask = 268435456 }
 
     public abstract class Context : Java.Lang.Object
     {
@@ -102,6 +103,12 @@ namespace Android.Content
             parts.AddRange(extras.Select(e => e.Key + "=" + Show(e.Value)));
             return string.Join(" ", parts);
         }
+    }
+
+    public class DialogClickEventArgs : EventArgs
+    {
+        public DialogClickEventArgs(int which) { Which = which; }
+        public int Which { get; }
     }
 
     public interface ISharedPreferencesEditor
@@ -310,10 +317,38 @@ namespace Android.OS
         public int GetInt(string key) => values.TryGetValue(key, out var v) ? (int)v : 0;
     }
 
+    /// <summary>A thread's message loop: the UI thread's, or one that another thread prepared; a
+    /// prepared thread's Loop runs until the app's process ends.</summary>
     public class Looper : Java.Lang.Object
     {
-        public static Looper MainLooper { get; } = new Looper();
-        public static Looper MyLooper() => Host.Loop.IsCurrent ? MainLooper : null;
+        [ThreadStatic] static Looper prepared;
+        readonly UiLoop process;
+        Looper(UiLoop process) { this.process = process; }
+        public static Looper MainLooper { get; } = new Looper(null);
+        public static Looper MyLooper() => Host.Loop.IsCurrent ? MainLooper : prepared;
+
+        public static void Prepare() => prepared = new Looper(Host.Loop);
+        public static void Loop() => prepared?.process.WaitStopped();
+    }
+
+    public static class Environment
+    {
+        public static Java.IO.File ExternalStorageDirectory => new Java.IO.File(Host.ExternalStorage);
+        public static bool IsExternalStorageEmulated => true;
+    }
+
+    public static class StrictMode
+    {
+        public static void SetVmPolicy(VmPolicy policy) { }
+
+        public sealed class VmPolicy : Java.Lang.Object
+        {
+            public sealed class Builder : Java.Lang.Object
+            {
+                public Builder DetectFileUriExposure() => this;
+                public VmPolicy Build() => new VmPolicy();
+            }
+        }
     }
 
     public class Handler : Java.Lang.Object

@@ -55,7 +55,7 @@ namespace Android.Net
         public bool IsConnected => true;
     }
 
-    public class Uri : Java.Lang.Object
+    public class Uri : Java.Lang.Object, Android.OS.IParcelable
     {
         readonly string text;
         Uri(string text) { this.text = text; }

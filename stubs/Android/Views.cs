@@ -232,6 +232,14 @@ namespace Android.Views.Animations
 
 namespace Android
 {
+    public static class Manifest
+    {
+        public static class Permission
+        {
+            public const string WriteExternalStorage = "android.permission.WRITE_EXTERNAL_STORAGE";
+        }
+    }
+
     /// <summary>The platform's own resource ids that the app names.</summary>
     public partial class Resource
     {
