@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using SkiaSharp;
 using Xunit;
 
 namespace LorreNo.Tests
@@ -121,6 +122,71 @@ namespace LorreNo.Tests
             Assert.Equal((Text(Resource.String.ExpandText), null), (TextOf("textShrink"), TextOf("textQuantWTotal")));
             Do("tap linearLayout1");
             Assert.Equal((Text(Resource.String.ShrinkText), "210.1917"), (TextOf("textShrink"), TextOf("textQuantWTotal")));
+        }
+    }
+
+    public class DrawingTests : WallTabTest
+    {
+        static readonly SKColor Concrete = SKColor.Parse("#707070"), Backfill = SKColor.Parse("#D3B881"), Water = SKColor.Parse("#185AAA");
+        static string Png => StandIn.Host.DataDir + "/canvas/canvasView2D.png";
+
+        /// <summary>The wall's inputs but its height, with each input's flag as its dialog sets it.</summary>
+        static void InputsButHt(string bt, string b2, string b2l, string b6, string htt, string hts, string wt)
+        {
+            foreach (var flag in "Bt Bt_Norma B2 B2_Norma_m B2L B6 Htt Htt_Norma Hts Phi Phi_Norma PhiF PhiF_Norma Beta Beta_Norma WT".Split(' '))
+                Inputs("InputListo" + flag, "Yes");
+            Inputs("cantidadBt", bt, "cantidadB2", b2, "cantidadB2L", b2l, "cantidadB6", b6, "cantidadHtt", htt, "cantidadHts", hts, "cantidadBeta", "10", "cantidadWT", wt);
+        }
+
+        /// <summary>Enters the wall's height in its dialog on the foundation tab, which also sets the drawing's scale.</summary>
+        void EnterHt(string value, string unit) =>
+            Do("menu geo05_foundationData", "tap llFoundationHt", "pick spinnerUnitQuantity " + unit, "type quantity " + value, "tap buttonQntProceed");
+
+        /// <summary>The drawing's colour at a point of the wall's section, in the wall's units, from the
+        /// stem's top line: the drawing puts that line a fifth down the middle of its 1080-pixel surface.</summary>
+        static SKColor At(SKBitmap png, float scale, float x, float y) => png.GetPixel((int)(540 + scale * x), (int)(216 + scale * y));
+
+        [Fact]
+        public void TheWallIsDrawnInSiOnceItsInputsAreIn()
+        {
+            LaunchSignedIn();
+            StartDesign("Rankine", "SI");
+            InputsButHt("2.6", "0.3", "0.2", "1.8", "0.5", "1", "2");
+            EnterHt("4", "m");                                          // scale 105
+            Assert.Contains("[canvas] " + Png, Do("menu geo05_draw"));
+            using var png = SKBitmap.Decode(Png);
+            Assert.Equal(Concrete, At(png, 105, 0, 4.25f));             // footing
+            Assert.Equal(Concrete, At(png, 105, -0.65f, 1));            // stem
+            Assert.Equal(Backfill, At(png, 105, 2, 1));                 // backfill
+            Assert.Equal(Water, At(png, 105, 2, 2));                    // water line
+        }
+
+        [Fact]
+        public void AUsWallIsDrawnAtTheSizeOfItsSiTwin()
+        {
+            LaunchSignedIn();
+            StartDesign("Rankine", "US");
+            InputsButHt("8.53", "0.98", "0.66", "5.91", "1.64", "3.28", "6.6");
+            EnterHt("13.12", "ft");                                     // scale 115, each foot drawn as 0.3048 of a metre
+            Assert.Contains("[canvas] " + Png, Do("menu geo05_draw"));
+            using var png = SKBitmap.Decode(Png);
+            float scale = 115 * 0.3048f;
+            Assert.Equal(Concrete, At(png, scale, 0, 13.94f));
+            Assert.Equal(Concrete, At(png, scale, -2.135f, 3));
+            Assert.Equal(Backfill, At(png, scale, 6, 3));
+            Assert.Equal(Water, At(png, scale, 6, 6.6f));
+        }
+
+        [Fact]
+        public void WithInputsMissingTheTabListsThemInsteadOfDrawing()
+        {
+            LaunchSignedIn();
+            StartDesign("Rankine", "SI");
+            var lines = Do("menu geo05_draw", "screen");
+            Assert.DoesNotContain(lines, l => l.StartsWith("[canvas]") || l.Contains("canvasView2D"));
+            Assert.Equal(Text(Resource.String.noImage), TextOf("textView01"));
+            Assert.NotNull(TextOf("textViewHt"));
+            Assert.Null(TextOf("textViewB2R"));                         // set by the design theory's start
         }
     }
 }
