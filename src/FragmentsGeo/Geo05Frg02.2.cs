@@ -10,10 +10,13 @@ using Java.Lang;
 using System;
 using Android.App;
 using Android.Support.V4.App;
+using static Android.Manifest;
 using Android.Gms.Ads;
 using SkiaSharp;
 using LorreNo;
+using Java.IO;
 using SkiaSharp.Views.Android;
+using Syncfusion.SfPdfViewer.Android;
 using System.Globalization;
 
 namespace LorreNo.FragmentsGeo

@@ -14,6 +14,7 @@ using Android.Support.V4.App;
 using SkiaSharp;
 using SkiaSharp.Views.Android;
 using Android.Text;
+using AlertDialog = Android.Support.V7.App.AlertDialog;
 using ProgressDialog = Android.App.ProgressDialog;
 using System.Globalization;
 

@@ -17,6 +17,7 @@ using Android.Net;
 using Java.Lang;
 using static Android.Widget.AdapterView;
 using Android.Content.Res;
+using File = Java.IO.File;
 using Uri = Android.Net.Uri;
 using System.Globalization;
 using Android.Content.PM;
