@@ -3,7 +3,6 @@
 // external storage.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -114,12 +113,7 @@ namespace Android.Content
     public interface ISharedPreferencesEditor
     {
         ISharedPreferencesEditor PutString(string key, string value);
-        ISharedPreferencesEditor PutInt(string key, int value);
-        ISharedPreferencesEditor PutBoolean(string key, bool value);
-        ISharedPreferencesEditor PutFloat(string key, float value);
-        ISharedPreferencesEditor PutLong(string key, long value);
         ISharedPreferencesEditor Remove(string key);
-        ISharedPreferencesEditor Clear();
         void Apply();
         bool Commit();
     }
@@ -127,12 +121,6 @@ namespace Android.Content
     public interface ISharedPreferences
     {
         string GetString(string key, string defValue);
-        int GetInt(string key, int defValue);
-        bool GetBoolean(string key, bool defValue);
-        float GetFloat(string key, float defValue);
-        long GetLong(string key, long defValue);
-        bool Contains(string key);
-        IDictionary<string, object> All { get; }
         ISharedPreferencesEditor Edit();
     }
 
@@ -141,7 +129,7 @@ namespace Android.Content
     public sealed class SharedPrefs : ISharedPreferences
     {
         static readonly Dictionary<string, SharedPrefs> open = new Dictionary<string, SharedPrefs>();
-        readonly Dictionary<string, object> values = new Dictionary<string, object>();
+        readonly Dictionary<string, string> values = new Dictionary<string, string>();
         readonly string path;
 
         public static void Reset() { lock (open) open.Clear(); }
@@ -159,29 +147,11 @@ namespace Android.Content
         {
             this.path = path;
             if (!File.Exists(path)) return;
-            foreach (var e in XDocument.Load(path).Root.Elements())
-            {
-                var key = (string)e.Attribute("name");
-                var value = (string)e.Attribute("value");
-                values[key] = e.Name.LocalName switch
-                {
-                    "int" => int.Parse(value, CultureInfo.InvariantCulture),
-                    "long" => long.Parse(value, CultureInfo.InvariantCulture),
-                    "float" => float.Parse(value, CultureInfo.InvariantCulture),
-                    "boolean" => bool.Parse(value),
-                    _ => e.Value
-                };
-            }
+            foreach (var e in XDocument.Load(path).Root.Elements("string"))
+                values[(string)e.Attribute("name")] = e.Value;
         }
 
-        T Read<T>(string key, T defValue) { lock (values) return values.TryGetValue(key, out var v) ? (T)v : defValue; }
-        public string GetString(string key, string defValue) => Read(key, defValue);
-        public int GetInt(string key, int defValue) => Read(key, defValue);
-        public bool GetBoolean(string key, bool defValue) => Read(key, defValue);
-        public float GetFloat(string key, float defValue) => Read(key, defValue);
-        public long GetLong(string key, long defValue) => Read(key, defValue);
-        public bool Contains(string key) { lock (values) return values.ContainsKey(key); }
-        public IDictionary<string, object> All { get { lock (values) return new Dictionary<string, object>(values); } }
+        public string GetString(string key, string defValue) { lock (values) return values.TryGetValue(key, out var v) ? v : defValue; }
         public ISharedPreferencesEditor Edit() => new Editor(this);
 
         void Save()
@@ -189,13 +159,7 @@ namespace Android.Content
             var root = new XElement("map");
             lock (values)
                 foreach (var (key, v) in values)
-                    root.Add(v switch
-                    {
-                        string s => new XElement("string", new XAttribute("name", key), s),
-                        bool b => new XElement("boolean", new XAttribute("name", key), new XAttribute("value", b ? "true" : "false")),
-                        _ => new XElement(v is int ? "int" : v is long ? "long" : "float", new XAttribute("name", key),
-                            new XAttribute("value", Convert.ToString(v, CultureInfo.InvariantCulture)))
-                    });
+                    root.Add(new XElement("string", new XAttribute("name", key), v));
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             new XDocument(root).Save(path);
         }
@@ -203,27 +167,17 @@ namespace Android.Content
         sealed class Editor : ISharedPreferencesEditor
         {
             readonly SharedPrefs prefs;
-            readonly List<Action<Dictionary<string, object>>> changes = new List<Action<Dictionary<string, object>>>();
-            bool clear;
+            readonly List<(string key, string value)> changes = new List<(string, string)>();
             public Editor(SharedPrefs prefs) { this.prefs = prefs; }
-            ISharedPreferencesEditor Put(string key, object value) { changes.Add(d => { if (value == null) d.Remove(key); else d[key] = value; }); return this; }
-            public ISharedPreferencesEditor PutString(string key, string value) => Put(key, value);
-            public ISharedPreferencesEditor PutInt(string key, int value) => Put(key, value);
-            public ISharedPreferencesEditor PutBoolean(string key, bool value) => Put(key, value);
-            public ISharedPreferencesEditor PutFloat(string key, float value) => Put(key, value);
-            public ISharedPreferencesEditor PutLong(string key, long value) => Put(key, value);
-            public ISharedPreferencesEditor Remove(string key) => Put(key, null);
-            public ISharedPreferencesEditor Clear() { clear = true; return this; }
+            public ISharedPreferencesEditor PutString(string key, string value) { changes.Add((key, value)); return this; }
+            public ISharedPreferencesEditor Remove(string key) => PutString(key, null);
             public void Apply() => Commit();
             public bool Commit()
             {
                 lock (prefs.values)
-                {
-                    if (clear) prefs.values.Clear();
-                    foreach (var change in changes) change(prefs.values);
-                }
+                    foreach (var (key, value) in changes)
+                        if (value == null) prefs.values.Remove(key); else prefs.values[key] = value;
                 changes.Clear();
-                clear = false;
                 prefs.Save();
                 return true;
             }
@@ -308,14 +262,7 @@ namespace Android.OS
         }
     }
 
-    public class Bundle : Java.Lang.Object
-    {
-        readonly Dictionary<string, object> values = new Dictionary<string, object>();
-        public void PutString(string key, string value) => values[key] = value;
-        public string GetString(string key) => values.TryGetValue(key, out var v) ? v as string : null;
-        public void PutInt(string key, int value) => values[key] = value;
-        public int GetInt(string key) => values.TryGetValue(key, out var v) ? (int)v : 0;
-    }
+    public class Bundle : Java.Lang.Object { }
 
     /// <summary>A thread's message loop: the UI thread's, or one that another thread prepared; a
     /// prepared thread's Loop runs until the app's process ends.</summary>
