@@ -212,8 +212,8 @@ namespace LorreNo.FragmentsGeo
                 newFragment.Show(fragTransaction17, "llHts");
             };
 
-            // input0 is read once when the view is created. Switching back to Yes restores that
-            // height, not one entered later while this view is alive.
+            // input0 holds the height to restore when switching back to Yes. It is read again
+            // from the saved value each time the option is switched off.
             string input0 = QuantitiesPreferences.GetString("cantidadHts", string.Empty);
             switchHts.Click += delegate
             {
@@ -235,6 +235,7 @@ namespace LorreNo.FragmentsGeo
                     editor.PutString("InputListoHts", "Yes"); // GLOBAL TEST
                     // Turning the option off stores a height of "0" and hides the row. The
                     // "InputListoHts" flag is still set to "Yes" so the input counts as answered.
+                    input0 = QuantitiesPreferences.GetString("cantidadHts", string.Empty);
                     editor.PutString("cantidadHts", "0");
                     editor.Apply();
                     textQtyHtsYes.Text = Resources.GetString(Resource.String.geo01_Frg10_Qty_Hts_values_no);

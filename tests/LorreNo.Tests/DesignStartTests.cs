@@ -62,6 +62,8 @@ namespace LorreNo.Tests
             Assert.Equal(("0", "kPa", "0", "kPa"), (TextOf("tvQuantityCohesion"), TextOf("tvUnitCohesion"), TextOf("tvQuantityCohesionF"), TextOf("tvUnitCohesionF")));
             Assert.Equal(("200", "kPa"), (TextOf("tvQuantitySigmaS"), TextOf("tvUnitSigmaSRW")));
             Assert.Equal(("0.5", "m", "Yes"), (TextOf("tvQuantityHts"), TextOf("tvUnitHts"), Quantity("HtsOption")));
+            Do("tap switchHts", "tap switchHts");   // off and on again: the height entered is restored
+            Assert.Equal(("0.5", "0.5"), (TextOf("tvQuantityHts"), Quantity("cantidadHts")));
             Assert.Equal(("1", "m", "0"), (TextOf("tvQtyWT"), TextOf("tvWTUnit"), TextOf("tvQuantityBeta")));
             Assert.Equal(("2", "1.5", "3"), (TextOf("tvQuantitySF_Overtuning"), TextOf("tvQuantitySF_Slipping"), TextOf("tvQuantitySF_Bearing")));
         }
