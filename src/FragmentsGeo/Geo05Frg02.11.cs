@@ -23,6 +23,7 @@ namespace LorreNo.FragmentsGeo
             /// chosen unit against it.
             /// </summary>
             private ISharedPreferences UnitsPreferences = Application.Context.GetSharedPreferences("Units", FileCreationMode.Private);
+            private bool unitChangeInProgress;
 
             /// <summary>
             /// Parameterless constructor. The framework calls it when it recreates the dialog, so
@@ -171,12 +172,15 @@ namespace LorreNo.FragmentsGeo
             /// </summary>
             public void AfterTextChanged(IEditable s)
             {
+                if (unitChangeInProgress)
+                {
+                    return;
+                }
                 string cantB2L0 = (quant.Text).ToString();
                 string unidadB2L0 = (spinnerUnitQuantity.SelectedItem).ToString();
-                if (cantB2L0 != "" && cantB2L0 != "," && cantB2L0 != ".")
+                double convertedValueFinBV;
+                if (cantB2L0 != "" && cantB2L0 != "," && cantB2L0 != "." && double.TryParse(cantB2L0, out convertedValueFinBV))
                 {
-                    double convertedValueFinBV = Convert.ToDouble(cantB2L0);
-
                     if (unidadB2L0 == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && convertedValueFinBV > 2)
                     {
                         Toast toast = Toast.MakeText(Activity, Resource.String.text_id_unitConversion, ToastLength.Long);
@@ -310,7 +314,9 @@ namespace LorreNo.FragmentsGeo
                 // Step order matters here. PerformClick must come first, so that BeforeTextChanged
                 // stores the old unit before it is read into cantQA below.
                 Spinner spinner = (Spinner)sender;
+                unitChangeInProgress = true;
                 textQuantityOculto.PerformClick();
+                unitChangeInProgress = false;
                 // cantQA is the unit shown before this selection, and the spinner now holds the
                 // target unit. Each branch below handles one pair and multiplies the value by a
                 // fixed factor.
@@ -510,6 +516,8 @@ namespace LorreNo.FragmentsGeo
                     Double convertedValue1CB = Convert.ToDouble("1", System.Globalization.CultureInfo.InvariantCulture);
                     quant.Text = ((convertedValue1CB * convertedValueFin)).ToString();
                 }
+
+                AfterTextChanged(null);
 
             }
         }

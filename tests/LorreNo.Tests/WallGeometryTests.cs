@@ -103,6 +103,9 @@ namespace LorreNo.Tests
             Assert.Equal("9.84249", TextOf("quantity"));
             Do("tap buttonQntCancel", "tap llFoundationHtt", "type edtQuantity 2", "pick unitQuantity ft", "pick unitQuantity m");
             Assert.Equal("0.6096", TextOf("edtQuantity"));
+            // A number under the old unit's cap but over the new unit's is converted, not capped first.
+            Do("tap buttonQntCancel", "tap llFoundationB2L", "pick spinnerUnitQuantity cm", "type quant 100", "pick spinnerUnitQuantity m");
+            Assert.Equal("1", TextOf("quant"));
         }
 
         [Fact]
