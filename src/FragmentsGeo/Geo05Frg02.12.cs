@@ -29,6 +29,7 @@ namespace LorreNo.FragmentsGeo
             /// </summary>
             ISharedPreferences QuantitiesPreferences = Android.App.Application.Context.GetSharedPreferences("Quantities", FileCreationMode.Private);
             ISharedPreferences UnitsPreferences = Android.App.Application.Context.GetSharedPreferences("Units", FileCreationMode.Private);
+            private bool capDeferred;
 
             /// <summary>
             /// Builds the dialog. quant must be found before the text watcher is attached, because
@@ -146,6 +147,9 @@ namespace LorreNo.FragmentsGeo
             /// </summary>
             public void AfterTextChanged(IEditable s)
             {
+                // During a unit switch the cap waits until the converted value is in place.
+                if (capDeferred)
+                    return;
                 // Looks the spinner up again from rootView instead of relying only on the field.
                 spinnerUnitQuantity = rootView.FindViewById<Spinner>(Resource.Id.spinnerUnitQuantity);
 
@@ -155,7 +159,7 @@ namespace LorreNo.FragmentsGeo
                 // The five caps describe one limit in different units. With 2 as the base, 2 × 100
                 // = 200 (generic_kn), 2 × 1000 = 2000 (generic_35), 2 × 39.37 ≈ 78.74 (generic_57)
                 // and 2 × 3.28 ≈ 6.56 (generic_18). Keep them in step if any one changes.
-                if (quantUnit == (Resources.GetString(Resource.String.generic_psf_mssg1)) && quantInput != "" && quantInput !="," && quantInput != ".")
+                if (quantUnit == (Resources.GetString(Resource.String.generic_psf_mssg1)) && quantInput != "" && quantInput !="," && quantInput != "." && quantInput != "-.")
                 {
                     double movementtsQuant = (Convert.ToDouble(quantInput));
                     if (movementtsQuant > 2)
@@ -169,7 +173,7 @@ namespace LorreNo.FragmentsGeo
                 }
 
                 if (quantUnit == (Resources.GetString(Resource.String.generic_35))
-                    && quantInput != "")
+                    && quantInput != "" && quantInput != "." && quantInput != "-.")
                 {
                     double kipsQuant = (Convert.ToDouble(quantInput));
                     if (kipsQuant > 2000)
@@ -181,7 +185,7 @@ namespace LorreNo.FragmentsGeo
                 }
 
                 if ((quantUnit == (Resources.GetString(Resource.String.generic_kn)))
-                    && quantInput != "")
+                    && quantInput != "" && quantInput != "." && quantInput != "-.")
                 {
                     double knQuant = (Convert.ToDouble(quantInput));
                     if (knQuant > 200)
@@ -193,7 +197,7 @@ namespace LorreNo.FragmentsGeo
                 }
 
                 if ((quantUnit == (Resources.GetString(Resource.String.generic_57)))
-                    && quantInput != "")
+                    && quantInput != "" && quantInput != "." && quantInput != "-.")
                 {
                     double kinchQuant = (Convert.ToDouble(quantInput));
                     if (kinchQuant > 78.74)
@@ -205,7 +209,7 @@ namespace LorreNo.FragmentsGeo
                 }
 
                 if ((quantUnit == (Resources.GetString(Resource.String.generic_18)))
-                    && quantInput != "")
+                    && quantInput != "" && quantInput != "." && quantInput != "-.")
                 {
                     double kftQuant = (Convert.ToDouble(quantInput));
                     if (kftQuant > 6.56)
@@ -301,9 +305,11 @@ namespace LorreNo.FragmentsGeo
                 Spinner spinnerCurrentUnit = (Spinner)sender;
                 // This call must come before the preference read. PerformClick makes the relay
                 // store the old unit under "unitQuantityString", and without it primeraUnidad
-                // would hold an older unit. The cap in AfterTextChanged also runs here, before the
-                // conversion below.
+                // would hold an older unit. The cap in AfterTextChanged is held back here and
+                // runs after the conversion below.
+                capDeferred = true;
                 textQuantityOculto.PerformClick();
+                capDeferred = false;
 
                 // Empty on first use. In that case no block matches and quant is left as it is.
                 string primeraUnidad = QuantitiesPreferences.GetString("unitQuantityString", string.Empty);
@@ -520,6 +526,9 @@ namespace LorreNo.FragmentsGeo
                     Double conversionFactor = Convert.ToDouble(1, CultureInfo.InvariantCulture);
                     quant.Text = (conversionFactor * currentValue).ToString();
                 }
+
+                // Applies the cap for the selected unit to the converted value.
+                AfterTextChanged(null);
             }
         }
 
