@@ -21,9 +21,11 @@ namespace LorreNo.FragmentsGeo
         		/// dest[dstart,dend).
         		/// </summary>
         		public Java.Lang.ICharSequence FilterFormatted (Java.Lang.ICharSequence source, int start, int end, ISpanned dest, int dstart, int dend) {
-        			// The pattern is matched against dest, the field's text before this edit, so
-        			// the typed characters themselves are not checked.
-        			Matcher matcher = mPattern.Matcher (dest);
+        			// The pattern is matched against the field's text as it would be after this
+        			// edit, so the typed characters themselves are checked.
+        			string destText = dest.ToString ();
+        			string result = destText.Substring (0, dstart) + source.ToString ().Substring (start, end - start) + destText.Substring (dend);
+        			Matcher matcher = mPattern.Matcher (new Java.Lang.String (result));
         			
         			// An empty result drops the typed input; null keeps it unchanged.
         			if (!matcher.Matches ())
