@@ -384,26 +384,30 @@ namespace LorreNo.FragmentsGeo
                         Toast toast = Toast.MakeText(this.Activity, Resource.String.Message58, ToastLength.Long);
                         toast.Show();
                         // Replacing the text fires this watcher again with the capped value, so
-                        // the height check below runs a second time on it.
+                        // the height check below runs on it there and this call stops.
                         this.quant.Text = "10";
+                        return;
                     }
                     if (Entered_quantity > 1000 && unidadBt == this.Resources.GetString(Resource.String.mm))
                     {
                         Toast toast = Toast.MakeText(this.Activity, Resource.String.Message58, ToastLength.Long);
                         toast.Show();
                         this.quant.Text = "1000";
+                        return;
                     }
                     if (Entered_quantity > 100 && unidadBt == this.Resources.GetString(Resource.String.@in))
                     {
                         Toast toast = Toast.MakeText(this.Activity, Resource.String.Message58, ToastLength.Long);
                         toast.Show();
                         this.quant.Text = "100";
+                        return;
                     }
                     if (Entered_quantity > 393.7 && unidadBt == this.Resources.GetString(Resource.String.inches))
                     {
                         Toast toast = Toast.MakeText(this.Activity, Resource.String.Message58, ToastLength.Long);
                         toast.Show();
                         this.quant.Text = "393.7";
+                        return;
                     }
                     if (Entered_quantity > 32.8 && unidadBt == this.Resources.GetString(Resource.String.ft))
                     {
@@ -412,6 +416,7 @@ namespace LorreNo.FragmentsGeo
                         // The feet cap is 32.80, about the same length as 10 metres or 393.7 of
                         // the matching unit.
                         this.quant.Text = "32.80";
+                        return;
                     }
                     // The check compares the raw number with the stored height without converting
                     // units, so it is only meaningful when both use the same unit; for example,
