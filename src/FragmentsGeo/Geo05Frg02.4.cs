@@ -82,8 +82,10 @@ namespace LorreNo.FragmentsGeo
 					// This parses with the device's current culture, while the spinner handler
 					// parses with the invariant culture. Whether a comma or a point is the decimal
 					// separator depends on the device. Text that passes the guard but is not a
-					// number, such as "1.2.3", throws FormatException here.
-					double inputBtM = Convert.ToDouble(strInputQuantity2AsString);
+					// number, such as "1.2.3", ends the method here.
+					double inputBtM;
+					if (!double.TryParse(strInputQuantity2AsString, out inputBtM))
+						return;
 					double inputHtM = Convert.ToDouble(inputHt2);
 					// Se calcula que la base sea mayor a 40% la altura del muro para evitar que se vuelque.
 					if (inputBtM >= 9.0)
@@ -169,7 +171,9 @@ namespace LorreNo.FragmentsGeo
 				if (strInputQuantity2AsString != "" && strInputQuantity2AsString != "." && strInputQuantity2AsString != "," && strMaterial1UnitName == Resources.GetString(Resource.String.UnitFt) && inputHt2 != "")
 					{
 					// Like the metre branch, this parses with the current culture.
-					double inputBtFt = Convert.ToDouble(strInputQuantity2AsString);
+					double inputBtFt;
+					if (!double.TryParse(strInputQuantity2AsString, out inputBtFt))
+						return;
 					double inputHtFt = Convert.ToDouble(inputHt2);
 					// Se calcula que la base sea mayor a 40% la altura del muro para evitar que se vuelque.
 					if (inputBtFt >= 29.0)
