@@ -67,7 +67,7 @@ namespace LorreNo.FragmentsGeo
 		public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
 		{
 			// The culture is cloned with "." as the decimal separator and set on the thread so
-			// that float.Parse in OnPaintSurface4 reads the saved numbers, and "#.##" formats the
+			// that float.Parse in OnPaintSurface4 reads the saved numbers, and "0.##" formats the
 			// tangent, with a dot. Without it, a locale that uses a comma could misread or reject
 			// the values.
 			CultureInfo ci = (CultureInfo)Thread.CurrentThread.CurrentCulture.Clone();
@@ -295,9 +295,9 @@ namespace LorreNo.FragmentsGeo
 						// for Tan. Example: Beta 20 gives 20 / 57.2958 = 0.349 rad, tan = 0.364.
 						double TanBeta = Convert.ToDouble(Java.Lang.Math.Tan(Beta / 57.2958f));
 						// The tangent is rounded to two decimals through a string and parsed back.
-						// With "#.##" a value below 0.005 formats as an empty string, which
-						// float.Parse rejects, so a very small positive Beta throws here.
-						string TanBetaString = TanBeta.ToString("#.##");
+						// With "0.##" a value below 0.005 formats as "0", so a very small positive
+						// Beta gives a flat slope.
+						string TanBetaString = TanBeta.ToString("0.##");
 						// The slope rise is taken over a fixed run of 30 drawing units, the same
 						// right-hand edge used by the soil rectangles. Example: tan 0.36 gives a
 						// rise of 10.8 units, drawn upward as negative y.
@@ -427,7 +427,7 @@ namespace LorreNo.FragmentsGeo
 					if (Beta > 0f)
 					{
 						double TanBeta = Convert.ToDouble(Java.Lang.Math.Tan(Beta / 57.2958f));
-						string TanBetaString = TanBeta.ToString("#.##");
+						string TanBetaString = TanBeta.ToString("0.##");
 						float Beta1f = 30f * float.Parse(TanBetaString);
 						soilSlope.MoveTo(Bt / 2 - B6 - B2R, 0);
 						soilSlope.LineTo(30f, 0);
