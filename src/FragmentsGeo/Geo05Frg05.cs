@@ -502,8 +502,8 @@ namespace LorreNo.FragmentsGeo
                 double valueL5 = dblBt - dblB6 - dblB2 - dblB2R - dblB2L + dblB2L + dblB2 + dblB2R / 3;
                 double valueL6 = dblBt - dblB6 - dblB2 - dblB2R - dblB2L + dblB2L + dblB2 + 2 * dblB2R / 3;
                 double valueL7 = dblBt - dblB6 - dblB2 - dblB2R - dblB2L + dblB2L + dblB2 + dblB2R + dblB6 / 2;
-                // L8 reaches the B6 strip without adding B2R, while W8 uses the width B6 + B2R.
-                double valueL8 = dblBt - dblB6 - dblB2 - dblB2R - dblB2L + dblB2L + dblB2 + 2 * dblB6 / 3;
+                // L8 takes two thirds of the width B6 + B2R that W8 uses, from the start of the B2R strip.
+                double valueL8 = dblBt - dblB6 - dblB2 - dblB2R - dblB2L + dblB2L + dblB2 + 2 * (dblB6 + dblB2R) / 3;
                 // The W9 block spans the full width Bt, so its arm is half of Bt.
                 double valueL9 = dblBt / 2;
 

@@ -122,6 +122,10 @@ namespace LorreNo.Tests
             Assert.Equal((Text(Resource.String.ExpandText), null), (TextOf("textShrink"), TextOf("textQuantWTotal")));
             Do("tap linearLayout1");
             Assert.Equal((Text(Resource.String.ShrinkText), "210.1917"), (TextOf("textShrink"), TextOf("textQuantWTotal")));
+
+            Inputs("cantidadB2R", "0.3");
+            Do("menu geo05_geometry");
+            Assert.Equal("1.9", TextOf("textQuantL8"));   // the slope wedge over B2R + B6 starts at the stem's top back edge
         }
     }
 
