@@ -410,6 +410,13 @@ namespace LorreNo.FragmentsGeo
 			String cantidadWT_A_V = prefsQ.GetString("cantidadWT_A_V", string.Empty);
 			String cantidadWT_P = prefsQ.GetString("cantidadWT_P", string.Empty);
 
+			// Every guard below tests cantidadWT_A_H, so clearing it when any other required
+			// value is missing makes all of them skip the calculation.
+			if (cantidadKa == string.Empty || cantidadKp == string.Empty || cantidadWT_A_V == string.Empty || cantidadW1 == string.Empty || cantidadW2 == string.Empty || cantidadW3 == string.Empty || cantidadW4 == string.Empty || cantidadW5 == string.Empty || cantidadW6 == string.Empty || cantidadW7 == string.Empty || cantidadW8 == string.Empty || cantidadW9 == string.Empty || cantidadM1 == string.Empty || cantidadM2 == string.Empty || cantidadM3 == string.Empty || cantidadM4 == string.Empty || cantidadM5 == string.Empty || cantidadM6 == string.Empty || cantidadM7 == string.Empty || cantidadM8 == string.Empty || cantidadM9 == string.Empty)
+			{
+				cantidadWT_A_H = string.Empty;
+			}
+
 
 
 

@@ -112,6 +112,9 @@ namespace LorreNo.Tests
 
             Do("tap llAnalysisSlippingWall1");
             Assert.Equal(("Expand", null), (TextOf("textAnaysisSlippingWallExpand"), TextOf("textAnalysisSlippingWall6")));
+
+            Prefs("Quantities").Edit().PutString("cantidadM9", "").Apply();   // a weight the weights tab has not saved yet
+            Assert.DoesNotContain(Do("menu geo05_stability"), l => l.StartsWith("[error]"));
         }
 
         [Fact]
