@@ -157,8 +157,8 @@ namespace LorreNo.FragmentsGeo {
                 Android.App.Application.Context.GetSharedPreferences("Report", FileCreationMode.Private);
 
             // The view is inflated once and kept. That way the click handlers below are attached
-            // only once, even when the fragment's view is requested again. The values captured
-            // here, such as ProjectSavedName and myDir_, keep the state from the first inflation.
+            // only once, even when the fragment's view is requested again. The Share and
+            // Visualize handlers reread the saved project name when they are clicked.
             if (_rootView12 == null) {
                 _rootView12 = inflater.Inflate(Resource.Layout.Geo05Frg12, container, false);
                 ISharedPreferences
@@ -232,9 +232,9 @@ namespace LorreNo.FragmentsGeo {
 
                 };
 
-                // The name is the one captured when the view was first built, not a value reread
-                // at click time.
+                // The saved project name is reread at click time.
                 llReportShare.Click += async delegate {
+                    ProjectSavedName = QuantitiesPreferences.GetString("ProjectSavedName", string.Empty);
                     if(ProjectSavedName != ""){
                     String projectpathfile = Android.OS.Environment.ExternalStorageDirectory.ToString();
                     sharefile.ShareLocalFile(projectpathfile + "/MIDERIX_RW_Projects/", ProjectSavedName, "Sharing file...");
@@ -253,6 +253,8 @@ namespace LorreNo.FragmentsGeo {
                 // The spinner is shown only when the viewer is actually launched. It is hidden
                 // again in OnResume and OnDestroy.
                 llReportVisualize.Click += delegate {
+                    ProjectSavedName = QuantitiesPreferences.GetString("ProjectSavedName", string.Empty);
+                    myDir_ = new Java.IO.File(sdCardPathProject + "/MIDERIX_RW_Projects/" + ProjectSavedName + ".pdf");
 
                     if (ProjectSavedName != "") {
                         // The existence check runs at click time, so a file created after the view
@@ -667,7 +669,7 @@ namespace LorreNo.FragmentsGeo {
 
                                     // Pages two to seven and the save are built only for the
                                     // Coulomb theory with SI units. With any other combination
-                                    // nothing is saved and the progress dialog stays open.
+                                    // nothing is saved and the progress dialog is closed.
                                     if (cantidadDesignTheory == "CoulombDesignTheory" && stringUnits == "SI") {
                                         //Create a PdfGrid.
                                         PdfLightTable soilDesign3 = new PdfLightTable();
@@ -1200,6 +1202,9 @@ namespace LorreNo.FragmentsGeo {
                                             Dismiss();
                                             Looper.Loop();
                                         }
+                                    }
+                                    else {
+                                        progressLocalSave.Dismiss();
                                     }
                                 } //final if nombre proyecto != ""
                                 // This is reached when the name is empty or the theory/units check

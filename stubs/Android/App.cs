@@ -148,5 +148,7 @@ namespace Android.App
             Host.Print("[progress] " + message);
             return new ProgressDialog();
         }
+
+        public override void Dismiss() => Host.Print("[dismiss] ProgressDialog");
     }
 }

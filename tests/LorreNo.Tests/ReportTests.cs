@@ -105,6 +105,8 @@ namespace LorreNo.Tests
             Assert.Contains("[toast] " + Text(Resource.String.str_Report_FileSavedDocuments), Lines);
             Assert.Equal(7, Pages(file));
             Assert.Equal(name, Prefs("Quantities").GetString("ProjectSavedName", ""));
+            Assert.Contains("[pdf] 7 pages", Do("tap llReportVisualize"));   // the name saved after the tab was built
+            Do("back");
 
             File.WriteAllText(file, "old");
             ShowProjectLocalSave();
@@ -134,6 +136,7 @@ namespace LorreNo.Tests
             string name = "K" + Guid.NewGuid().ToString("N").Substring(0, 8);
             ShowProjectLocalSave();
             Do("type text_quantity " + name, "tap buttonConfirm", "wait 1500");
+            Assert.Contains("[dismiss] ProgressDialog", Lines);
             Assert.False(File.Exists(Projects + name + ".pdf"));
             Assert.Equal("", Prefs("Quantities").GetString("ProjectSavedName", ""));
         }
