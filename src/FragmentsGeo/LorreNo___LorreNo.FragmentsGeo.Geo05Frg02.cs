@@ -406,11 +406,17 @@ namespace LorreNo.FragmentsGeo
 
 			/// <summary>
 			/// This is triggered from spinner_ItemSelected by PerformClick. Changing the hidden
-			/// text here runs BeforeTextChanged, which saves the unit that is being replaced.
+			/// text here first saves the unit that is being replaced, then changes the hidden text
+			/// without running the text watcher.
 			/// </summary>
 			public void OnClick(Android.Views.View v)
 			{
+				Android.Content.ISharedPreferencesEditor editor = QuantitiesPreferences.Edit();
+				editor.PutString("unitQuantityString", textQuantityOculto.Text);
+				editor.Apply();
+				textQuantityOculto.RemoveTextChangedListener(this);
 				textQuantityOculto.Text = spinnerUnitQuantity.SelectedItem.ToString();
+				textQuantityOculto.AddTextChangedListener(this);
 			}
 		}
 	}
