@@ -205,7 +205,7 @@ namespace LorreNo
 
             prefEditor.PutString("email", emailLogin);
 
-            prefEditor.PutString("password", passwordLogin);
+            prefEditor.Remove("password");
 
             prefEditor.PutString("okky", ok);
 

@@ -88,6 +88,7 @@ namespace LorreNo.Tests
             Assert.Contains("[activity] MainActivity", lines);
             Assert.Contains("[toast] " + Text(Resource.String.signingUpCompleted), lines);
             Assert.Equal(email, Prefs("UserRegistered").GetString("email", null));
+            Assert.Null(Prefs("UserRegistered").GetString("password", null));
             Assert.Equal("Registrado", Prefs("UserRegistered").GetString("okky", null));
         }
 
