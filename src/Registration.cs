@@ -318,7 +318,7 @@ namespace LorreNo
 
             // Put values in editor
             preferenceEditor.PutString("email", email);
-            preferenceEditor.PutString("password", password);
+            preferenceEditor.Remove("password");
             preferenceEditor.PutString("okky", register);
 
             // Apply changes

@@ -40,7 +40,7 @@ namespace LorreNo.Tests
             Assert.Contains("[snackbar] " + Text(Resource.String.welcome_text), lines);
             Assert.Contains("[activity] MainActivity", lines);
             Assert.Equal(email, Prefs("UserRegistered").GetString("email", null));
-            Assert.Equal("secret1", Prefs("UserRegistered").GetString("password", null));
+            Assert.Null(Prefs("UserRegistered").GetString("password", null));      // the password is not kept
             Assert.Equal("Registrado", Prefs("UserRegistered").GetString("okky", null));
         }
 
