@@ -22,6 +22,7 @@ namespace LorreNo.FragmentsGeo
             /// </summary>
             Android.Content.ISharedPreferences QuantitiesPreferences = Android.App.Application.Context.GetSharedPreferences("Quantities", Android.Content.FileCreationMode.Private);
             Android.Content.ISharedPreferences UnitsPreferences = Android.App.Application.Context.GetSharedPreferences("Units", Android.Content.FileCreationMode.Private);
+            private bool unitChangeInProgress;
 
             /// <summary>
             /// Builds the dialog that asks for a force quantity and its unit. The hidden text view
@@ -138,11 +139,15 @@ namespace LorreNo.FragmentsGeo
 
 
             /// <summary>
-            /// Watches the hidden unit view, not the number box, so it runs each time the unit
-            /// label changes. It caps the current number against the newly selected unit's maximum.
+            /// Watches the hidden unit view, not the number box; on a unit change spinner_ItemSelected
+            /// calls it once the number is converted. It caps the number against the selected unit's maximum.
             /// </summary>
             public void AfterTextChanged(IEditable s)
             {
+                if (unitChangeInProgress)
+                {
+                    return;
+                }
                 string qnt = quant.Text.ToString();
                 string unit = spinnerUnitQuantity.SelectedItem.ToString();
                 // Skips text that cannot be parsed yet. "," is skipped here but not in the other
@@ -278,7 +283,9 @@ namespace LorreNo.FragmentsGeo
                 // selected one.
                 Spinner spinner = (Spinner)sender;
                 //Actualização de textoculto para essa segunda recaída.
+                unitChangeInProgress = true;
                 textQuantityOculto.PerformClick();
+                unitChangeInProgress = false;
                 // This is the "from" unit. It is valid only after the PerformClick above, which
                 // runs the watcher and stores the previous label.
                 string UnidadeOriginal = QuantitiesPreferences.GetString("unitQuantityString", string.Empty);
@@ -445,6 +452,8 @@ namespace LorreNo.FragmentsGeo
                     var QuantValue2 = Convert.ToDouble("1", CultureInfo.InvariantCulture);
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
+
+                AfterTextChanged(null);
             }
         }
         public partial class QuantityB2L : Android.Support.V4.App.DialogFragment, ITextWatcher, View.IOnClickListener

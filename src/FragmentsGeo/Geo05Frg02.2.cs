@@ -469,9 +469,14 @@ namespace LorreNo.FragmentsGeo
 
             public void OnClick(View v)
             {
-                // Tapping the hidden label copies the current spinner item into it, and that text
-                // change is then stored by BeforeTextChanged.
+                // Tapping the hidden label stores the unit it still shows, then copies the current
+                // spinner item into it without the watcher, so no cap runs before the conversion.
+                ISharedPreferencesEditor editor = QuantitiesPreferences.Edit();
+                editor.PutString("unitQuantityString", textQuantityOculto.Text.ToString());
+                editor.Apply();
+                textQuantityOculto.RemoveTextChangedListener(this);
                 textQuantityOculto.Text = spinnerUnitQuantity.SelectedItem.ToString();
+                textQuantityOculto.AddTextChangedListener(this);
 
             }
 

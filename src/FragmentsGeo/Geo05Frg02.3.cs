@@ -477,9 +477,15 @@ namespace LorreNo.FragmentsGeo
 
             public void OnClick(View v)
             {
-                // Copying the selection here changes the hidden text, which fires
-                // BeforeTextChanged and stores the previous unit before the conversion reads it.
+                // The previous unit is stored before the conversion reads it, and the selection is
+                // copied into the hidden text without the watcher, so no cap runs before the
+                // conversion.
+                ISharedPreferencesEditor editor = QuantitiesPreferences.Edit();
+                editor.PutString("unitQuantityString", this.textQuantityOculto.Text.ToString());
+                editor.Apply();
+                this.textQuantityOculto.RemoveTextChangedListener(this);
                 this.textQuantityOculto.Text = this.spinnerUnitQuantity.SelectedItem.ToString();
+                this.textQuantityOculto.AddTextChangedListener(this);
             }
         }
     }

@@ -360,7 +360,12 @@ namespace LorreNo.FragmentsGeo
 
             {
                 //The user might not change the unit.
+                ISharedPreferencesEditor editor = QuantitiesPreferences.Edit();
+                editor.PutString("unitQuantityString", textQuantityOculto.Text.ToString());
+                editor.Apply();
+                textQuantityOculto.RemoveTextChangedListener(this);
                 textQuantityOculto.Text = spinnerUnitQuantity.SelectedItem.ToString();
+                textQuantityOculto.AddTextChangedListener(this);
             }
 
             public override void OnDestroy()

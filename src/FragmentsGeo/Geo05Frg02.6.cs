@@ -510,12 +510,17 @@ namespace LorreNo.FragmentsGeo
             }
 
             /// <summary>
-            /// Called from spinner_ItemSelected through PerformClick. Changing this text is what
-            /// triggers the previous-unit save in BeforeTextChanged.
+            /// Called from spinner_ItemSelected through PerformClick. It saves the previous unit,
+            /// then changes this text without the watcher, so no cap runs before the conversion.
             /// </summary>
             public void OnClick(View v)
             {
+                ISharedPreferencesEditor editor = QuantitiesPreferences.Edit();
+                editor.PutString("unitQuantityString", textQuantityOculto.Text.ToString());
+                editor.Apply();
+                textQuantityOculto.RemoveTextChangedListener(this);
                 textQuantityOculto.Text = spinnerUnitQuantity.SelectedItem.ToString();
+                textQuantityOculto.AddTextChangedListener(this);
             }
 
             /// <summary>

@@ -104,6 +104,8 @@ namespace LorreNo.Tests
             Do("tap buttonQntCancel", "tap llFoundationHtt", "type edtQuantity 2", "pick unitQuantity ft", "pick unitQuantity m");
             Assert.Equal("0.6096", TextOf("edtQuantity"));
             // A number under the old unit's cap but over the new unit's is converted, not capped first.
+            Do("tap buttonQntCancel", "tap llFoundationHt", "pick spinnerUnitQuantity cm", "type quantity 500", "pick spinnerUnitQuantity m");
+            Assert.Equal("5", TextOf("quantity"));
             Do("tap buttonQntCancel", "tap llFoundationB2L", "pick spinnerUnitQuantity cm", "type quant 100", "pick spinnerUnitQuantity m");
             Assert.Equal("1", TextOf("quant"));
         }
