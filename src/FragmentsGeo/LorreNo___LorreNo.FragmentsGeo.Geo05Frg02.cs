@@ -318,35 +318,39 @@ namespace LorreNo.FragmentsGeo
 					double height = Convert.ToDouble(heightText);
 					string unit = spinnerUnitQuantity.SelectedItem.ToString();
 					// Each unit has its own upper cap. Setting quant.Text re-enters this method
-					// with the capped value, so the cap is checked again and passes.
+					// with the capped value, which is checked there, and this call stops.
 					if (unit == Resources.GetString(2131362865) && quantity > 2.0)
 					{
 						Toast.MakeText(Activity, 2131362600, ToastLength.Long).Show();
 						quant.Text = "2";
+						return;
 					}
 					if (unit == Resources.GetString(2131362885) && quantity > 2000.0)
 					{
 						Toast.MakeText(Activity, 2131362600, ToastLength.Long).Show();
 						quant.Text = "2000";
+						return;
 					}
 					if (unit == Resources.GetString(2131362374) && quantity > 200.0)
 					{
 						Toast.MakeText(Activity, 2131362600, ToastLength.Long).Show();
 						quant.Text = "200";
+						return;
 					}
 					if (unit == Resources.GetString(2131362743) && quantity > 78.74)
 					{
 						Toast.MakeText(Activity, 2131362600, ToastLength.Long).Show();
 						quant.Text = "78.74";
+						return;
 					}
 					if (unit == Resources.GetString(2131362704) && quantity > 6.56)
 					{
 						Toast.MakeText(Activity, 2131362600, ToastLength.Long).Show();
 						quant.Text = "6.56";
+						return;
 					}
 					// The minimum is one twelfth of the stored height. Example: a height of 6
-					// gives a minimum of 0.5. Note that quantity still holds the value from before
-					// any cap above.
+					// gives a minimum of 0.5.
 					if (quantity < height / 12.0)
 					{
 						Toast.MakeText(Activity, 2131362366, ToastLength.Long).Show();
