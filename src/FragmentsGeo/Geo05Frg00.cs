@@ -1872,10 +1872,11 @@ namespace LorreNo.FragmentsGeo
 
             public Java.Lang.ICharSequence FilterFormatted(Java.Lang.ICharSequence source, int start, int end, ISpanned dest, int dstart, int dend)
             {
-                // The matcher runs on dest, the text already in the field, not on the text as it
-                // would be after the edit. Returning an empty string rejects the typed characters,
-                // while returning null keeps them unchanged.
-                Java.Util.Regex.Matcher matcher = mPattern.Matcher(dest);
+                // The matcher runs on the text as it would be after the edit. Returning an empty
+                // string rejects the typed characters, while returning null keeps them unchanged.
+                string destText = dest.ToString();
+                string result = destText.Substring(0, dstart) + source.ToString().Substring(start, end - start) + destText.Substring(dend);
+                Java.Util.Regex.Matcher matcher = mPattern.Matcher(new Java.Lang.String(result));
                 if (!matcher.Matches())
                     return new Java.Lang.String(string.Empty);
                 return null;
