@@ -720,7 +720,7 @@ namespace LorreNo.FragmentsGeo
             public void AfterTextChanged(IEditable s)
             {
                 string input0 = quant.Text.ToString();
-                if (input0 != "" && input0 != "." && input0 != ".." && input0 != "," && input0 != "-" && input0 != ",,")
+                if (input0 != "" && input0 != "." && input0 != "-." && input0 != ".." && input0 != "," && input0 != "-" && input0 != ",,")
                 {
                     double input1 = Convert.ToDouble(input0);
                     // The unit checked here is the last saved "unidadHts", not the unit currently
@@ -833,7 +833,7 @@ namespace LorreNo.FragmentsGeo
                 }
                 string input02 = quant.Text.ToString();
                 // When the dialog closes, the metre limit check runs again on the last typed text.
-                if (input02 != "" && input02 != "." && input02 != ".." && input02 != "," && input02 != "-" && input02 != ",,")
+                if (input02 != "" && input02 != "." && input02 != "-." && input02 != ".." && input02 != "," && input02 != "-" && input02 != ",,")
                 {
                     double input1 = Convert.ToDouble(input02);
                     if (input01 == Resources.GetString(Resource.String.UnitAbbreviation6))
@@ -999,7 +999,7 @@ namespace LorreNo.FragmentsGeo
                 string input0 = quant.Text.ToString();
                 // Fragments that cannot be parsed are skipped. Water-table depths below 0.1 in
                 // metres or feet store "No" in "InputListoWT_Norma_m".
-                if (input0 != "" && input0 != "." && input0 != ".." && input0 != "," && input0 != "-" && input0 != ",,")
+                if (input0 != "" && input0 != "." && input0 != "-." && input0 != ".." && input0 != "," && input0 != "-" && input0 != ",,")
                 {
                     double input1 = Convert.ToDouble(input0);
                     string unitHts = QuantitiesPreferences.GetString("unidadWT", string.Empty);
@@ -1094,7 +1094,7 @@ namespace LorreNo.FragmentsGeo
                     imgWarnQtyWT.SetImageResource(Resource.Drawable.twinkle);
                 }
                 string input02 = quant.Text.ToString();
-                if (input02 != "" && input02 != "." && input02 != ".." && input02 != "," && input02 != "-" && input02 != ",,")
+                if (input02 != "" && input02 != "." && input02 != "-." && input02 != ".." && input02 != "," && input02 != "-" && input02 != ",,")
                 {
                     double input1 = Convert.ToDouble(input02);
                     if (input01 == Resources.GetString(Resource.String.UnitAbbreviation6))
@@ -1204,7 +1204,7 @@ namespace LorreNo.FragmentsGeo
             public void AfterTextChanged(IEditable s)
             {
                 string input0 = quant.Text.ToString();
-                if (input0 != "" && input0 != "," && input0 != ".")
+                if (input0 != "" && input0 != "," && input0 != "." && input0 != "-.")
                 {
                     double input1 = Convert.ToDouble(input0);
                     // Friction angles outside 0 to 50 degrees show a warning and store "No" in
@@ -1366,7 +1366,7 @@ namespace LorreNo.FragmentsGeo
             public void AfterTextChanged(IEditable s)
             {
                 string input0 = quant.Text.ToString();
-                if (input0 != "" && input0 != "," && input0 != ".")
+                if (input0 != "" && input0 != "," && input0 != "." && input0 != "-.")
                 {
                     double input1 = Convert.ToDouble(input0);
                     // Base friction angles outside 0 to 50 degrees store "No" in
@@ -1523,7 +1523,7 @@ namespace LorreNo.FragmentsGeo
             public void AfterTextChanged(IEditable s)
             {
                 string input0 = quant.Text.ToString();
-                if (input0 != "" && input0 != "," && input0 != ".")
+                if (input0 != "" && input0 != "," && input0 != "." && input0 != "-.")
                 {
                     double input1 = Convert.ToDouble(input0);
                     // Slope angles outside 0 to 50 degrees store "No" in "InputListoBeta_Norma".
@@ -1654,7 +1654,7 @@ namespace LorreNo.FragmentsGeo
             public void AfterTextChanged(IEditable s)
             {
                 string input0 = quant.Text.ToString();
-                if (input0 != "" && input0 != "," && input0 != ".")
+                if (input0 != "" && input0 != "," && input0 != "." && input0 != "-.")
                 {
                     double input1 = Convert.ToDouble(input0);
                     // Wall friction outside 0 to 50 degrees stores "No" in
@@ -1786,7 +1786,7 @@ namespace LorreNo.FragmentsGeo
             public void AfterTextChanged(IEditable s)
             {
                 string input0 = quant.Text.ToString();
-                if (input0 != "" && input0 != "," && input0 != ".")
+                if (input0 != "" && input0 != "," && input0 != "." && input0 != "-.")
                 {
                     double input1 = Convert.ToDouble(input0);
                     // Base wall friction outside 0 to 50 degrees stores "No" in

@@ -348,7 +348,7 @@ namespace LorreNo.FragmentsGeo
 
 
                 //Restrictions
-                if (Quantity != "" && Quantity != "." && Quantity != ",")
+                if (Quantity != "" && Quantity != "." && Quantity != "-." && Quantity != ",")
 
                 {
                     if (SetUnitQuantity == this.Resources.GetString(Resource.String.unit_m))
@@ -365,7 +365,7 @@ namespace LorreNo.FragmentsGeo
                     }
                 }
 
-                if (Quantity != "" && Quantity != "." && Quantity != ",")
+                if (Quantity != "" && Quantity != "." && Quantity != "-." && Quantity != ",")
                 {
                     if (SetUnitQuantity == this.Resources.GetString(Resource.String.unit_kPa))
                     {
@@ -379,7 +379,7 @@ namespace LorreNo.FragmentsGeo
                     }
                 }
 
-                if (Quantity != "" && Quantity != "." && Quantity != ",")
+                if (Quantity != "" && Quantity != "." && Quantity != "-." && Quantity != ",")
                 {
                     if (SetUnitQuantity == this.Resources.GetString(Resource.String.unit_psf))
                     {
@@ -393,7 +393,7 @@ namespace LorreNo.FragmentsGeo
                     }
                 }
 
-                if (Quantity != "" && Quantity != "." && Quantity != ",")
+                if (Quantity != "" && Quantity != "." && Quantity != "-." && Quantity != ",")
                 {
                     if (SetUnitQuantity == this.Resources.GetString(Resource.String.unit_in))
                     {
@@ -406,7 +406,7 @@ namespace LorreNo.FragmentsGeo
                         }
                     }
                 }
-                if (Quantity != "" && Quantity != "." && Quantity != ",")
+                if (Quantity != "" && Quantity != "." && Quantity != "-." && Quantity != ",")
                 {
                     if (SetUnitQuantity == this.Resources.GetString(Resource.String.unit_ft))
                     {
@@ -508,7 +508,7 @@ namespace LorreNo.FragmentsGeo
                 // height already saved by the proceed button.
                 string setQuantity2 = QuantitiesPreferences.GetString("cantidadHt", string.Empty);
                 // Scale (display resolution) reference for 2D Layout using Ht(m)
-                if (setQuantity2 != "" && setQuantity2 != "." && setQuantity2 != "," && setUnitQuantity == this.Resources.GetString(Resource.String.unit_m))
+                if (setQuantity2 != "" && setQuantity2 != "." && setQuantity2 != "-." && setQuantity2 != "," && setUnitQuantity == this.Resources.GetString(Resource.String.unit_m))
                 {
                     // The stored text is converted under the current culture, so text saved with
                     // '.' as the separator is read under the same rules that applied when it was
@@ -571,7 +571,7 @@ namespace LorreNo.FragmentsGeo
                 }
 
                 // Scale (display resolution) reference for 2D Layout using Ht(ft)
-                if (setQuantity2 != "" && setQuantity2 != "." && setQuantity2 != "," && setUnitQuantity == this.Resources.GetString(Resource.String.unit_ft))
+                if (setQuantity2 != "" && setQuantity2 != "." && setQuantity2 != "-." && setQuantity2 != "," && setUnitQuantity == this.Resources.GetString(Resource.String.unit_ft))
                 {
                     double setHtForScaling = System.Convert.ToDouble(setQuantity2);
                     // Feet drawn in metres' size: the foot bands reuse the metre bands' Scale values.

@@ -373,7 +373,7 @@ namespace LorreNo.FragmentsGeo
                 var cantidadBt = QuantitiesPreferences.GetString("cantidadHt", string.Empty);
                 var unidadBt = this.spinnerUnitQuantity.SelectedItem.ToString();
                 var cantidadBt1 = this.quant.Text.ToString();
-                if (cantidadBt1 != "" && cantidadBt1 != "." && cantidadBt1 != "," && cantidadBt != "")
+                if (cantidadBt1 != "" && cantidadBt1 != "." && cantidadBt1 != "-." && cantidadBt1 != "," && cantidadBt != "")
                 {
                     // These parses use the current culture, while the conversions above use the
                     // invariant culture.

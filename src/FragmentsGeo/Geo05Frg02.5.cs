@@ -151,7 +151,7 @@ namespace LorreNo.FragmentsGeo
                 // check yet.
                 string quantity = quant.Text.ToString();
 
-                if (quantity != "" && quantity != "." && quantity != ",")
+                if (quantity != "" && quantity != "." && quantity != "-." && quantity != ",")
                 {
                     double quantityDouble = System.Convert.ToDouble(quantity);
 
@@ -393,7 +393,7 @@ namespace LorreNo.FragmentsGeo
 
                 string quantity = quant.Text.ToString();
 
-                if (quantity != "" && quantity != "." && quantity != ",")
+                if (quantity != "" && quantity != "." && quantity != "-." && quantity != ",")
                 {
                     double quantityDouble = System.Convert.ToDouble(quantity);
 

@@ -389,7 +389,7 @@ namespace LorreNo.FragmentsGeo
                 string pngUserUnitQuantity = spinnerUnitQuantity.SelectedItem.ToString();
                 if (pngUserUnitQuantity == GetString(Resource.String.pwa_m_unit))
                 {
-                    if (unitosPiso != "" && unitosPiso != "," && unitosPiso != ".")
+                    if (unitosPiso != "" && unitosPiso != "," && unitosPiso != "." && unitosPiso != "-.")
                     {
                         // This parse uses the current culture, unlike the invariant-culture parses
                         // in spinner_ItemSelected.
@@ -407,7 +407,7 @@ namespace LorreNo.FragmentsGeo
 
                 if (pngUserUnitQuantity == GetString(Resource.String.pwa_cm_unit))
                 {
-                    if (unitosPiso != "" && unitosPiso != "," && unitosPiso != ".")
+                    if (unitosPiso != "" && unitosPiso != "," && unitosPiso != "." && unitosPiso != "-.")
                     {
                         double aber = Convert.ToDouble(unitosPiso);
                         if (aber > 2000)
@@ -421,7 +421,7 @@ namespace LorreNo.FragmentsGeo
 
                 if (pngUserUnitQuantity == GetString(Resource.String.pwa_mt1_unit))
                 {
-                    if (unitosPiso != "" && unitosPiso != "," && unitosPiso != ".")
+                    if (unitosPiso != "" && unitosPiso != "," && unitosPiso != "." && unitosPiso != "-.")
                     {
                         double aber = Convert.ToDouble(unitosPiso);
                         if (aber > 200)
@@ -435,7 +435,7 @@ namespace LorreNo.FragmentsGeo
 
                 if (pngUserUnitQuantity == GetString(Resource.String.pwa_in_unit))
                 {
-                    if (unitosPiso != "" && unitosPiso != "," && unitosPiso != ".")
+                    if (unitosPiso != "" && unitosPiso != "," && unitosPiso != "." && unitosPiso != "-.")
                     {
                         double aber = Convert.ToDouble(unitosPiso);
                         if (aber > 78.74)
@@ -449,7 +449,7 @@ namespace LorreNo.FragmentsGeo
 
                 if (pngUserUnitQuantity == GetString(Resource.String.pwa_ft_unit))
                 {
-                    if (unitosPiso != "" && unitosPiso != "," && unitosPiso != ".")
+                    if (unitosPiso != "" && unitosPiso != "," && unitosPiso != "." && unitosPiso != "-.")
                     {
                         double aber = Convert.ToDouble(unitosPiso);
                         if (aber > 6.56)

@@ -337,7 +337,7 @@ namespace LorreNo.FragmentsGeo
                 string QuntityB5Test = quant.Text.ToString();
 
                 // "", "," and "." are skipped because they cannot be parsed as numbers yet.
-                if (QuntityB5Test != "" && QuntityB5Test != "," && QuntityB5Test != "." && QuantityBt != "" && QuantityB3 != "")
+                if (QuntityB5Test != "" && QuntityB5Test != "," && QuntityB5Test != "." && QuntityB5Test != "-." && QuantityBt != "" && QuantityB3 != "")
                 {
                     // These parses use the current culture, unlike the invariant-culture parsing
                     // in the unit conversion.

@@ -384,7 +384,7 @@ namespace LorreNo.FragmentsGeo
                 string valueB2R = QuantitiesPreferences.GetString("cantidadB2R", string.Empty);
                 string valueB2L = QuantitiesPreferences.GetString("cantidadB2L", string.Empty);
 
-                if (quantity != "" && quantity != "," && quantity != "." && valueBt != "" && valueB2 != "" && valueB2R != "" && valueB2L != "")
+                if (quantity != "" && quantity != "," && quantity != "." && quantity != "-." && valueBt != "" && valueB2 != "" && valueB2R != "" && valueB2L != "")
                 {
                     // These parses use the current culture, while the spinner conversion parses
                     // with the invariant culture. On a comma-decimal device the same text can read

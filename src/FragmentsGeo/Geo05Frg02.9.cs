@@ -65,7 +65,7 @@ namespace LorreNo.FragmentsGeo
                 string quantity = quant.Text.ToString();
                 // Text that holds only a separator is skipped because it cannot be converted. A
                 // lone "-" still reaches the conversion below.
-                if (quantity != "" && quantity != "," && quantity != ".")
+                if (quantity != "" && quantity != "," && quantity != "." && quantity != "-.")
                 {
                     // Parsed with the current culture, while the spinner conversion parses with
                     // the invariant culture, so the same text can read differently in the two
@@ -371,7 +371,7 @@ namespace LorreNo.FragmentsGeo
             public void AfterTextChanged(IEditable s)
             {
                 var quantity = quant.Text.ToString();
-                if (quantity != "" && quantity != "," && quantity != ".")
+                if (quantity != "" && quantity != "," && quantity != "." && quantity != "-.")
                 {
                     double quantityValue = Convert.ToDouble(quantity); // quantity in UserUnits!!
 

@@ -312,7 +312,7 @@ namespace LorreNo.FragmentsGeo
 			{
 				string heightText = QuantitiesPreferences.GetString("cantidadHt", string.Empty);
 				string quantityText = quant.Text;
-				if (quantityText != "" && quantityText != "," && quantityText != "." && heightText != "")
+				if (quantityText != "" && quantityText != "," && quantityText != "." && quantityText != "-." && heightText != "")
 				{
 					double quantity = Convert.ToDouble(quantityText);
 					double height = Convert.ToDouble(heightText);
