@@ -53,7 +53,7 @@ namespace LorreNo.FragmentsGeo
                 // the in-memory preference value already being updated.
                 string UnitPreferences = QuantitiesPreferences.GetString("unitQuantityString", string.Empty);
                 //--------------------------------------------------------------------------------------------------------------
-                if (UnitPreferences == Resources.GetString(2131362374) && spinner.SelectedItem.ToString() == Resources.GetString(2131362374) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (UnitPreferences == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar cm a cm
                     double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
@@ -62,7 +62,7 @@ namespace LorreNo.FragmentsGeo
                     double A = Convert.ToDouble("1", CultureInfo.InvariantCulture);
                     quant.Text = (A * Q).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(2131362374) && spinner.SelectedItem.ToString() == Resources.GetString(2131362704) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (UnitPreferences == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar cm a ft
                     double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
@@ -71,7 +71,7 @@ namespace LorreNo.FragmentsGeo
                     double A = Convert.ToDouble("0.0328083", CultureInfo.InvariantCulture);
                     quant.Text = (A * Q).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(2131362374) && spinner.SelectedItem.ToString() == Resources.GetString(2131362743) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (UnitPreferences == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar cm a in
                     double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
@@ -79,7 +79,7 @@ namespace LorreNo.FragmentsGeo
                     double A = Convert.ToDouble("0.3937008", CultureInfo.InvariantCulture);
                     quant.Text = (A * Q).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(2131362374) && spinner.SelectedItem.ToString() == Resources.GetString(2131362865) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (UnitPreferences == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar cm a m
                     double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
@@ -87,7 +87,7 @@ namespace LorreNo.FragmentsGeo
                     double A = Convert.ToDouble("0.01", CultureInfo.InvariantCulture);
                     quant.Text = (A * Q).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(2131362374) && spinner.SelectedItem.ToString() == Resources.GetString(2131362885) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (UnitPreferences == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar cm a mm
                     double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
@@ -96,7 +96,7 @@ namespace LorreNo.FragmentsGeo
                     quant.Text = (A * Q).ToString();
                 }
                 //--------------------------------------------------------------------------------------------------------------
-                if (UnitPreferences == Resources.GetString(2131362704) && spinner.SelectedItem.ToString() == Resources.GetString(2131362374) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (UnitPreferences == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar ft a cm
                     double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
@@ -104,7 +104,7 @@ namespace LorreNo.FragmentsGeo
                     double A = Convert.ToDouble("30.48", CultureInfo.InvariantCulture);
                     quant.Text = (A * Q).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(2131362704) && spinner.SelectedItem.ToString() == Resources.GetString(2131362704) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (UnitPreferences == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar ft a ft
                     double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
@@ -113,7 +113,7 @@ namespace LorreNo.FragmentsGeo
                     double A = Convert.ToDouble("1", CultureInfo.InvariantCulture);
                     quant.Text = (A * Q).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(2131362704) && spinner.SelectedItem.ToString() == Resources.GetString(2131362743) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (UnitPreferences == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar ft a in
                     double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
@@ -121,7 +121,7 @@ namespace LorreNo.FragmentsGeo
                     double A = Convert.ToDouble("12", CultureInfo.InvariantCulture);
                     quant.Text = (A * Q).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(2131362704) && spinner.SelectedItem.ToString() == Resources.GetString(2131362865) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (UnitPreferences == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar ft a m
                     double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
@@ -129,7 +129,7 @@ namespace LorreNo.FragmentsGeo
                     double A = Convert.ToDouble("0.3048", CultureInfo.InvariantCulture);
                     quant.Text = (A * Q).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(2131362704) && spinner.SelectedItem.ToString() == Resources.GetString(2131362885) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (UnitPreferences == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar ft a mm
                     double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
@@ -138,7 +138,7 @@ namespace LorreNo.FragmentsGeo
                     quant.Text = (A * Q).ToString();
                 }
                 //--------------------------------------------------------------------------------------------------------------
-                if (UnitPreferences == Resources.GetString(2131362743) && spinner.SelectedItem.ToString() == Resources.GetString(2131362374) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (UnitPreferences == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar in a cm
                     double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
@@ -146,7 +146,7 @@ namespace LorreNo.FragmentsGeo
                     double A = Convert.ToDouble("2.54", CultureInfo.InvariantCulture);
                     quant.Text = (A * Q).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(2131362743) && spinner.SelectedItem.ToString() == Resources.GetString(2131362704) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (UnitPreferences == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar in a ft
                     double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
@@ -155,7 +155,7 @@ namespace LorreNo.FragmentsGeo
                     double A = Convert.ToDouble("0.08333", CultureInfo.InvariantCulture);
                     quant.Text = (A * Q).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(2131362743) && spinner.SelectedItem.ToString() == Resources.GetString(2131362743) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (UnitPreferences == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar in a in
                     double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
@@ -164,7 +164,7 @@ namespace LorreNo.FragmentsGeo
                     double A = Convert.ToDouble("1", CultureInfo.InvariantCulture);
                     quant.Text = (A * Q).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(2131362743) && spinner.SelectedItem.ToString() == Resources.GetString(2131362865) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (UnitPreferences == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar in a m
                     double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
@@ -172,7 +172,7 @@ namespace LorreNo.FragmentsGeo
                     double A = Convert.ToDouble("0.0254", CultureInfo.InvariantCulture);
                     quant.Text = (A * Q).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(2131362743) && spinner.SelectedItem.ToString() == Resources.GetString(2131362885) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (UnitPreferences == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar in a mm
                     double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
@@ -181,7 +181,7 @@ namespace LorreNo.FragmentsGeo
                     quant.Text = (A * Q).ToString();
                 }
                 //--------------------------------------------------------------------------------------------------------------
-                if (UnitPreferences == Resources.GetString(2131362865) && spinner.SelectedItem.ToString() == Resources.GetString(2131362374) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (UnitPreferences == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar m a cm
                     double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
@@ -189,7 +189,7 @@ namespace LorreNo.FragmentsGeo
                     double A = Convert.ToDouble("100", CultureInfo.InvariantCulture);
                     quant.Text = (A * Q).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(2131362865) && spinner.SelectedItem.ToString() == Resources.GetString(2131362704) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (UnitPreferences == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar m a ft
                     double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
@@ -197,7 +197,7 @@ namespace LorreNo.FragmentsGeo
                     double A = Convert.ToDouble("3.28083", CultureInfo.InvariantCulture);
                     quant.Text = (A * Q).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(2131362865) && spinner.SelectedItem.ToString() == Resources.GetString(2131362743) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (UnitPreferences == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar m a in
                     double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
@@ -205,7 +205,7 @@ namespace LorreNo.FragmentsGeo
                     double A = Convert.ToDouble("39.36996", CultureInfo.InvariantCulture);
                     quant.Text = (A * Q).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(2131362865) && spinner.SelectedItem.ToString() == Resources.GetString(2131362865) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (UnitPreferences == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar m a m
                     double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
@@ -214,7 +214,7 @@ namespace LorreNo.FragmentsGeo
                     double A = Convert.ToDouble("1", CultureInfo.InvariantCulture);
                     quant.Text = (A * Q).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(2131362865) && spinner.SelectedItem.ToString() == Resources.GetString(2131362885) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (UnitPreferences == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar m a mm
                     double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
@@ -223,7 +223,7 @@ namespace LorreNo.FragmentsGeo
                     quant.Text = (A * Q).ToString();
                 }
                 //--------------------------------------------------------------------------------------------------------------
-                if (UnitPreferences == Resources.GetString(2131362885) && spinner.SelectedItem.ToString() == Resources.GetString(2131362374) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (UnitPreferences == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar mm a cm
                     double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
@@ -231,7 +231,7 @@ namespace LorreNo.FragmentsGeo
                     double A = Convert.ToDouble("0.1", CultureInfo.InvariantCulture);
                     quant.Text = (A * Q).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(2131362885) && spinner.SelectedItem.ToString() == Resources.GetString(2131362704) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (UnitPreferences == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar mm a ft
                     double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
@@ -239,7 +239,7 @@ namespace LorreNo.FragmentsGeo
                     double A = Convert.ToDouble("0.00328083", CultureInfo.InvariantCulture);
                     quant.Text = (A * Q).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(2131362885) && spinner.SelectedItem.ToString() == Resources.GetString(2131362743) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (UnitPreferences == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar mm a in
                     double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
@@ -247,7 +247,7 @@ namespace LorreNo.FragmentsGeo
                     double A = Convert.ToDouble("0.03936996", CultureInfo.InvariantCulture);
                     quant.Text = (A * Q).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(2131362885) && spinner.SelectedItem.ToString() == Resources.GetString(2131362865) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (UnitPreferences == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar mm a m
                     double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
@@ -255,7 +255,7 @@ namespace LorreNo.FragmentsGeo
                     double A = Convert.ToDouble("0.001", CultureInfo.InvariantCulture);
                     quant.Text = (A * Q).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(2131362885) && spinner.SelectedItem.ToString() == Resources.GetString(2131362885) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (UnitPreferences == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar mm a mm
                     double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
@@ -285,7 +285,7 @@ namespace LorreNo.FragmentsGeo
                 textQuantityOculto = rootView.FindViewById<TextView>(Resource.Id.textQuantityOculto);
                 LinearLayout instructionsLayout = rootView.FindViewById<LinearLayout>(Resource.Id.instructionsLayout);
 
-                quantityComments.Text = Resources.GetString(2131362388);
+                quantityComments.Text = Resources.GetString(Resource.String.cantileverWallB6);
 
 
                 quant = rootView.FindViewById<EditText>(Resource.Id.quant);
@@ -311,23 +311,23 @@ namespace LorreNo.FragmentsGeo
                 {
                     // This resource string is the spinner entry that is not a usable unit.
                     // Choosing it blocks saving.
-                    if (spinnerUnitQuantityW6.SelectedItem.ToString() == Resources.GetString(2131362925))
+                    if (spinnerUnitQuantityW6.SelectedItem.ToString() == Resources.GetString(Resource.String.nothing))
                     {
-                        Toast toast9 = Toast.MakeText(Activity, 2131363037, ToastLength.Long);
+                        Toast toast9 = Toast.MakeText(Activity, Resource.String.selectUnit, ToastLength.Long);
                         toast9.Show();
                     }
                     else if (quant.Text == "" || quant.Text == "." || quant.Text == "-" || quant.Text == "-.")
                     {
-                        Toast toast2 = Toast.MakeText(Activity, 2131362762, ToastLength.Long);
+                        Toast toast2 = Toast.MakeText(Activity, Resource.String.invalidquantity, ToastLength.Long);
                         toast2.Show();
                     }
-                    else if (spinnerUnitQuantityW6.SelectedItem.ToString() != Resources.GetString(2131362925) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                    else if (spinnerUnitQuantityW6.SelectedItem.ToString() != Resources.GetString(Resource.String.nothing) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                     {
                         string State1 = UnitsPreferences.GetString("UnitsSet", string.Empty);
                         // Only saves when the unit matches the unit system in "UnitsSet": feet for
                         // "US", metres for "SI" or "Metric". Any other combination shows a message
                         // and keeps the dialog open.
-                        if (spinnerUnitQuantityW6.SelectedItem.ToString() == Resources.GetString(2131362704) && State1 == "US")
+                        if (spinnerUnitQuantityW6.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && State1 == "US")
                         {
                             //guardamos la informacion
                             string cantidadW6 = quant.Text.ToString();
@@ -341,7 +341,7 @@ namespace LorreNo.FragmentsGeo
                             editorQuan.Apply();
                             Dismiss();
                         }
-                        else if (spinnerUnitQuantityW6.SelectedItem.ToString() == Resources.GetString(2131362865) && State1 == "SI")
+                        else if (spinnerUnitQuantityW6.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && State1 == "SI")
                         {
                             //guardamos la informacion
                             string cantidad = quant.Text.ToString();
@@ -353,7 +353,7 @@ namespace LorreNo.FragmentsGeo
                             editorQuan.Apply();
                             Dismiss();
                         }
-                        else if (spinnerUnitQuantityW6.SelectedItem.ToString() == Resources.GetString(2131362865) && State1 == "Metric")
+                        else if (spinnerUnitQuantityW6.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && State1 == "Metric")
                         {
                             //guardamos la informacion
                             string cantidad = quant.Text.ToString();
@@ -367,7 +367,7 @@ namespace LorreNo.FragmentsGeo
                         }
                         else
                         {
-                            Toast toast = Toast.MakeText(Activity, 2131363133, ToastLength.Long);
+                            Toast toast = Toast.MakeText(Activity, Resource.String.unitSelected_L, ToastLength.Long);
                             toast.Show();
                         }
                     }
@@ -400,7 +400,7 @@ namespace LorreNo.FragmentsGeo
                     double limitdef = maxVal - valueB2p - valueB2Rp - valueB2Lp;
                     if (nuevoVal > limitdef)
                     {
-                        Toast toast5 = Toast.MakeText(Activity, 2131362367, ToastLength.Long);
+                        Toast toast5 = Toast.MakeText(Activity, Resource.String.B5InputError, ToastLength.Long);
                         toast5.Show();
                         // Setting the text re-enters the text watcher. The clamped value equals
                         // the limit, so it is not greater and the loop stops after one pass.
@@ -463,9 +463,9 @@ namespace LorreNo.FragmentsGeo
                 ISharedPreferences preferencias = Application.Context.GetSharedPreferences("Quantities", FileCreationMode.Private);
                 // These views are looked up in the host activity, not the dialog. The dialog must
                 // be hosted by the screen that contains them, or the casts yield null.
-                TextView textViewUnidadB6 = (TextView)Activity.FindViewById(2131624502);
-                TextView textViewValorB6 = (TextView)Activity.FindViewById(2131624503);
-                ImageView imageViewB6 = (ImageView)Activity.FindViewById(2131624504);
+                TextView textViewUnidadB6 = (TextView)Activity.FindViewById(Resource.Id.textUnitB6);
+                TextView textViewValorB6 = (TextView)Activity.FindViewById(Resource.Id.textQtyB6);
+                ImageView imageViewB6 = (ImageView)Activity.FindViewById(Resource.Id.imgWarnB6);
                 string obtenerDataB6 = preferencias.GetString("cantidadB6", string.Empty);
                 string obtenerUnidadB6 = preferencias.GetString("unidadB6", string.Empty);
 
@@ -473,7 +473,7 @@ namespace LorreNo.FragmentsGeo
                 {
                     textViewValorB6.Text = obtenerDataB6;
                     textViewUnidadB6.Text = obtenerUnidadB6;
-                    imageViewB6.SetImageResource(2130838119);
+                    imageViewB6.SetImageResource(Resource.Drawable.ic_tick);
                 }
             }
         }

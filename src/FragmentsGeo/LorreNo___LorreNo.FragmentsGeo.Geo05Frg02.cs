@@ -30,7 +30,7 @@ namespace LorreNo.FragmentsGeo
 				// which stores the old hidden text (the previous unit) under "unitQuantityString".
 				textQuantityOculto.PerformClick();
 				string previousUnit = QuantitiesPreferences.GetString("unitQuantityString", string.Empty);
-				if (previousUnit == Resources.GetString(2131362374) && spinner.SelectedItem.ToString() == Resources.GetString(2131362374) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				if (previousUnit == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					double factor = Convert.ToDouble("1", CultureInfo.InvariantCulture);
@@ -38,7 +38,7 @@ namespace LorreNo.FragmentsGeo
 					// value is checked against the caps in AfterTextChanged.
 					quant.Text = (factor * value).ToString();
 				}
-				if (previousUnit == Resources.GetString(2131362374) && spinner.SelectedItem.ToString() == Resources.GetString(2131362704) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				if (previousUnit == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					// Example: 150 times 0.0328083 gives 4.921245. Each factor is applied directly
@@ -47,94 +47,94 @@ namespace LorreNo.FragmentsGeo
 					double factor = Convert.ToDouble("0.0328083", CultureInfo.InvariantCulture);
 					quant.Text = (factor * value).ToString();
 				}
-				if (previousUnit == Resources.GetString(2131362374) && spinner.SelectedItem.ToString() == Resources.GetString(2131362743) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				if (previousUnit == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					double factor = Convert.ToDouble("0.3937008", CultureInfo.InvariantCulture);
 					quant.Text = (factor * value).ToString();
 				}
-				if (previousUnit == Resources.GetString(2131362374) && spinner.SelectedItem.ToString() == Resources.GetString(2131362865) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				if (previousUnit == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					double factor = Convert.ToDouble("0.01", CultureInfo.InvariantCulture);
 					quant.Text = (factor * value).ToString();
 				}
-				if (previousUnit == Resources.GetString(2131362374) && spinner.SelectedItem.ToString() == Resources.GetString(2131362885) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				if (previousUnit == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					double factor = Convert.ToDouble("10", CultureInfo.InvariantCulture);
 					quant.Text = (factor * value).ToString();
 				}
-				if (previousUnit == Resources.GetString(2131362704) && spinner.SelectedItem.ToString() == Resources.GetString(2131362374) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				if (previousUnit == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					// Example: 2 times 30.48 gives 60.96.
 					double factor = Convert.ToDouble("30.48", CultureInfo.InvariantCulture);
 					quant.Text = (factor * value).ToString();
 				}
-				if (previousUnit == Resources.GetString(2131362704) && spinner.SelectedItem.ToString() == Resources.GetString(2131362704) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				if (previousUnit == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					double factor = Convert.ToDouble("1", CultureInfo.InvariantCulture);
 					quant.Text = (factor * value).ToString();
 				}
-				if (previousUnit == Resources.GetString(2131362704) && spinner.SelectedItem.ToString() == Resources.GetString(2131362743) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				if (previousUnit == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					// Example: 1.5 times 12 gives 18.
 					double factor = Convert.ToDouble("12", CultureInfo.InvariantCulture);
 					quant.Text = (factor * value).ToString();
 				}
-				if (previousUnit == Resources.GetString(2131362704) && spinner.SelectedItem.ToString() == Resources.GetString(2131362865) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				if (previousUnit == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					double factor = Convert.ToDouble("0.3048", CultureInfo.InvariantCulture);
 					quant.Text = (factor * value).ToString();
 				}
-				if (previousUnit == Resources.GetString(2131362704) && spinner.SelectedItem.ToString() == Resources.GetString(2131362885) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				if (previousUnit == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					double factor = Convert.ToDouble("304.8", CultureInfo.InvariantCulture);
 					quant.Text = (factor * value).ToString();
 				}
-				if (previousUnit == Resources.GetString(2131362743) && spinner.SelectedItem.ToString() == Resources.GetString(2131362374) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				if (previousUnit == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					double factor = Convert.ToDouble("2.54", CultureInfo.InvariantCulture);
 					// Example: 10 times 2.54 gives 25.4.
 					quant.Text = (factor * value).ToString();
 				}
-				if (previousUnit == Resources.GetString(2131362743) && spinner.SelectedItem.ToString() == Resources.GetString(2131362704) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				if (previousUnit == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					double factor = Convert.ToDouble("0.08333", CultureInfo.InvariantCulture);
 					quant.Text = (factor * value).ToString();
 				}
-				if (previousUnit == Resources.GetString(2131362743) && spinner.SelectedItem.ToString() == Resources.GetString(2131362743) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				if (previousUnit == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					double factor = Convert.ToDouble("1", CultureInfo.InvariantCulture);
 					quant.Text = (factor * value).ToString();
 				}
-				if (previousUnit == Resources.GetString(2131362743) && spinner.SelectedItem.ToString() == Resources.GetString(2131362865) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				if (previousUnit == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					double factor = Convert.ToDouble("0.0254", CultureInfo.InvariantCulture);
 					quant.Text = (factor * value).ToString();
 				}
-				if (previousUnit == Resources.GetString(2131362743) && spinner.SelectedItem.ToString() == Resources.GetString(2131362885) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				if (previousUnit == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					double factor = Convert.ToDouble("25.4", CultureInfo.InvariantCulture);
 					quant.Text = (factor * value).ToString();
 				}
-				if (previousUnit == Resources.GetString(2131362865) && spinner.SelectedItem.ToString() == Resources.GetString(2131362374) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				if (previousUnit == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					double factor = Convert.ToDouble("100", CultureInfo.InvariantCulture);
 					quant.Text = (factor * value).ToString();
 				}
-				if (previousUnit == Resources.GetString(2131362865) && spinner.SelectedItem.ToString() == Resources.GetString(2131362704) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				if (previousUnit == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					// Example: 2 times 3.28083 gives 6.56166. That is above the 6.56 cap in
@@ -142,51 +142,51 @@ namespace LorreNo.FragmentsGeo
 					double factor = Convert.ToDouble("3.28083", CultureInfo.InvariantCulture);
 					quant.Text = (factor * value).ToString();
 				}
-				if (previousUnit == Resources.GetString(2131362865) && spinner.SelectedItem.ToString() == Resources.GetString(2131362743) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				if (previousUnit == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					double factor = Convert.ToDouble("39.36996", CultureInfo.InvariantCulture);
 					quant.Text = (factor * value).ToString();
 				}
-				if (previousUnit == Resources.GetString(2131362865) && spinner.SelectedItem.ToString() == Resources.GetString(2131362865) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				if (previousUnit == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					double factor = Convert.ToDouble("1", CultureInfo.InvariantCulture);
 					quant.Text = (factor * value).ToString();
 				}
-				if (previousUnit == Resources.GetString(2131362865) && spinner.SelectedItem.ToString() == Resources.GetString(2131362885) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				if (previousUnit == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					// Example: 1.2 times 1000 gives 1200.
 					double factor = Convert.ToDouble("1000", CultureInfo.InvariantCulture);
 					quant.Text = (factor * value).ToString();
 				}
-				if (previousUnit == Resources.GetString(2131362885) && spinner.SelectedItem.ToString() == Resources.GetString(2131362374) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				if (previousUnit == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					// Example: 500 times 0.1 gives 50.
 					double factor = Convert.ToDouble("0.1", CultureInfo.InvariantCulture);
 					quant.Text = (factor * value).ToString();
 				}
-				if (previousUnit == Resources.GetString(2131362885) && spinner.SelectedItem.ToString() == Resources.GetString(2131362704) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				if (previousUnit == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					double factor = Convert.ToDouble("0.00328083", CultureInfo.InvariantCulture);
 					quant.Text = (factor * value).ToString();
 				}
-				if (previousUnit == Resources.GetString(2131362885) && spinner.SelectedItem.ToString() == Resources.GetString(2131362743) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				if (previousUnit == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					double factor = Convert.ToDouble("0.03936996", CultureInfo.InvariantCulture);
 					quant.Text = (factor * value).ToString();
 				}
-				if (previousUnit == Resources.GetString(2131362885) && spinner.SelectedItem.ToString() == Resources.GetString(2131362865) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				if (previousUnit == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					double factor = Convert.ToDouble("0.001", CultureInfo.InvariantCulture);
 					quant.Text = (factor * value).ToString();
 				}
-				if (previousUnit == Resources.GetString(2131362885) && spinner.SelectedItem.ToString() == Resources.GetString(2131362885) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+				if (previousUnit == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					double factor = Convert.ToDouble("1", CultureInfo.InvariantCulture);
@@ -213,15 +213,15 @@ namespace LorreNo.FragmentsGeo
 
 			public override Android.Views.View OnCreateView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container, Android.OS.Bundle savedInstanceState)
 			{
-				rootView = inflater.Inflate(2130968701, container, false);
-				Button buttonQntCancel = rootView.FindViewById<Button>(2131624166);
-				buttonQntProceed = rootView.FindViewById<Button>(2131624167);
-				spinnerUnitQuantity = rootView.FindViewById<Spinner>(2131624904);
-				TextView textTitle = rootView.FindViewById<TextView>(2131624169);
-				textQuantityOculto = rootView.FindViewById<TextView>(2131624159);
-				LinearLayout layoutQuantity = rootView.FindViewById<LinearLayout>(2131624161);
-				textTitle.Text = Resources.GetString(2131362376);
-				quant = rootView.FindViewById<EditText>(2131624903);
+				rootView = inflater.Inflate(Resource.Layout.QuantitiesLayout, container, false);
+				Button buttonQntCancel = rootView.FindViewById<Button>(Resource.Id.buttonLan1);
+				buttonQntProceed = rootView.FindViewById<Button>(Resource.Id.buttonQntProceed);
+				spinnerUnitQuantity = rootView.FindViewById<Spinner>(Resource.Id.unitQuantity);
+				TextView textTitle = rootView.FindViewById<TextView>(Resource.Id.textQuantityDef);
+				textQuantityOculto = rootView.FindViewById<TextView>(Resource.Id.textQuantityOculto);
+				LinearLayout layoutQuantity = rootView.FindViewById<LinearLayout>(Resource.Id.spinnerUnits);
+				textTitle.Text = Resources.GetString(Resource.String.cantileverWallHtt);
+				quant = rootView.FindViewById<EditText>(Resource.Id.edtQuantity);
 				// These listeners must be attached before the line that sets
 				// textQuantityOculto.Text below. That first assignment then saves a starting unit
 				// to preferences through BeforeTextChanged.
@@ -229,8 +229,8 @@ namespace LorreNo.FragmentsGeo
 				textQuantityOculto.AddTextChangedListener(this);
 				quant.AddTextChangedListener(this);
 				spinnerUnitQuantity.ItemSelected += spinner_ItemSelected;
-				ArrayAdapter adapter = ArrayAdapter.CreateFromResource(Activity, 2131755011, 2130968720);
-				adapter.SetDropDownViewResource(17367049);
+				ArrayAdapter adapter = ArrayAdapter.CreateFromResource(Activity, Resource.Array.unitsB6, Resource.Layout.SpinnerTextSize);
+				adapter.SetDropDownViewResource(Android.Resource.Layout.SimpleSpinnerDropDownItem);
 				spinnerUnitQuantity.Adapter = adapter;
 				// This seeds the hidden unit with the adapter's first selection. Without it, the
 				// first spinner change would find no matching previous unit and would not convert.
@@ -243,22 +243,22 @@ namespace LorreNo.FragmentsGeo
 				{
 					// This resource string is compared as a selectable entry that is refused, and
 					// it shows its own message.
-					if (spinnerUnitQuantity.SelectedItem.ToString() == Resources.GetString(2131362925))
+					if (spinnerUnitQuantity.SelectedItem.ToString() == Resources.GetString(Resource.String.nothing))
 					{
-						Toast.MakeText(Activity, 2131363037, ToastLength.Long).Show();
+						Toast.MakeText(Activity, Resource.String.selectUnit, ToastLength.Long).Show();
 					}
 					else if (quant.Text == "" || quant.Text == "." || quant.Text == "-" || quant.Text == "-.")
 					{
-						Toast.MakeText(Activity, 2131362762, ToastLength.Long).Show();
+						Toast.MakeText(Activity, Resource.String.invalidquantity, ToastLength.Long).Show();
 					}
-					else if (spinnerUnitQuantity.SelectedItem.ToString() != Resources.GetString(2131362925) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+					else if (spinnerUnitQuantity.SelectedItem.ToString() != Resources.GetString(Resource.String.nothing) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 					{
 						string unitsSet = UnitsPreferences.GetString("UnitsSet", string.Empty);
 						// The value is stored only when the chosen unit matches the unit set in
 						// "UnitsSet": the first unit for "US", and the second unit for "SI" or
 						// "Metric". Any other pair only shows a message, and the dialog stays
 						// open.
-						if (spinnerUnitQuantity.SelectedItem.ToString() == Resources.GetString(2131362704) && unitsSet == "US")
+						if (spinnerUnitQuantity.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && unitsSet == "US")
 						{
 							string quantityText = quant.Text;
 							string unitText = spinnerUnitQuantity.SelectedItem.ToString();
@@ -272,7 +272,7 @@ namespace LorreNo.FragmentsGeo
 							editor.Apply();
 							Dismiss();
 						}
-						else if (spinnerUnitQuantity.SelectedItem.ToString() == Resources.GetString(2131362865) && unitsSet == "SI")
+						else if (spinnerUnitQuantity.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && unitsSet == "SI")
 						{
 							string quantityText = quant.Text;
 							string unitText = spinnerUnitQuantity.SelectedItem.ToString();
@@ -283,7 +283,7 @@ namespace LorreNo.FragmentsGeo
 							editor.Apply();
 							Dismiss();
 						}
-						else if (spinnerUnitQuantity.SelectedItem.ToString() == Resources.GetString(2131362865) && unitsSet == "Metric")
+						else if (spinnerUnitQuantity.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && unitsSet == "Metric")
 						{
 							string quantityText = quant.Text;
 							string unitText = spinnerUnitQuantity.SelectedItem.ToString();
@@ -296,7 +296,7 @@ namespace LorreNo.FragmentsGeo
 						}
 						else
 						{
-							Toast.MakeText(Activity, 2131363133, ToastLength.Long).Show();
+							Toast.MakeText(Activity, Resource.String.unitSelected_L, ToastLength.Long).Show();
 						}
 					}
 				};
@@ -319,33 +319,33 @@ namespace LorreNo.FragmentsGeo
 					string unit = spinnerUnitQuantity.SelectedItem.ToString();
 					// Each unit has its own upper cap. Setting quant.Text re-enters this method
 					// with the capped value, which is checked there, and this call stops.
-					if (unit == Resources.GetString(2131362865) && quantity > 2.0)
+					if (unit == Resources.GetString(Resource.String.m) && quantity > 2.0)
 					{
-						Toast.MakeText(Activity, 2131362600, ToastLength.Long).Show();
+						Toast.MakeText(Activity, Resource.String.errorHtt_MIDERIX_m, ToastLength.Long).Show();
 						quant.Text = "2";
 						return;
 					}
-					if (unit == Resources.GetString(2131362885) && quantity > 2000.0)
+					if (unit == Resources.GetString(Resource.String.mm) && quantity > 2000.0)
 					{
-						Toast.MakeText(Activity, 2131362600, ToastLength.Long).Show();
+						Toast.MakeText(Activity, Resource.String.errorHtt_MIDERIX_m, ToastLength.Long).Show();
 						quant.Text = "2000";
 						return;
 					}
-					if (unit == Resources.GetString(2131362374) && quantity > 200.0)
+					if (unit == Resources.GetString(Resource.String.cm) && quantity > 200.0)
 					{
-						Toast.MakeText(Activity, 2131362600, ToastLength.Long).Show();
+						Toast.MakeText(Activity, Resource.String.errorHtt_MIDERIX_m, ToastLength.Long).Show();
 						quant.Text = "200";
 						return;
 					}
-					if (unit == Resources.GetString(2131362743) && quantity > 78.74)
+					if (unit == Resources.GetString(Resource.String.inch) && quantity > 78.74)
 					{
-						Toast.MakeText(Activity, 2131362600, ToastLength.Long).Show();
+						Toast.MakeText(Activity, Resource.String.errorHtt_MIDERIX_m, ToastLength.Long).Show();
 						quant.Text = "78.74";
 						return;
 					}
-					if (unit == Resources.GetString(2131362704) && quantity > 6.56)
+					if (unit == Resources.GetString(Resource.String.ft) && quantity > 6.56)
 					{
-						Toast.MakeText(Activity, 2131362600, ToastLength.Long).Show();
+						Toast.MakeText(Activity, Resource.String.errorHtt_MIDERIX_m, ToastLength.Long).Show();
 						quant.Text = "6.56";
 						return;
 					}
@@ -353,7 +353,7 @@ namespace LorreNo.FragmentsGeo
 					// gives a minimum of 0.5.
 					if (quantity < height / 12.0)
 					{
-						Toast.MakeText(Activity, 2131362366, ToastLength.Long).Show();
+						Toast.MakeText(Activity, Resource.String.BtInputError, ToastLength.Long).Show();
 						Android.Content.ISharedPreferencesEditor editor = QuantitiesPreferences.Edit();
 						// "InputListoHtt_Norma" records whether the entry meets the minimum. The
 						// entry is saved either way; this only adds a flag.
