@@ -40,7 +40,7 @@ namespace LorreNo.FragmentsGeo
                 if (usedNow  == GetString(Resource.String.pwa_mt1_unit) && spinner.SelectedItem.ToString() == GetString(Resource.String.pwa_mt1_unit) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double numero = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double one = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+                    double one = 1.0;
                     // Writing quant.Text fires the text watchers again. That runs
                     // AfterTextChanged, so the converted value can be capped at once to the new
                     // unit's limit.
@@ -51,28 +51,28 @@ namespace LorreNo.FragmentsGeo
                 {
                     // Worked number: a text of 100 becomes 100 × 0.0328083 = 3.28083.
                     double numero = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double pngFt = Convert.ToDouble("0.0328083", CultureInfo.InvariantCulture);
+                    double pngFt = 0.0328083;
                     quant.Text = (pngFt * numero).ToString();
                 }
 
                 if (usedNow == GetString(Resource.String.pwa_mt1_unit) && spinner.SelectedItem.ToString() == GetString(Resource.String.pwa_in_unit) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double numero = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double pngIn = Convert.ToDouble("0.3937008", CultureInfo.InvariantCulture);
+                    double pngIn = 0.3937008;
                     quant.Text = (pngIn * numero).ToString();
                 }
 
                 if (usedNow == GetString(Resource.String.pwa_mt1_unit) && spinner.SelectedItem.ToString() == GetString(Resource.String.pwa_m_unit) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double numero = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double pngM = Convert.ToDouble("0.01", CultureInfo.InvariantCulture);
+                    double pngM = 0.01;
                     quant.Text = (pngM * numero).ToString();
                 }
 
                 if (usedNow == GetString(Resource.String.pwa_mt1_unit) && spinner.SelectedItem.ToString() == GetString(Resource.String.pwa_cm_unit) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double numero = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double pngCm = Convert.ToDouble("10", CultureInfo.InvariantCulture);
+                    double pngCm = 10.0;
                     quant.Text = (pngCm * numero).ToString();
                 }
 
@@ -80,21 +80,21 @@ namespace LorreNo.FragmentsGeo
                 {
                     double numero = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // Worked number: 2 becomes 2 × 30.48 = 60.96.
-                    double pngMt = Convert.ToDouble("30.48", CultureInfo.InvariantCulture);
+                    double pngMt = 30.48;
                     quant.Text = (pngMt * numero).ToString();
                 }
 
                 if (usedNow == GetString(Resource.String.pwa_ft_unit) && spinner.SelectedItem.ToString() == GetString(Resource.String.pwa_ft_unit) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double numero = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double pngFt = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+                    double pngFt = 1.0;
                     quant.Text = (pngFt * numero).ToString();
                 }
                 if (usedNow == GetString(Resource.String.pwa_ft_unit) && spinner.SelectedItem.ToString() == GetString(Resource.String.pwa_in_unit) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double numero = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // Worked number: 0.5 becomes 0.5 × 12 = 6.
-                    double pngIn = Convert.ToDouble("12", CultureInfo.InvariantCulture);
+                    double pngIn = 12.0;
                     quant.Text = (pngIn * numero).ToString();
                 }
 
@@ -103,14 +103,14 @@ namespace LorreNo.FragmentsGeo
                     double numero = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // Worked number: 6.56 becomes 6.56 × 0.3048 ≈ 1.9995, which is just under the
                     // cap of 2 for this unit.
-                    double pngM = Convert.ToDouble("0.3048", CultureInfo.InvariantCulture);
+                    double pngM = 0.3048;
                     quant.Text = (pngM * numero).ToString();
                 }
 
                 if (usedNow == GetString(Resource.String.pwa_ft_unit) && spinner.SelectedItem.ToString() == GetString(Resource.String.pwa_cm_unit) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double numero = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double pngCm = Convert.ToDouble("304.8", CultureInfo.InvariantCulture);
+                    double pngCm = 304.8;
                     quant.Text = (pngCm * numero).ToString();
                 }
 
@@ -118,42 +118,42 @@ namespace LorreNo.FragmentsGeo
                 if (usedNow == GetString(Resource.String.pwa_in_unit) && spinner.SelectedItem.ToString() == GetString(Resource.String.pwa_mt1_unit) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double numero = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double pngMt = Convert.ToDouble("2.54", CultureInfo.InvariantCulture);
+                    double pngMt = 2.54;
                     quant.Text = (pngMt * numero).ToString();
                 }
 
                 if (usedNow == GetString(Resource.String.pwa_in_unit) && spinner.SelectedItem.ToString() == GetString(Resource.String.pwa_ft_unit) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double numero = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double pngFt = Convert.ToDouble("0.08333", CultureInfo.InvariantCulture);
+                    double pngFt = 0.08333;
                     quant.Text = (pngFt * numero).ToString();
                 }
 
                 if (usedNow == GetString(Resource.String.pwa_in_unit) && spinner.SelectedItem.ToString() == GetString(Resource.String.pwa_in_unit) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double numero = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double pngIn = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+                    double pngIn = 1.0;
                     quant.Text = (pngIn * numero).ToString();
                 }
 
                 if (usedNow == GetString(Resource.String.pwa_in_unit) && spinner.SelectedItem.ToString() == GetString(Resource.String.pwa_m_unit) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double numero = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double pngM = Convert.ToDouble("0.0254", CultureInfo.InvariantCulture);
+                    double pngM = 0.0254;
                     quant.Text = (pngM * numero).ToString();
                 }
 
                 if (usedNow == GetString(Resource.String.pwa_in_unit) && spinner.SelectedItem.ToString() == GetString(Resource.String.pwa_cm_unit) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double numero = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double pngCm = Convert.ToDouble("25.4", CultureInfo.InvariantCulture);
+                    double pngCm = 25.4;
                     quant.Text = (pngCm * numero).ToString();
                 }
 
                 if (usedNow == GetString(Resource.String.pwa_m_unit) && spinner.SelectedItem.ToString() == GetString(Resource.String.pwa_mt1_unit) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double numero = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double pngMt = Convert.ToDouble("100", CultureInfo.InvariantCulture);
+                    double pngMt = 100.0;
                     quant.Text = (pngMt * numero).ToString();
                 }
 
@@ -162,7 +162,7 @@ namespace LorreNo.FragmentsGeo
                     double numero = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // Worked number: 2 becomes 2 × 3.28083 ≈ 6.5617. This is above the cap of
                     // 6.56, so AfterTextChanged resets the text to "6.56".
-                    double pngFt = Convert.ToDouble("3.28083", CultureInfo.InvariantCulture);
+                    double pngFt = 3.28083;
                     quant.Text = (pngFt * numero).ToString();
                 }
 
@@ -170,56 +170,56 @@ namespace LorreNo.FragmentsGeo
                 {
                     double numero = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // Worked number: 2 becomes 2 × 39.36996 ≈ 78.74.
-                    double pngIn = Convert.ToDouble("39.36996", CultureInfo.InvariantCulture);
+                    double pngIn = 39.36996;
                     quant.Text = (pngIn * numero).ToString();
                 }
 
                 if (usedNow == GetString(Resource.String.pwa_m_unit) && spinner.SelectedItem.ToString() == GetString(Resource.String.pwa_m_unit) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double numero = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double pngM = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+                    double pngM = 1.0;
                     quant.Text = (pngM * numero).ToString();
                 }
 
                 if (usedNow == GetString(Resource.String.pwa_m_unit) && spinner.SelectedItem.ToString() == GetString(Resource.String.pwa_cm_unit) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double numero = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double pngCm = Convert.ToDouble("1000", CultureInfo.InvariantCulture);
+                    double pngCm = 1000.0;
                     quant.Text = (pngCm * numero).ToString();
                 }
 
                 if (usedNow == GetString(Resource.String.pwa_cm_unit) && spinner.SelectedItem.ToString() == GetString(Resource.String.pwa_mt1_unit) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double numero = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double pngM = Convert.ToDouble("0.1", CultureInfo.InvariantCulture);
+                    double pngM = 0.1;
                     quant.Text = (pngM * numero).ToString();
                 }
 
                 if (usedNow == GetString(Resource.String.pwa_cm_unit) && spinner.SelectedItem.ToString() == GetString(Resource.String.pwa_ft_unit) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double numero = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double pngIn = Convert.ToDouble("0.00328083", CultureInfo.InvariantCulture);
+                    double pngIn = 0.00328083;
                     quant.Text = (pngIn * numero).ToString();
                 }
 
                 if (usedNow == GetString(Resource.String.pwa_cm_unit) && spinner.SelectedItem.ToString() == GetString(Resource.String.pwa_in_unit) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double numero = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double pngIn = Convert.ToDouble("0.03936996", CultureInfo.InvariantCulture);
+                    double pngIn = 0.03936996;
                     quant.Text = (pngIn * numero).ToString();
                 }
 
                 if (usedNow == GetString(Resource.String.pwa_cm_unit) && spinner.SelectedItem.ToString() == GetString(Resource.String.pwa_m_unit) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double numero = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double pngM = Convert.ToDouble("0.001", CultureInfo.InvariantCulture);
+                    double pngM = 0.001;
                     quant.Text = (pngM * numero).ToString();
                 }
 
                 if (usedNow == GetString(Resource.String.pwa_cm_unit) && spinner.SelectedItem.ToString() == GetString(Resource.String.pwa_cm_unit) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double numero = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double pngCm = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+                    double pngCm = 1.0;
                     quant.Text = (pngCm * numero).ToString();
                 }
             }

@@ -295,153 +295,153 @@ namespace LorreNo.FragmentsGeo
                 if (UnidadeOriginal == Resources.GetString(Resource.String.lb) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.lb) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+                    var QuantValue2 = 1.0;
                     // ToString uses the current culture, while parsing uses the invariant culture.
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 if (UnidadeOriginal == Resources.GetString(Resource.String.lb) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = Convert.ToDouble("0.0328083", CultureInfo.InvariantCulture);
+                    var QuantValue2 = 0.0328083;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 if (UnidadeOriginal == Resources.GetString(Resource.String.lb) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.in1) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = Convert.ToDouble("0.3937008", CultureInfo.InvariantCulture);
+                    var QuantValue2 = 0.3937008;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 if (UnidadeOriginal == Resources.GetString(Resource.String.lb) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = Convert.ToDouble("0.01", CultureInfo.InvariantCulture);
+                    var QuantValue2 = 0.01;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 if (UnidadeOriginal == Resources.GetString(Resource.String.lb) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = Convert.ToDouble("10", CultureInfo.InvariantCulture);
+                    var QuantValue2 = 10.0;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 if (UnidadeOriginal == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.lb) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = Convert.ToDouble("30.48", CultureInfo.InvariantCulture);
+                    var QuantValue2 = 30.48;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 if (UnidadeOriginal == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+                    var QuantValue2 = 1.0;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 // Example: 2 ft × 12 = 24 in.
                 if (UnidadeOriginal == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.in1) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = Convert.ToDouble("12", CultureInfo.InvariantCulture);
+                    var QuantValue2 = 12.0;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 // Example: 2 ft × 0.3048 = 0.6096 m.
                 if (UnidadeOriginal == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = Convert.ToDouble("0.3048", CultureInfo.InvariantCulture);
+                    var QuantValue2 = 0.3048;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 if (UnidadeOriginal == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = Convert.ToDouble("304.8", CultureInfo.InvariantCulture);
+                    var QuantValue2 = 304.8;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 if (UnidadeOriginal == Resources.GetString(Resource.String.in1) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.lb) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = Convert.ToDouble("2.54", CultureInfo.InvariantCulture);
+                    var QuantValue2 = 2.54;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 if (UnidadeOriginal == Resources.GetString(Resource.String.in1) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = Convert.ToDouble("0.08333", CultureInfo.InvariantCulture);
+                    var QuantValue2 = 0.08333;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 if (UnidadeOriginal == Resources.GetString(Resource.String.in1) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.in1) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+                    var QuantValue2 = 1.0;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 // Example: 10 in × 0.0254 = 0.254 m.
                 if (UnidadeOriginal == Resources.GetString(Resource.String.in1) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = Convert.ToDouble("0.0254", CultureInfo.InvariantCulture);
+                    var QuantValue2 = 0.0254;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 // Example: 2 in × 25.4 = 50.8.
                 if (UnidadeOriginal == Resources.GetString(Resource.String.in1) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = Convert.ToDouble("25.4", CultureInfo.InvariantCulture);
+                    var QuantValue2 = 25.4;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 if (UnidadeOriginal == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.lb) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = Convert.ToDouble("100", CultureInfo.InvariantCulture);
+                    var QuantValue2 = 100.0;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 // Example: 2 m × 3.28083 = 6.56166 ft.
                 if (UnidadeOriginal == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = Convert.ToDouble("3.28083", CultureInfo.InvariantCulture);
+                    var QuantValue2 = 3.28083;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 // Example: 2 m × 39.36996 = 78.73992 in.
                 if (UnidadeOriginal == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.in1) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = Convert.ToDouble("39.36996", CultureInfo.InvariantCulture);
+                    var QuantValue2 = 39.36996;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 if (UnidadeOriginal == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+                    var QuantValue2 = 1.0;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 if (UnidadeOriginal == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = Convert.ToDouble("1000", CultureInfo.InvariantCulture);
+                    var QuantValue2 = 1000.0;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 if (UnidadeOriginal == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.lb) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = Convert.ToDouble("0.1", CultureInfo.InvariantCulture);
+                    var QuantValue2 = 0.1;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 if (UnidadeOriginal == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = Convert.ToDouble("0.00328083", CultureInfo.InvariantCulture);
+                    var QuantValue2 = 0.00328083;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 if (UnidadeOriginal == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.in1) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = Convert.ToDouble("0.03936996", CultureInfo.InvariantCulture);
+                    var QuantValue2 = 0.03936996;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 // Example: 1500 cm × 0.001 = 1.5.
                 if (UnidadeOriginal == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = Convert.ToDouble("0.001", CultureInfo.InvariantCulture);
+                    var QuantValue2 = 0.001;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 // The same-unit cases multiply by 1. They still reformat the text through a
@@ -449,7 +449,7 @@ namespace LorreNo.FragmentsGeo
                 if (UnidadeOriginal == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+                    var QuantValue2 = 1.0;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
 

@@ -41,7 +41,7 @@ namespace LorreNo.FragmentsGeo
                     // selection. A block rewriting quant.Text does not trigger a second
                     // conversion.
                     double NumU1 = System.Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double NumU2 = System.Convert.ToDouble("1", CultureInfo.InvariantCulture);
+                    double NumU2 = 1.0;
                     // A same-unit selection still multiplies by 1 and writes the result back, so
                     // the text is re-emitted in double.ToString form.
                     quant.Text = (NumU2 * NumU1).ToString();
@@ -49,70 +49,70 @@ namespace LorreNo.FragmentsGeo
                 if (QuantityUnitType == Resources.GetString(Resource.String.centimeter) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.feet) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double NumF1 = System.Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double NumF2 = System.Convert.ToDouble("0.0328083", CultureInfo.InvariantCulture);
+                    double NumF2 = 0.0328083;
                     // Example: 100 centimeters becomes 100 × 0.0328083 = 3.28083 feet.
                     quant.Text = (NumF2 * NumF1).ToString();
                 }
                 if (QuantityUnitType == Resources.GetString(Resource.String.centimeter) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double NumI1 = System.Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double NumI2 = System.Convert.ToDouble("0.3937008", CultureInfo.InvariantCulture);
+                    double NumI2 = 0.3937008;
                     quant.Text = (NumI2 * NumI1).ToString();
                 }
                 if (QuantityUnitType == Resources.GetString(Resource.String.centimeter) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.meter) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double NumC1 = System.Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double NumC2 = System.Convert.ToDouble("0.01", CultureInfo.InvariantCulture);
+                    double NumC2 = 0.01;
                     quant.Text = (NumC2 * NumC1).ToString();
                 }
                 if (QuantityUnitType == Resources.GetString(Resource.String.centimeter) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.millimeter) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double NumM1 = System.Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double NumM2 = System.Convert.ToDouble("10", CultureInfo.InvariantCulture);
+                    double NumM2 = 10.0;
                     quant.Text = (NumM2 * NumM1).ToString();
                 }
                 if (QuantityUnitType == Resources.GetString(Resource.String.feet) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.centimeter) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double NumMt1 = System.Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double NumMt2 = System.Convert.ToDouble("30.48", CultureInfo.InvariantCulture);
+                    double NumMt2 = 30.48;
                     // Example: 2 feet becomes 2 × 30.48 = 60.96 centimeters.
                     quant.Text = (NumMt2 * NumMt1).ToString();
                 }
                 if (QuantityUnitType == Resources.GetString(Resource.String.feet) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.feet) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double NumFt1 = System.Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double NumFt2 = System.Convert.ToDouble("1", CultureInfo.InvariantCulture);
+                    double NumFt2 = 1.0;
                     quant.Text = (NumFt2 * NumFt1).ToString();
                 }
                 if (QuantityUnitType == Resources.GetString(Resource.String.feet) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double NumFi1 = System.Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double NumFi2 = System.Convert.ToDouble("12", CultureInfo.InvariantCulture);
+                    double NumFi2 = 12.0;
                     // Example: 1.5 feet becomes 1.5 × 12 = 18 inches.
                     quant.Text = (NumFi2 * NumFi1).ToString();
                 }
                 if (QuantityUnitType == Resources.GetString(Resource.String.feet) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.meter) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double NumFc1 = System.Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double NumFc2 = System.Convert.ToDouble("0.3048", CultureInfo.InvariantCulture);
+                    double NumFc2 = 0.3048;
                     quant.Text = (NumFc2 * NumFc1).ToString();
                 }
                 if (QuantityUnitType == Resources.GetString(Resource.String.feet) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.millimeter) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double NumFm1 = System.Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double NumFm2 = System.Convert.ToDouble("304.8", CultureInfo.InvariantCulture);
+                    double NumFm2 = 304.8;
                     quant.Text = (NumFm2 * NumFm1).ToString();
                 }
                 if (QuantityUnitType == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.centimeter) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double NumIm1 = System.Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double NumIm2 = System.Convert.ToDouble("2.54", CultureInfo.InvariantCulture);
+                    double NumIm2 = 2.54;
                     quant.Text = (NumIm2 * NumIm1).ToString();
                 }
                 if (QuantityUnitType == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.feet) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double NumIf1 = System.Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double NumIf2 = System.Convert.ToDouble("0.08333", CultureInfo.InvariantCulture);
+                    double NumIf2 = 0.08333;
                     // Example: 6 inches becomes 6 × 0.08333 = 0.49998 feet, because the factor is
                     // rounded.
                     quant.Text = (NumIf2 * NumIf1).ToString();
@@ -120,81 +120,81 @@ namespace LorreNo.FragmentsGeo
                 if (QuantityUnitType == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double NumI1 = System.Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double NumI2 = System.Convert.ToDouble("1", CultureInfo.InvariantCulture);
+                    double NumI2 = 1.0;
                     quant.Text = (NumI2 * NumI1).ToString();
                 }
                 if (QuantityUnitType == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.meter) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double NumIc1 = System.Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double NumIc2 = System.Convert.ToDouble("0.0254", CultureInfo.InvariantCulture);
+                    double NumIc2 = 0.0254;
                     quant.Text = (NumIc2 * NumIc1).ToString();
                 }
                 if (QuantityUnitType == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.millimeter) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double NumIm1 = System.Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double NumIm2 = System.Convert.ToDouble("25.4", CultureInfo.InvariantCulture);
+                    double NumIm2 = 25.4;
                     quant.Text = (NumIm2 * NumIm1).ToString();
                 }
                 if (QuantityUnitType == Resources.GetString(Resource.String.meter) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.centimeter) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double NumCm1 = System.Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double NumCm2 = System.Convert.ToDouble("100", CultureInfo.InvariantCulture);
+                    double NumCm2 = 100.0;
                     quant.Text = (NumCm2 * NumCm1).ToString();
                 }
                 if (QuantityUnitType == Resources.GetString(Resource.String.meter) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.feet) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double NumCf1 = System.Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double NumCf2 = System.Convert.ToDouble("3.28083", CultureInfo.InvariantCulture);
+                    double NumCf2 = 3.28083;
                     quant.Text = (NumCf2 * NumCf1).ToString();
                 }
                 if (QuantityUnitType == Resources.GetString(Resource.String.meter) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double NumCi1 = System.Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double NumCi2 = System.Convert.ToDouble("39.36996", CultureInfo.InvariantCulture);
+                    double NumCi2 = 39.36996;
                     // Example: 2 meters becomes 2 × 39.36996 = 78.73992 inches.
                     quant.Text = (NumCi2 * NumCi1).ToString();
                 }
                 if (QuantityUnitType == Resources.GetString(Resource.String.meter) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.meter) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double NumC1 = System.Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double NumC2 = System.Convert.ToDouble("1", CultureInfo.InvariantCulture);
+                    double NumC2 = 1.0;
                     quant.Text = (NumC2 * NumC1).ToString();
                 }
                 if (QuantityUnitType == Resources.GetString(Resource.String.meter) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.millimeter) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double NumCm1 = System.Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double NumCm2 = System.Convert.ToDouble("1000", CultureInfo.InvariantCulture);
+                    double NumCm2 = 1000.0;
                     quant.Text = (NumCm2 * NumCm1).ToString();
                 }
                 if (QuantityUnitType == Resources.GetString(Resource.String.millimeter) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.centimeter) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double NumMm1 = System.Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double NumMm2 = System.Convert.ToDouble("0.1", CultureInfo.InvariantCulture);
+                    double NumMm2 = 0.1;
                     // Example: 25 millimeters becomes 25 × 0.1 = 2.5 centimeters.
                     quant.Text = (NumMm2 * NumMm1).ToString();
                 }
                 if (QuantityUnitType == Resources.GetString(Resource.String.millimeter) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.feet) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double NumMf1 = System.Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double NumMf2 = System.Convert.ToDouble("0.00328083", CultureInfo.InvariantCulture);
+                    double NumMf2 = 0.00328083;
                     quant.Text = (NumMf2 * NumMf1).ToString();
                 }
                 if (QuantityUnitType == Resources.GetString(Resource.String.millimeter) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double NumMi1 = System.Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double NumMi2 = System.Convert.ToDouble("0.03936996", CultureInfo.InvariantCulture);
+                    double NumMi2 = 0.03936996;
                     quant.Text = (NumMi2 * NumMi1).ToString();
                 }
                 if (QuantityUnitType == Resources.GetString(Resource.String.millimeter) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.meter) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double NumMc1 = System.Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double NumMc2 = System.Convert.ToDouble("0.001", CultureInfo.InvariantCulture);
+                    double NumMc2 = 0.001;
                     quant.Text = (NumMc2 * NumMc1).ToString();
                 }
                 if (QuantityUnitType == Resources.GetString(Resource.String.millimeter) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.millimeter) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     double NumM1 = System.Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    double NumM2 = System.Convert.ToDouble("1", CultureInfo.InvariantCulture);
+                    double NumM2 = 1.0;
                     quant.Text = (NumM2 * NumM1).ToString();
                 }
             }

@@ -33,7 +33,7 @@ namespace LorreNo.FragmentsGeo
 				if (previousUnit == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-					double factor = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+					double factor = 1.0;
 					// Writing quant.Text starts the text watcher again. This means a converted
 					// value is checked against the caps in AfterTextChanged.
 					quant.Text = (factor * value).ToString();
@@ -44,94 +44,94 @@ namespace LorreNo.FragmentsGeo
 					// Example: 150 times 0.0328083 gives 4.921245. Each factor is applied directly
 					// and is not derived from the reverse pair, so a round trip can differ
 					// slightly from the starting value.
-					double factor = Convert.ToDouble("0.0328083", CultureInfo.InvariantCulture);
+					double factor = 0.0328083;
 					quant.Text = (factor * value).ToString();
 				}
 				if (previousUnit == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-					double factor = Convert.ToDouble("0.3937008", CultureInfo.InvariantCulture);
+					double factor = 0.3937008;
 					quant.Text = (factor * value).ToString();
 				}
 				if (previousUnit == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-					double factor = Convert.ToDouble("0.01", CultureInfo.InvariantCulture);
+					double factor = 0.01;
 					quant.Text = (factor * value).ToString();
 				}
 				if (previousUnit == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-					double factor = Convert.ToDouble("10", CultureInfo.InvariantCulture);
+					double factor = 10.0;
 					quant.Text = (factor * value).ToString();
 				}
 				if (previousUnit == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					// Example: 2 times 30.48 gives 60.96.
-					double factor = Convert.ToDouble("30.48", CultureInfo.InvariantCulture);
+					double factor = 30.48;
 					quant.Text = (factor * value).ToString();
 				}
 				if (previousUnit == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-					double factor = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+					double factor = 1.0;
 					quant.Text = (factor * value).ToString();
 				}
 				if (previousUnit == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					// Example: 1.5 times 12 gives 18.
-					double factor = Convert.ToDouble("12", CultureInfo.InvariantCulture);
+					double factor = 12.0;
 					quant.Text = (factor * value).ToString();
 				}
 				if (previousUnit == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-					double factor = Convert.ToDouble("0.3048", CultureInfo.InvariantCulture);
+					double factor = 0.3048;
 					quant.Text = (factor * value).ToString();
 				}
 				if (previousUnit == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-					double factor = Convert.ToDouble("304.8", CultureInfo.InvariantCulture);
+					double factor = 304.8;
 					quant.Text = (factor * value).ToString();
 				}
 				if (previousUnit == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-					double factor = Convert.ToDouble("2.54", CultureInfo.InvariantCulture);
+					double factor = 2.54;
 					// Example: 10 times 2.54 gives 25.4.
 					quant.Text = (factor * value).ToString();
 				}
 				if (previousUnit == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-					double factor = Convert.ToDouble("0.08333", CultureInfo.InvariantCulture);
+					double factor = 0.08333;
 					quant.Text = (factor * value).ToString();
 				}
 				if (previousUnit == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-					double factor = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+					double factor = 1.0;
 					quant.Text = (factor * value).ToString();
 				}
 				if (previousUnit == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-					double factor = Convert.ToDouble("0.0254", CultureInfo.InvariantCulture);
+					double factor = 0.0254;
 					quant.Text = (factor * value).ToString();
 				}
 				if (previousUnit == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-					double factor = Convert.ToDouble("25.4", CultureInfo.InvariantCulture);
+					double factor = 25.4;
 					quant.Text = (factor * value).ToString();
 				}
 				if (previousUnit == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-					double factor = Convert.ToDouble("100", CultureInfo.InvariantCulture);
+					double factor = 100.0;
 					quant.Text = (factor * value).ToString();
 				}
 				if (previousUnit == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
@@ -139,57 +139,57 @@ namespace LorreNo.FragmentsGeo
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					// Example: 2 times 3.28083 gives 6.56166. That is above the 6.56 cap in
 					// AfterTextChanged, so it is cut back to 6.56.
-					double factor = Convert.ToDouble("3.28083", CultureInfo.InvariantCulture);
+					double factor = 3.28083;
 					quant.Text = (factor * value).ToString();
 				}
 				if (previousUnit == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-					double factor = Convert.ToDouble("39.36996", CultureInfo.InvariantCulture);
+					double factor = 39.36996;
 					quant.Text = (factor * value).ToString();
 				}
 				if (previousUnit == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-					double factor = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+					double factor = 1.0;
 					quant.Text = (factor * value).ToString();
 				}
 				if (previousUnit == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					// Example: 1.2 times 1000 gives 1200.
-					double factor = Convert.ToDouble("1000", CultureInfo.InvariantCulture);
+					double factor = 1000.0;
 					quant.Text = (factor * value).ToString();
 				}
 				if (previousUnit == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
 					// Example: 500 times 0.1 gives 50.
-					double factor = Convert.ToDouble("0.1", CultureInfo.InvariantCulture);
+					double factor = 0.1;
 					quant.Text = (factor * value).ToString();
 				}
 				if (previousUnit == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-					double factor = Convert.ToDouble("0.00328083", CultureInfo.InvariantCulture);
+					double factor = 0.00328083;
 					quant.Text = (factor * value).ToString();
 				}
 				if (previousUnit == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-					double factor = Convert.ToDouble("0.03936996", CultureInfo.InvariantCulture);
+					double factor = 0.03936996;
 					quant.Text = (factor * value).ToString();
 				}
 				if (previousUnit == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-					double factor = Convert.ToDouble("0.001", CultureInfo.InvariantCulture);
+					double factor = 0.001;
 					quant.Text = (factor * value).ToString();
 				}
 				if (previousUnit == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
 				{
 					double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-					double factor = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+					double factor = 1.0;
 					quant.Text = (factor * value).ToString();
 				}
 			}

@@ -321,7 +321,7 @@ namespace LorreNo.FragmentsGeo
                     (spinnerCurrentUnit.SelectedItem).ToString() == Resources.GetString(Resource.String.generic_kn) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     Double currentValue = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    Double conversionFactor = Convert.ToDouble(1, CultureInfo.InvariantCulture);
+                    Double conversionFactor = 1.0;
                     quant.Text = (conversionFactor * currentValue).ToString();
                 }
 
@@ -331,7 +331,7 @@ namespace LorreNo.FragmentsGeo
                     // For example, 100 in generic_kn becomes 100 × 0.0328083 = 3.28083 in
                     // generic_18.
                     Double currentValue = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    Double conversionFactor = Convert.ToDouble(0.0328083, CultureInfo.InvariantCulture);
+                    Double conversionFactor = 0.0328083;
                     quant.Text = (conversionFactor * currentValue).ToString();
                 }
 
@@ -339,7 +339,7 @@ namespace LorreNo.FragmentsGeo
                     (spinnerCurrentUnit.SelectedItem).ToString() == Resources.GetString(Resource.String.generic_57) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     Double currentValue = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    Double conversionFactor = Convert.ToDouble(0.3937008, CultureInfo.InvariantCulture);
+                    Double conversionFactor = 0.3937008;
                     quant.Text = (conversionFactor * currentValue).ToString();
                 }
 
@@ -347,7 +347,7 @@ namespace LorreNo.FragmentsGeo
                     (spinnerCurrentUnit.SelectedItem).ToString() == Resources.GetString(Resource.String.generic_psf_mssg1) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     Double currentValue = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    Double conversionFactor = Convert.ToDouble(0.01, CultureInfo.InvariantCulture);
+                    Double conversionFactor = 0.01;
                     quant.Text = (conversionFactor * currentValue).ToString();
                 }
 
@@ -355,7 +355,7 @@ namespace LorreNo.FragmentsGeo
                     (spinnerCurrentUnit.SelectedItem).ToString() == Resources.GetString(Resource.String.generic_35) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     Double currentValue = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    Double conversionFactor = Convert.ToDouble(10, CultureInfo.InvariantCulture);
+                    Double conversionFactor = 10.0;
                     quant.Text = (conversionFactor * currentValue).ToString();
                 }
 
@@ -365,7 +365,7 @@ namespace LorreNo.FragmentsGeo
                     Double currentValue = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // The inverse of the generic_kn to generic_18 factor. For example, 2 in
                     // generic_18 becomes 60.96 in generic_kn.
-                    Double conversionFactor = Convert.ToDouble(30.48, CultureInfo.InvariantCulture);
+                    Double conversionFactor = 30.48;
                     quant.Text = (conversionFactor * currentValue).ToString();
                 }
 
@@ -373,7 +373,7 @@ namespace LorreNo.FragmentsGeo
                     (spinnerCurrentUnit.SelectedItem).ToString() == Resources.GetString(Resource.String.generic_18) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     Double currentValue = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    Double conversionFactor = Convert.ToDouble(1, CultureInfo.InvariantCulture);
+                    Double conversionFactor = 1.0;
                     quant.Text = (conversionFactor * currentValue).ToString();
                 }
 
@@ -381,7 +381,7 @@ namespace LorreNo.FragmentsGeo
                     (spinnerCurrentUnit.SelectedItem).ToString() == Resources.GetString(Resource.String.generic_57) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     Double currentValue = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    Double conversionFactor = Convert.ToDouble(12, CultureInfo.InvariantCulture);
+                    Double conversionFactor = 12.0;
                     quant.Text = (conversionFactor * currentValue).ToString();
                 }
 
@@ -389,7 +389,7 @@ namespace LorreNo.FragmentsGeo
                     (spinnerCurrentUnit.SelectedItem).ToString() == Resources.GetString(Resource.String.generic_psf_mssg1) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     Double currentValue = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    Double conversionFactor = Convert.ToDouble(0.3048, CultureInfo.InvariantCulture);
+                    Double conversionFactor = 0.3048;
                     quant.Text = (conversionFactor * currentValue).ToString();
                 }
 
@@ -397,7 +397,7 @@ namespace LorreNo.FragmentsGeo
                     (spinnerCurrentUnit.SelectedItem).ToString() == Resources.GetString(Resource.String.generic_35) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     Double currentValue = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    Double conversionFactor = Convert.ToDouble(304.8, CultureInfo.InvariantCulture);
+                    Double conversionFactor = 304.8;
                     quant.Text = (conversionFactor * currentValue).ToString();
                 }
 
@@ -405,7 +405,7 @@ namespace LorreNo.FragmentsGeo
                     (spinnerCurrentUnit.SelectedItem).ToString() == Resources.GetString(Resource.String.generic_kn) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     Double currentValue = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    Double conversionFactor = Convert.ToDouble(2.54, CultureInfo.InvariantCulture);
+                    Double conversionFactor = 2.54;
                     quant.Text = (conversionFactor * currentValue).ToString();
                 }
 
@@ -415,7 +415,7 @@ namespace LorreNo.FragmentsGeo
                     Double currentValue = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // 0.08333 is a rounded 1/12, so a round trip loses a little. For example, 12
                     // in generic_57 becomes 0.99996 in generic_18, not 1.
-                    Double conversionFactor = Convert.ToDouble(0.08333, CultureInfo.InvariantCulture);
+                    Double conversionFactor = 0.08333;
                     quant.Text = (conversionFactor * currentValue).ToString();
                 }
 
@@ -423,7 +423,7 @@ namespace LorreNo.FragmentsGeo
                     (spinnerCurrentUnit.SelectedItem).ToString() == Resources.GetString(Resource.String.generic_57) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     Double currentValue = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    Double conversionFactor = Convert.ToDouble(1, CultureInfo.InvariantCulture);
+                    Double conversionFactor = 1.0;
                     quant.Text = (conversionFactor * currentValue).ToString();
                 }
 
@@ -431,7 +431,7 @@ namespace LorreNo.FragmentsGeo
                     (spinnerCurrentUnit.SelectedItem).ToString() == Resources.GetString(Resource.String.generic_psf_mssg1) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     Double currentValue = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    Double conversionFactor = Convert.ToDouble(0.0254, CultureInfo.InvariantCulture);
+                    Double conversionFactor = 0.0254;
                     quant.Text = (conversionFactor * currentValue).ToString();
                 }
 
@@ -439,7 +439,7 @@ namespace LorreNo.FragmentsGeo
                     (spinnerCurrentUnit.SelectedItem).ToString() == Resources.GetString(Resource.String.generic_35) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     Double currentValue = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    Double conversionFactor = Convert.ToDouble(25.4, CultureInfo.InvariantCulture);
+                    Double conversionFactor = 25.4;
                     quant.Text = (conversionFactor * currentValue).ToString();
                 }
 
@@ -447,7 +447,7 @@ namespace LorreNo.FragmentsGeo
                     (spinnerCurrentUnit.SelectedItem).ToString() == Resources.GetString(Resource.String.generic_kn) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     Double currentValue = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    Double conversionFactor = Convert.ToDouble(100, CultureInfo.InvariantCulture);
+                    Double conversionFactor = 100.0;
                     quant.Text = (conversionFactor * currentValue).ToString();
                 }
 
@@ -455,7 +455,7 @@ namespace LorreNo.FragmentsGeo
                     (spinnerCurrentUnit.SelectedItem).ToString() == Resources.GetString(Resource.String.generic_18) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     Double currentValue = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    Double conversionFactor = Convert.ToDouble(3.28083, CultureInfo.InvariantCulture);
+                    Double conversionFactor = 3.28083;
                     quant.Text = (conversionFactor * currentValue).ToString();
                 }
 
@@ -465,7 +465,7 @@ namespace LorreNo.FragmentsGeo
                     Double currentValue = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // For example, 2 in generic_psf_mssg1 becomes 78.73992, which is just under
                     // the 78.74 cap for generic_57.
-                    Double conversionFactor = Convert.ToDouble(39.36996, CultureInfo.InvariantCulture);
+                    Double conversionFactor = 39.36996;
                     quant.Text = (conversionFactor * currentValue).ToString();
                 }
 
@@ -473,7 +473,7 @@ namespace LorreNo.FragmentsGeo
                     (spinnerCurrentUnit.SelectedItem).ToString() == Resources.GetString(Resource.String.generic_psf_mssg1) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     Double currentValue = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    Double conversionFactor = Convert.ToDouble(1, CultureInfo.InvariantCulture);
+                    Double conversionFactor = 1.0;
                     quant.Text = (conversionFactor * currentValue).ToString();
                 }
 
@@ -483,7 +483,7 @@ namespace LorreNo.FragmentsGeo
                     Double currentValue = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // For example, 2 in generic_psf_mssg1 becomes 2000, which equals the
                     // generic_35 cap.
-                    Double conversionFactor = Convert.ToDouble(1000, CultureInfo.InvariantCulture);
+                    Double conversionFactor = 1000.0;
                     quant.Text = (conversionFactor * currentValue).ToString();
                 }
 
@@ -491,7 +491,7 @@ namespace LorreNo.FragmentsGeo
                     (spinnerCurrentUnit.SelectedItem).ToString() == Resources.GetString(Resource.String.generic_kn) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     Double currentValue = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    Double conversionFactor = Convert.ToDouble(0.1, CultureInfo.InvariantCulture);
+                    Double conversionFactor = 0.1;
                     quant.Text = (conversionFactor * currentValue).ToString();
                 }
 
@@ -499,7 +499,7 @@ namespace LorreNo.FragmentsGeo
                     (spinnerCurrentUnit.SelectedItem).ToString() == Resources.GetString(Resource.String.generic_18) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     Double currentValue = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    Double conversionFactor = Convert.ToDouble(0.00328083, CultureInfo.InvariantCulture);
+                    Double conversionFactor = 0.00328083;
                     quant.Text = (conversionFactor * currentValue).ToString();
                 }
 
@@ -507,7 +507,7 @@ namespace LorreNo.FragmentsGeo
                     (spinnerCurrentUnit.SelectedItem).ToString() == Resources.GetString(Resource.String.generic_57) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     Double currentValue = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    Double conversionFactor = Convert.ToDouble(0.03936996, CultureInfo.InvariantCulture);
+                    Double conversionFactor = 0.03936996;
                     quant.Text = (conversionFactor * currentValue).ToString();
                 }
 
@@ -515,7 +515,7 @@ namespace LorreNo.FragmentsGeo
                     (spinnerCurrentUnit.SelectedItem).ToString() == Resources.GetString(Resource.String.generic_psf_mssg1) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     Double currentValue = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    Double conversionFactor = Convert.ToDouble(0.001, CultureInfo.InvariantCulture);
+                    Double conversionFactor = 0.001;
                     quant.Text = (conversionFactor * currentValue).ToString();
                 }
 
@@ -523,7 +523,7 @@ namespace LorreNo.FragmentsGeo
                     (spinnerCurrentUnit.SelectedItem).ToString() == Resources.GetString(Resource.String.generic_35) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     Double currentValue = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    Double conversionFactor = Convert.ToDouble(1, CultureInfo.InvariantCulture);
+                    Double conversionFactor = 1.0;
                     quant.Text = (conversionFactor * currentValue).ToString();
                 }
 

@@ -41,7 +41,7 @@ namespace LorreNo.FragmentsGeo
                     // Parsing uses the invariant culture so "." is always the decimal separator
                     // whatever the device locale is.
                     double values = Convert.ToDouble(this.quant.Text, CultureInfo.InvariantCulture);
-                    double values_Factor = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+                    double values_Factor = 1.0;
                     double value = values_Factor * values;
                     // Writing the converted value back fires the text watcher again, so the cap
                     // and the height check in AfterTextChanged run on the converted number.
@@ -52,21 +52,21 @@ namespace LorreNo.FragmentsGeo
                     double values = Convert.ToDouble(this.quant.Text, CultureInfo.InvariantCulture);
                     // Ninety centimetres give 90 * 0.0328083 = 2.952747 in this unit, matching the
                     // metres-to-feet factor divided by 100.
-                    double values_Factor = Convert.ToDouble("0.0328083", CultureInfo.InvariantCulture);
+                    double values_Factor = 0.0328083;
                     double value = values_Factor * values;
                     this.quant.Text = value.ToString();
                 }
                 if (UnitAnt == this.Resources.GetString(Resource.String.@in) && spinner.SelectedItem.ToString() == this.Resources.GetString(Resource.String.inches) && (this.quant.Text != "" && this.quant.Text != "." && this.quant.Text != "-" && this.quant.Text != "-."))
                 {
                     double values = Convert.ToDouble(this.quant.Text, CultureInfo.InvariantCulture);
-                    double values_Factor = Convert.ToDouble("0.3937008", CultureInfo.InvariantCulture);
+                    double values_Factor = 0.3937008;
                     double value = values_Factor * values;
                     this.quant.Text = value.ToString();
                 }
                 if (UnitAnt == this.Resources.GetString(Resource.String.@in) && spinner.SelectedItem.ToString() == this.Resources.GetString(Resource.String.m) && (this.quant.Text != "" && this.quant.Text != "." && this.quant.Text != "-" && this.quant.Text != "-."))
                 {
                     double values = Convert.ToDouble(this.quant.Text, CultureInfo.InvariantCulture);
-                    double values_Factor = Convert.ToDouble("0.01", CultureInfo.InvariantCulture);
+                    double values_Factor = 0.01;
                     double value = values_Factor * values;
                     this.quant.Text = value.ToString();
                 }
@@ -75,7 +75,7 @@ namespace LorreNo.FragmentsGeo
                     double values = Convert.ToDouble(this.quant.Text, CultureInfo.InvariantCulture);
                     // This pair scales by 10, so 5 becomes 50, as a centimetre-to-millimetre step
                     // would.
-                    double values_Factor = Convert.ToDouble("10", CultureInfo.InvariantCulture);
+                    double values_Factor = 10.0;
                     double value = values_Factor * values;
                     this.quant.Text = value.ToString();
                 }
@@ -84,14 +84,14 @@ namespace LorreNo.FragmentsGeo
                     double values = Convert.ToDouble(this.quant.Text, CultureInfo.InvariantCulture);
                     // The inverse of the 0.0328083 factor above, so converting there and back
                     // returns close to the starting value.
-                    double values_Factor = Convert.ToDouble("30.48", CultureInfo.InvariantCulture);
+                    double values_Factor = 30.48;
                     double value = values_Factor * values;
                     this.quant.Text = value.ToString();
                 }
                 if (UnitAnt == this.Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == this.Resources.GetString(Resource.String.ft) && (this.quant.Text != "" && this.quant.Text != "." && this.quant.Text != "-" && this.quant.Text != "-."))
                 {
                     double values = Convert.ToDouble(this.quant.Text, CultureInfo.InvariantCulture);
-                    double values_Factor = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+                    double values_Factor = 1.0;
                     double value = values_Factor * values;
                     this.quant.Text = value.ToString();
                 }
@@ -99,14 +99,14 @@ namespace LorreNo.FragmentsGeo
                 {
                     double values = Convert.ToDouble(this.quant.Text, CultureInfo.InvariantCulture);
                     // Three of the previous unit become 3 * 12 = 36 in the new unit.
-                    double values_Factor = Convert.ToDouble("12", CultureInfo.InvariantCulture);
+                    double values_Factor = 12.0;
                     double value = values_Factor * values;
                     this.quant.Text = value.ToString();
                 }
                 if (UnitAnt == this.Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == this.Resources.GetString(Resource.String.m) && (this.quant.Text != "" && this.quant.Text != "." && this.quant.Text != "-" && this.quant.Text != "-."))
                 {
                     double values = Convert.ToDouble(this.quant.Text, CultureInfo.InvariantCulture);
-                    double values_Factor = Convert.ToDouble("0.3048", CultureInfo.InvariantCulture);
+                    double values_Factor = 0.3048;
                     double value = values_Factor * values;
                     this.quant.Text = value.ToString();
                 }
@@ -114,14 +114,14 @@ namespace LorreNo.FragmentsGeo
                 {
                     double values = Convert.ToDouble(this.quant.Text, CultureInfo.InvariantCulture);
                     // A value of 2 becomes 2 * 304.8 = 609.6.
-                    double values_Factor = Convert.ToDouble("304.8", CultureInfo.InvariantCulture);
+                    double values_Factor = 304.8;
                     double value = values_Factor * values;
                     this.quant.Text = value.ToString();
                 }
                 if (UnitAnt == this.Resources.GetString(Resource.String.inches) && spinner.SelectedItem.ToString() == this.Resources.GetString(Resource.String.@in) && (this.quant.Text != "" && this.quant.Text != "." && this.quant.Text != "-" && this.quant.Text != "-."))
                 {
                     double values = Convert.ToDouble(this.quant.Text, CultureInfo.InvariantCulture);
-                    double values_Factor = Convert.ToDouble("2.54", CultureInfo.InvariantCulture);
+                    double values_Factor = 2.54;
                     double value = values_Factor * values;
                     this.quant.Text = value.ToString();
                 }
@@ -129,35 +129,35 @@ namespace LorreNo.FragmentsGeo
                 {
                     double values = Convert.ToDouble(this.quant.Text, CultureInfo.InvariantCulture);
                     // 0.08333 is 1/12 rounded, so 24 becomes 1.99992 rather than exactly 2.
-                    double values_Factor = Convert.ToDouble("0.08333", CultureInfo.InvariantCulture);
+                    double values_Factor = 0.08333;
                     double value = values_Factor * values;
                     this.quant.Text = value.ToString();
                 }
                 if (UnitAnt == this.Resources.GetString(Resource.String.inches) && spinner.SelectedItem.ToString() == this.Resources.GetString(Resource.String.inches) && (this.quant.Text != "" && this.quant.Text != "." && this.quant.Text != "-" && this.quant.Text != "-."))
                 {
                     double values = Convert.ToDouble(this.quant.Text, CultureInfo.InvariantCulture);
-                    double values_Factor = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+                    double values_Factor = 1.0;
                     double value = values_Factor * values;
                     this.quant.Text = value.ToString();
                 }
                 if (UnitAnt == this.Resources.GetString(Resource.String.inches) && spinner.SelectedItem.ToString() == this.Resources.GetString(Resource.String.m) && (this.quant.Text != "" && this.quant.Text != "." && this.quant.Text != "-" && this.quant.Text != "-."))
                 {
                     double values = Convert.ToDouble(this.quant.Text, CultureInfo.InvariantCulture);
-                    double values_Factor = Convert.ToDouble("0.0254", CultureInfo.InvariantCulture);
+                    double values_Factor = 0.0254;
                     double value = values_Factor * values;
                     this.quant.Text = value.ToString();
                 }
                 if (UnitAnt == this.Resources.GetString(Resource.String.inches) && spinner.SelectedItem.ToString() == this.Resources.GetString(Resource.String.mm) && (this.quant.Text != "" && this.quant.Text != "." && this.quant.Text != "-" && this.quant.Text != "-."))
                 {
                     double values = Convert.ToDouble(this.quant.Text, CultureInfo.InvariantCulture);
-                    double values_Factor = Convert.ToDouble("25.4", CultureInfo.InvariantCulture);
+                    double values_Factor = 25.4;
                     double value = values_Factor * values;
                     this.quant.Text = value.ToString();
                 }
                 if (UnitAnt == this.Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == this.Resources.GetString(Resource.String.@in) && (this.quant.Text != "" && this.quant.Text != "." && this.quant.Text != "-" && this.quant.Text != "-."))
                 {
                     double values = Convert.ToDouble(this.quant.Text, CultureInfo.InvariantCulture);
-                    double values_Factor = Convert.ToDouble("100", CultureInfo.InvariantCulture);
+                    double values_Factor = 100.0;
                     double value = values_Factor * values;
                     this.quant.Text = value.ToString();
                 }
@@ -166,7 +166,7 @@ namespace LorreNo.FragmentsGeo
                     double values = Convert.ToDouble(this.quant.Text, CultureInfo.InvariantCulture);
                     // 10 becomes 32.8083, which is above the 32.8 cap in AfterTextChanged, so that
                     // cap applies at once after this conversion.
-                    double values_Factor = Convert.ToDouble("3.28083", CultureInfo.InvariantCulture);
+                    double values_Factor = 3.28083;
                     double value = values_Factor * values;
                     this.quant.Text = value.ToString();
                 }
@@ -176,14 +176,14 @@ namespace LorreNo.FragmentsGeo
                     // 39.36996 and the 0.03936996 factor further down do not share the digits of
                     // the 0.3937008 factor used earlier, so a value converted one way and back may
                     // drift slightly.
-                    double values_Factor = Convert.ToDouble("39.36996", CultureInfo.InvariantCulture);
+                    double values_Factor = 39.36996;
                     double value = values_Factor * values;
                     this.quant.Text = value.ToString();
                 }
                 if (UnitAnt == this.Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == this.Resources.GetString(Resource.String.m) && (this.quant.Text != "" && this.quant.Text != "." && this.quant.Text != "-" && this.quant.Text != "-."))
                 {
                     double values = Convert.ToDouble(this.quant.Text, CultureInfo.InvariantCulture);
-                    double values_Factor = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+                    double values_Factor = 1.0;
                     double value = values_Factor * values;
                     this.quant.Text = value.ToString();
                 }
@@ -192,42 +192,42 @@ namespace LorreNo.FragmentsGeo
                     double values = Convert.ToDouble(this.quant.Text, CultureInfo.InvariantCulture);
                     // A value of 1.5 becomes 1500, which AfterTextChanged then lowers to its 1000
                     // cap for this unit.
-                    double values_Factor = Convert.ToDouble("1000", CultureInfo.InvariantCulture);
+                    double values_Factor = 1000.0;
                     double value = values_Factor * values;
                     this.quant.Text = value.ToString();
                 }
                 if (UnitAnt == this.Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == this.Resources.GetString(Resource.String.@in) && (this.quant.Text != "" && this.quant.Text != "." && this.quant.Text != "-" && this.quant.Text != "-."))
                 {
                     double values = Convert.ToDouble(this.quant.Text, CultureInfo.InvariantCulture);
-                    double values_Factor = Convert.ToDouble("0.1", CultureInfo.InvariantCulture);
+                    double values_Factor = 0.1;
                     double value = values_Factor * values;
                     this.quant.Text = value.ToString();
                 }
                 if (UnitAnt == this.Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == this.Resources.GetString(Resource.String.ft) && (this.quant.Text != "" && this.quant.Text != "." && this.quant.Text != "-" && this.quant.Text != "-."))
                 {
                     double values = Convert.ToDouble(this.quant.Text, CultureInfo.InvariantCulture);
-                    double values_Factor = Convert.ToDouble("0.00328083", CultureInfo.InvariantCulture);
+                    double values_Factor = 0.00328083;
                     double value = values_Factor * values;
                     this.quant.Text = value.ToString();
                 }
                 if (UnitAnt == this.Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == this.Resources.GetString(Resource.String.inches) && (this.quant.Text != "" && this.quant.Text != "." && this.quant.Text != "-" && this.quant.Text != "-."))
                 {
                     double values = Convert.ToDouble(this.quant.Text, CultureInfo.InvariantCulture);
-                    double values_Factor = Convert.ToDouble("0.03936996", CultureInfo.InvariantCulture);
+                    double values_Factor = 0.03936996;
                     double value = values_Factor * values;
                     this.quant.Text = value.ToString();
                 }
                 if (UnitAnt == this.Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == this.Resources.GetString(Resource.String.m) && (this.quant.Text != "" && this.quant.Text != "." && this.quant.Text != "-" && this.quant.Text != "-."))
                 {
                     double values = Convert.ToDouble(this.quant.Text, CultureInfo.InvariantCulture);
-                    double values_Factor = Convert.ToDouble("0.001", CultureInfo.InvariantCulture);
+                    double values_Factor = 0.001;
                     double value = values_Factor * values;
                     this.quant.Text = value.ToString();
                 }
                 if (UnitAnt == this.Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == this.Resources.GetString(Resource.String.mm) && (this.quant.Text != "" && this.quant.Text != "." && this.quant.Text != "-" && this.quant.Text != "-."))
                 {
                     double values = Convert.ToDouble(this.quant.Text, CultureInfo.InvariantCulture);
-                    double values_Factor = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+                    double values_Factor = 1.0;
                     double value = values_Factor * values;
                     this.quant.Text = value.ToString();
                 }

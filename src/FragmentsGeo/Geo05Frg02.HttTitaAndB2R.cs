@@ -124,7 +124,7 @@ namespace LorreNo.FragmentsGeo
                 if (unidad == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var value1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var conversion1 = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+                    var conversion1 = 1.0;
                     // ToString uses the current culture, so on a device whose decimal separator is
                     // a comma this can write back a comma. The next invariant parse would then
                     // read that text differently.
@@ -134,63 +134,63 @@ namespace LorreNo.FragmentsGeo
                 {
                     var value1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // 1 cm = 0.0328083 ft, so 30.48 cm gives about 1.0 ft.
-                    var conversion1 = Convert.ToDouble("0.0328083", CultureInfo.InvariantCulture);
+                    var conversion1 = 0.0328083;
                     quant.Text = (conversion1 * value1).ToString();
                 }
                 if (unidad == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.i_in) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var value1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var conversion1 = Convert.ToDouble("0.3937008", CultureInfo.InvariantCulture);
+                    var conversion1 = 0.3937008;
                     quant.Text = (conversion1 * value1).ToString();
                 }
                 if (unidad == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var value1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var conversion1 = Convert.ToDouble("0.01", CultureInfo.InvariantCulture);
+                    var conversion1 = 0.01;
                     quant.Text = (conversion1 * value1).ToString();
                 }
                 if (unidad == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var value1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var conversion1 = Convert.ToDouble("10", CultureInfo.InvariantCulture);
+                    var conversion1 = 10.0;
                     quant.Text = (conversion1 * value1).ToString();
                 }
 
                 if (unidad == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var value1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var conversion1 = Convert.ToDouble("30.48", CultureInfo.InvariantCulture);
+                    var conversion1 = 30.48;
                     quant.Text = (conversion1 * value1).ToString();
                 }
                 if (unidad == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var value1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var conversion1 = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+                    var conversion1 = 1.0;
                     quant.Text = (conversion1 * value1).ToString();
                 }
                 if (unidad == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.i_in) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var value1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // 1 ft = 12 in, so 2.5 ft becomes 30 in.
-                    var conversion1 = Convert.ToDouble("12", CultureInfo.InvariantCulture);
+                    var conversion1 = 12.0;
                     quant.Text = (conversion1 * value1).ToString();
                 }
                 if (unidad == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var value1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var conversion1 = Convert.ToDouble("0.3048", CultureInfo.InvariantCulture);
+                    var conversion1 = 0.3048;
                     quant.Text = (conversion1 * value1).ToString();
                 }
                 if (unidad == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var value1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var conversion1 = Convert.ToDouble("304.8", CultureInfo.InvariantCulture);
+                    var conversion1 = 304.8;
                     quant.Text = (conversion1 * value1).ToString();
                 }
                 if (unidad == Resources.GetString(Resource.String.i_in) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var value1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var conversion1 = Convert.ToDouble("2.54", CultureInfo.InvariantCulture);
+                    var conversion1 = 2.54;
                     quant.Text = (conversion1 * value1).ToString();
                 }
                 if (unidad == Resources.GetString(Resource.String.i_in) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
@@ -198,38 +198,38 @@ namespace LorreNo.FragmentsGeo
                     var value1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // The factor is rounded, so 12 in gives 0.99996 ft rather than exactly 1.
                     // Switching units back and forth lets small errors build up.
-                    var conversion1 = Convert.ToDouble("0.08333", CultureInfo.InvariantCulture);
+                    var conversion1 = 0.08333;
                     quant.Text = (conversion1 * value1).ToString();
                 }
                 if (unidad == Resources.GetString(Resource.String.i_in) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.i_in) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var value1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var conversion1 = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+                    var conversion1 = 1.0;
                     quant.Text = (conversion1 * value1).ToString();
                 }
                 if (unidad == Resources.GetString(Resource.String.i_in) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var value1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var conversion1 = Convert.ToDouble("0.0254", CultureInfo.InvariantCulture);
+                    var conversion1 = 0.0254;
                     quant.Text = (conversion1 * value1).ToString();
                 }
                 if (unidad == Resources.GetString(Resource.String.i_in) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var value1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var conversion1 = Convert.ToDouble("25.4", CultureInfo.InvariantCulture);
+                    var conversion1 = 25.4;
                     quant.Text = (conversion1 * value1).ToString();
                 }
 
                 if (unidad == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var value1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var conversion1 = Convert.ToDouble("100", CultureInfo.InvariantCulture);
+                    var conversion1 = 100.0;
                     quant.Text = (conversion1 * value1).ToString();
                 }
                 if (unidad == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var value1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var conversion1 = Convert.ToDouble("3.28083", CultureInfo.InvariantCulture);
+                    var conversion1 = 3.28083;
                     quant.Text = (conversion1 * value1).ToString();
                 }
                 if (unidad == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.i_in) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
@@ -237,50 +237,50 @@ namespace LorreNo.FragmentsGeo
                     var value1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // 1 m gives 39.36996 in here, while the centimetre route gives 100 × 0.3937008
                     // = 39.37008 in. The result depends on which path the conversion takes.
-                    var conversion1 = Convert.ToDouble("39.36996", CultureInfo.InvariantCulture);
+                    var conversion1 = 39.36996;
                     quant.Text = (conversion1 * value1).ToString();
                 }
                 if (unidad == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var value1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var conversion1 = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+                    var conversion1 = 1.0;
                     quant.Text = (conversion1 * value1).ToString();
                 }
                 if (unidad == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var value1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var conversion1 = Convert.ToDouble("1000", CultureInfo.InvariantCulture);
+                    var conversion1 = 1000.0;
                     quant.Text = (conversion1 * value1).ToString();
                 }
 
                 if (unidad == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var value1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var conversion1 = Convert.ToDouble("0.1", CultureInfo.InvariantCulture);
+                    var conversion1 = 0.1;
                     quant.Text = (conversion1 * value1).ToString();
                 }
                 if (unidad == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var value1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var conversion1 = Convert.ToDouble("0.00328083", CultureInfo.InvariantCulture);
+                    var conversion1 = 0.00328083;
                     quant.Text = (conversion1 * value1).ToString();
                 }
                 if (unidad == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.i_in) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var value1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var conversion1 = Convert.ToDouble("0.03936996", CultureInfo.InvariantCulture);
+                    var conversion1 = 0.03936996;
                     quant.Text = (conversion1 * value1).ToString();
                 }
                 if (unidad == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var value1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var conversion1 = Convert.ToDouble("0.001", CultureInfo.InvariantCulture);
+                    var conversion1 = 0.001;
                     quant.Text = (conversion1 * value1).ToString();
                 }
                 if (unidad == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var value1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var conversion1 = Convert.ToDouble("1", CultureInfo.InvariantCulture);
+                    var conversion1 = 1.0;
                     quant.Text = (conversion1 * value1).ToString();
                 }
 

@@ -1215,7 +1215,7 @@ namespace LorreNo.FragmentsGeo
                     // Parsed with the invariant culture, so "." is always the decimal mark here.
                     // Text such as "1-2" throws FormatException.
                     Double number = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
-                    Double factor = Convert.ToDouble("1", System.Globalization.CultureInfo.InvariantCulture);
+                    Double factor = 1.0;
                     // ToString() follows the current culture, which this screen set to use ".", so
                     // the result can be parsed again on the next unit change.
                     quant.Text = (factor * number).ToString();
@@ -1224,7 +1224,7 @@ namespace LorreNo.FragmentsGeo
                 {
                     Double number = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     // Tonne to kN uses the factor 0.0098067. Worked example: 10 becomes 0.098067.
-                    Double factor = Convert.ToDouble("0.0098067", System.Globalization.CultureInfo.InvariantCulture);
+                    Double factor = 0.0098067;
                     quant.Text = (factor * number).ToString();
 
                 }
@@ -1233,27 +1233,27 @@ namespace LorreNo.FragmentsGeo
                     Double number = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     // Tonne to pounds uses the factor 2.204623. Worked example: 2 becomes
                     // 4.409246.
-                    Double factor = Convert.ToDouble("2.204623", System.Globalization.CultureInfo.InvariantCulture);
+                    Double factor = 2.204623;
                     quant.Text = (factor * number).ToString();
                 }
                 else if (unitAnt == GetString(Resource.String.msgUnitkN) && spinner.SelectedItem.ToString() == GetString(Resource.String.msgUnitTonne) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     Double number = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     // kN to tonne uses the factor 101.9716. Worked example: 2 becomes 203.9432.
-                    Double factor = Convert.ToDouble("101.9716", System.Globalization.CultureInfo.InvariantCulture);
+                    Double factor = 101.9716;
                     quant.Text = (factor * number).ToString();
                 }
                 else if (unitAnt == GetString(Resource.String.msgUnitkN) && spinner.SelectedItem.ToString() == GetString(Resource.String.msgUnitkN) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     Double number = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
-                    Double factor = Convert.ToDouble("1", System.Globalization.CultureInfo.InvariantCulture);
+                    Double factor = 1.0;
                     quant.Text = (factor * number).ToString();
                 }
                 else if (unitAnt == GetString(Resource.String.msgUnitkN) && spinner.SelectedItem.ToString() == GetString(Resource.String.msgUnitPounds) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     Double number = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     // kN to pounds uses the factor 224.8089. Worked example: 2 becomes 449.6178.
-                    Double factor = Convert.ToDouble("224.8089", System.Globalization.CultureInfo.InvariantCulture);
+                    Double factor = 224.8089;
                     quant.Text = (factor * number).ToString();
 
                 }
@@ -1262,7 +1262,7 @@ namespace LorreNo.FragmentsGeo
                     Double number = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     // Pounds to tonne uses the factor 0.453592. Worked example: 1000 becomes
                     // 453.592.
-                    Double factor = Convert.ToDouble(".453592", System.Globalization.CultureInfo.InvariantCulture);
+                    Double factor = .453592;
                     quant.Text = (factor * number).ToString();
 
                 }
@@ -1271,13 +1271,13 @@ namespace LorreNo.FragmentsGeo
                     Double number = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     // Pounds to kN uses the factor 0.00444822. Worked example: 1000 becomes
                     // 4.44822.
-                    Double factor = Convert.ToDouble("0.00444822", System.Globalization.CultureInfo.InvariantCulture);
+                    Double factor = 0.00444822;
                     quant.Text = (factor * number).ToString();
                 }
                 else if (unitAnt == GetString(Resource.String.msgUnitPounds) && spinner.SelectedItem.ToString() == GetString(Resource.String.msgUnitPounds) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     Double number = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
-                    Double factor = Convert.ToDouble("1", System.Globalization.CultureInfo.InvariantCulture);
+                    Double factor = 1.0;
                     quant.Text = (factor * number).ToString();
                 }
             }
