@@ -274,183 +274,183 @@ namespace LorreNo.FragmentsGeo
 
 				#region Con unidades long
 				//pie
-				if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitFt) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitFt) && ((TextView)quant).Text != "" && ((TextView)quant).Text != "." && ((TextView)quant).Text != "-" && ((TextView)quant).Text != "-.")
+				if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitFt) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitFt) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                     {
 				    // Exactly one of the 25 blocks can match, because the stored unit and the
 				    // selected item are fixed for the whole call. The sequential ifs therefore
 				    // never chain two conversions. The four skipped texts ("", ".", "-", "-.")
 				    // would make the invariant-culture parse throw. Any other non-numeric text
 				    // still throws here.
-				    double inputQuantity1Ft = Convert.ToDouble(((TextView)quant).Text, System.Globalization.CultureInfo.InvariantCulture);
+				    double inputQuantity1Ft = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
 				    // Same-unit pairs multiply by 1, so the text is only reformatted. For example,
 				    // "2.50" becomes "2.5".
-				    double convertFt2Ft = Convert.ToDouble("1", System.Globalization.CultureInfo.InvariantCulture);
-				    ((TextView)quant).Text = (convertFt2Ft * inputQuantity1Ft).ToString();
+				    double convertFt2Ft = 1.0;
+				    quant.Text = (convertFt2Ft * inputQuantity1Ft).ToString();
                     }
-                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitFt) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitIn) && ((TextView)quant).Text != "" && ((TextView)quant).Text != "." && ((TextView)quant).Text != "-" && ((TextView)quant).Text != "-.")
+                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitFt) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitIn) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                     {
-				    double inputQuantity1Ft = Convert.ToDouble(((TextView)quant).Text, System.Globalization.CultureInfo.InvariantCulture);
+				    double inputQuantity1Ft = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
 				    // There are 12 inches per foot, so 2 ft becomes 24.
-				    double convertFt2In = Convert.ToDouble("12", System.Globalization.CultureInfo.InvariantCulture);
-				    ((TextView)quant).Text = (convertFt2In * inputQuantity1Ft).ToString();
+				    double convertFt2In = 12.0;
+				    quant.Text = (convertFt2In * inputQuantity1Ft).ToString();
                     }
-                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitFt) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitM) && ((TextView)quant).Text != "" && ((TextView)quant).Text != "." && ((TextView)quant).Text != "-" && ((TextView)quant).Text != "-.")
+                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitFt) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitM) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                     {
-				    double inputQuantity1Ft = Convert.ToDouble(((TextView)quant).Text, System.Globalization.CultureInfo.InvariantCulture);
+				    double inputQuantity1Ft = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
 				    // There are 0.3048 m per foot, so 10 ft becomes 3.048.
-				    double convertFt2M = Convert.ToDouble("0.3048", System.Globalization.CultureInfo.InvariantCulture);
-				    ((TextView)quant).Text = (convertFt2M * inputQuantity1Ft).ToString();
+				    double convertFt2M = 0.3048;
+				    quant.Text = (convertFt2M * inputQuantity1Ft).ToString();
                     }
-                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitFt) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitCm) && ((TextView)quant).Text != "" && ((TextView)quant).Text != "." && ((TextView)quant).Text != "-" && ((TextView)quant).Text != "-.")
+                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitFt) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitCm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                    {
-				   double inputQuantity1Ft = Convert.ToDouble(((TextView)quant).Text, System.Globalization.CultureInfo.InvariantCulture);
-				   double convertFt2Cm = Convert.ToDouble("30.48", System.Globalization.CultureInfo.InvariantCulture);
-				   ((TextView)quant).Text = (convertFt2Cm * inputQuantity1Ft).ToString();
+				   double inputQuantity1Ft = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
+				   double convertFt2Cm = 30.48;
+				   quant.Text = (convertFt2Cm * inputQuantity1Ft).ToString();
                    }
-                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitFt) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitMm) && ((TextView)quant).Text != "" && ((TextView)quant).Text != "." && ((TextView)quant).Text != "-" && ((TextView)quant).Text != "-.")
+                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitFt) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitMm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                    {
-				   double inputQuantity1Ft = Convert.ToDouble(((TextView)quant).Text, System.Globalization.CultureInfo.InvariantCulture);
-				   double convertFt2Mm = Convert.ToDouble("304.8", System.Globalization.CultureInfo.InvariantCulture);
-				   ((TextView)quant).Text = (convertFt2Mm * inputQuantity1Ft).ToString();
+				   double inputQuantity1Ft = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
+				   double convertFt2Mm = 304.8;
+				   quant.Text = (convertFt2Mm * inputQuantity1Ft).ToString();
                    }
 
 				//pulgada
-				if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitIn) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitFt) && ((TextView)quant).Text != "" && ((TextView)quant).Text != "." && ((TextView)quant).Text != "-" && ((TextView)quant).Text != "-.")
+				if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitIn) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitFt) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                     {
-				    double inputQuantity1In = Convert.ToDouble(((TextView)quant).Text, System.Globalization.CultureInfo.InvariantCulture);
+				    double inputQuantity1In = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
 				    // This factor is truncated, so 12 in becomes 0.99996 rather than exactly 1.
-				    double convertIn2Ft = Convert.ToDouble("0.08333", System.Globalization.CultureInfo.InvariantCulture);
-				    ((TextView)quant).Text = (convertIn2Ft * inputQuantity1In).ToString();
+				    double convertIn2Ft = 0.08333;
+				    quant.Text = (convertIn2Ft * inputQuantity1In).ToString();
                     }
-                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitIn) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitIn) && ((TextView)quant).Text != "" && ((TextView)quant).Text != "." && ((TextView)quant).Text != "-" && ((TextView)quant).Text != "-.")
+                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitIn) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitIn) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                     {
-				    double inputQuantity1In = Convert.ToDouble(((TextView)quant).Text, System.Globalization.CultureInfo.InvariantCulture);
-				    double convertIn2In = Convert.ToDouble("1", System.Globalization.CultureInfo.InvariantCulture);
-				    ((TextView)quant).Text = (convertIn2In * inputQuantity1In).ToString();
+				    double inputQuantity1In = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
+				    double convertIn2In = 1.0;
+				    quant.Text = (convertIn2In * inputQuantity1In).ToString();
                     }
-                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitIn) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitM) && ((TextView)quant).Text != "" && ((TextView)quant).Text != "." && ((TextView)quant).Text != "-" && ((TextView)quant).Text != "-.")
+                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitIn) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitM) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                     {
-				    double inputQuantity1In = Convert.ToDouble(((TextView)quant).Text, System.Globalization.CultureInfo.InvariantCulture);
-				    double convertIn2M = Convert.ToDouble("0.0254", System.Globalization.CultureInfo.InvariantCulture);
-				    ((TextView)quant).Text = (convertIn2M * inputQuantity1In).ToString();
+				    double inputQuantity1In = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
+				    double convertIn2M = 0.0254;
+				    quant.Text = (convertIn2M * inputQuantity1In).ToString();
                     }
-                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitIn) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitCm) && ((TextView)quant).Text != "" && ((TextView)quant).Text != "." && ((TextView)quant).Text != "-" && ((TextView)quant).Text != "-.")
+                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitIn) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitCm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                    {
-				    double inputQuantity1In = Convert.ToDouble(((TextView)quant).Text, System.Globalization.CultureInfo.InvariantCulture);
-				    double convertIn2Cm = Convert.ToDouble("2.54", System.Globalization.CultureInfo.InvariantCulture);
-				    ((TextView)quant).Text = (convertIn2Cm * inputQuantity1In).ToString();
+				    double inputQuantity1In = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
+				    double convertIn2Cm = 2.54;
+				    quant.Text = (convertIn2Cm * inputQuantity1In).ToString();
                    }
-                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitIn) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitMm) && ((TextView)quant).Text != "" && ((TextView)quant).Text != "." && ((TextView)quant).Text != "-" && ((TextView)quant).Text != "-.")
+                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitIn) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitMm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                    {
-				    double inputQuantity1In = Convert.ToDouble(((TextView)quant).Text, System.Globalization.CultureInfo.InvariantCulture);
-				    double convertIn2Mm = Convert.ToDouble("25.4", System.Globalization.CultureInfo.InvariantCulture);
-				    ((TextView)quant).Text = (convertIn2Mm * inputQuantity1In).ToString();
+				    double inputQuantity1In = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
+				    double convertIn2Mm = 25.4;
+				    quant.Text = (convertIn2Mm * inputQuantity1In).ToString();
                    }
 
 				//metro
-				if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitM) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitFt) && ((TextView)quant).Text != "" && ((TextView)quant).Text != "." && ((TextView)quant).Text != "-" && ((TextView)quant).Text != "-.")
+				if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitM) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitFt) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                     {
-				    double inputQuantity1M = Convert.ToDouble(((TextView)quant).Text, System.Globalization.CultureInfo.InvariantCulture);
+				    double inputQuantity1M = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
 				    // This factor is rounded, so 1 m becomes 3.28083 ft, and converting back with
 				    // 0.3048 gives about 0.99999 m.
-				    double convertM2Ft = Convert.ToDouble("3.28083", System.Globalization.CultureInfo.InvariantCulture);
-				    ((TextView)quant).Text = (convertM2Ft * inputQuantity1M).ToString();
+				    double convertM2Ft = 3.28083;
+				    quant.Text = (convertM2Ft * inputQuantity1M).ToString();
                     }
-                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitM) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitIn) && ((TextView)quant).Text != "" && ((TextView)quant).Text != "." && ((TextView)quant).Text != "-" && ((TextView)quant).Text != "-.")
+                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitM) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitIn) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                     {
-				    double inputQuantity1M = Convert.ToDouble(((TextView)quant).Text, System.Globalization.CultureInfo.InvariantCulture);
+				    double inputQuantity1M = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
 				    // This factor is rounded, so 1 m becomes 39.36996 in.
-				    double convertM2In = Convert.ToDouble("39.36996", System.Globalization.CultureInfo.InvariantCulture);
-				    ((TextView)quant).Text = (convertM2In * inputQuantity1M).ToString();
+				    double convertM2In = 39.36996;
+				    quant.Text = (convertM2In * inputQuantity1M).ToString();
                     }
-                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitM) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitM) && ((TextView)quant).Text != "" && ((TextView)quant).Text != "." && ((TextView)quant).Text != "-" && ((TextView)quant).Text != "-.")
+                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitM) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitM) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                     {
-				    double inputQuantity1M = Convert.ToDouble(((TextView)quant).Text, System.Globalization.CultureInfo.InvariantCulture);
-				    double convertM2M = Convert.ToDouble("1", System.Globalization.CultureInfo.InvariantCulture);
-				    ((TextView)quant).Text = (convertM2M * inputQuantity1M).ToString();
+				    double inputQuantity1M = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
+				    double convertM2M = 1.0;
+				    quant.Text = (convertM2M * inputQuantity1M).ToString();
                     }
-                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitM) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitCm) && ((TextView)quant).Text != "" && ((TextView)quant).Text != "." && ((TextView)quant).Text != "-" && ((TextView)quant).Text != "-.")
+                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitM) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitCm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                    {
-				    double inputQuantity1M = Convert.ToDouble(((TextView)quant).Text, System.Globalization.CultureInfo.InvariantCulture);
-				    double convertM2Cm = Convert.ToDouble("100", System.Globalization.CultureInfo.InvariantCulture);
-				    ((TextView)quant).Text = (convertM2Cm * inputQuantity1M).ToString();
+				    double inputQuantity1M = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
+				    double convertM2Cm = 100.0;
+				    quant.Text = (convertM2Cm * inputQuantity1M).ToString();
                    }
-                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitM) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitMm) && ((TextView)quant).Text != "" && ((TextView)quant).Text != "." && ((TextView)quant).Text != "-" && ((TextView)quant).Text != "-.")
+                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitM) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitMm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                    {
-				    double inputQuantity1M = Convert.ToDouble(((TextView)quant).Text, System.Globalization.CultureInfo.InvariantCulture);
-				    double convertM2Mm = Convert.ToDouble("1000", System.Globalization.CultureInfo.InvariantCulture);
-				    ((TextView)quant).Text = (convertM2Mm * inputQuantity1M).ToString();
+				    double inputQuantity1M = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
+				    double convertM2Mm = 1000.0;
+				    quant.Text = (convertM2Mm * inputQuantity1M).ToString();
                    }
 
 				//centimetro
-				if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitCm) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitFt) && ((TextView)quant).Text != "" && ((TextView)quant).Text != "." && ((TextView)quant).Text != "-" && ((TextView)quant).Text != "-.")
+				if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitCm) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitFt) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                     {
-				    double inputQuantity1Cm = Convert.ToDouble(((TextView)quant).Text, System.Globalization.CultureInfo.InvariantCulture);
+				    double inputQuantity1Cm = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
 				    // This factor is one hundredth of the metre-to-foot factor, so 100 cm gives
 				    // the same 3.28083.
-				    double convertCm2Ft = Convert.ToDouble("0.0328083", System.Globalization.CultureInfo.InvariantCulture);
-				    ((TextView)quant).Text = (convertCm2Ft * inputQuantity1Cm).ToString();
+				    double convertCm2Ft = 0.0328083;
+				    quant.Text = (convertCm2Ft * inputQuantity1Cm).ToString();
                     }
-                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitCm) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitIn) && ((TextView)quant).Text != "" && ((TextView)quant).Text != "." && ((TextView)quant).Text != "-" && ((TextView)quant).Text != "-.")
+                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitCm) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitIn) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                     {
-				    double inputQuantity1Cm = Convert.ToDouble(((TextView)quant).Text, System.Globalization.CultureInfo.InvariantCulture);
+				    double inputQuantity1Cm = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
 				    // 1 cm becomes 0.3937008 in. This is not exactly one hundredth of the
 				    // metre-to-inch factor used above.
-				    double convertCm2In = Convert.ToDouble("0.3937008", System.Globalization.CultureInfo.InvariantCulture);
-				    ((TextView)quant).Text = (convertCm2In * inputQuantity1Cm).ToString();
+				    double convertCm2In = 0.3937008;
+				    quant.Text = (convertCm2In * inputQuantity1Cm).ToString();
                     }
-                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitCm) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitM) && ((TextView)quant).Text != "" && ((TextView)quant).Text != "." && ((TextView)quant).Text != "-" && ((TextView)quant).Text != "-.")
+                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitCm) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitM) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                     {
-				    double inputQuantity1Cm = Convert.ToDouble(((TextView)quant).Text, System.Globalization.CultureInfo.InvariantCulture);
-				    double convertCm2M = Convert.ToDouble("0.01", System.Globalization.CultureInfo.InvariantCulture);
-				    ((TextView)quant).Text = (convertCm2M * inputQuantity1Cm).ToString();
+				    double inputQuantity1Cm = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
+				    double convertCm2M = 0.01;
+				    quant.Text = (convertCm2M * inputQuantity1Cm).ToString();
                     }
-                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitCm) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitCm) && ((TextView)quant).Text != "" && ((TextView)quant).Text != "." && ((TextView)quant).Text != "-" && ((TextView)quant).Text != "-.")
+                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitCm) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitCm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                    {
-				   double inputQuantity1Cm = Convert.ToDouble(((TextView)quant).Text, System.Globalization.CultureInfo.InvariantCulture);
-				   double convertCm2Cm = Convert.ToDouble("1", System.Globalization.CultureInfo.InvariantCulture);
-				   ((TextView)quant).Text = (convertCm2Cm * inputQuantity1Cm).ToString();
+				   double inputQuantity1Cm = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
+				   double convertCm2Cm = 1.0;
+				   quant.Text = (convertCm2Cm * inputQuantity1Cm).ToString();
                    }
-                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitCm) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitMm) && ((TextView)quant).Text != "" && ((TextView)quant).Text != "." && ((TextView)quant).Text != "-" && ((TextView)quant).Text != "-.")
+                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitCm) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitMm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                    {
-				   double inputQuantity1Cm = Convert.ToDouble(((TextView)quant).Text, System.Globalization.CultureInfo.InvariantCulture);
-				   double convertCm2Mm = Convert.ToDouble("10", System.Globalization.CultureInfo.InvariantCulture);
-				   ((TextView)quant).Text = (convertCm2Mm * inputQuantity1Cm).ToString();
+				   double inputQuantity1Cm = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
+				   double convertCm2Mm = 10.0;
+				   quant.Text = (convertCm2Mm * inputQuantity1Cm).ToString();
                    }
 
 				//milimetro
-				if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitMm) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitFt) && ((TextView)quant).Text != "" && ((TextView)quant).Text != "." && ((TextView)quant).Text != "-" && ((TextView)quant).Text != "-.")
+				if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitMm) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitFt) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                     {
-				    double inputQuantity1Mm = Convert.ToDouble(((TextView)quant).Text, System.Globalization.CultureInfo.InvariantCulture);
+				    double inputQuantity1Mm = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
 				    // This factor is one thousandth of the metre-to-foot factor.
-				    double convertMm2Ft = Convert.ToDouble("0.00328083", System.Globalization.CultureInfo.InvariantCulture);
-				    ((TextView)quant).Text = (convertMm2Ft * inputQuantity1Mm).ToString();
+				    double convertMm2Ft = 0.00328083;
+				    quant.Text = (convertMm2Ft * inputQuantity1Mm).ToString();
                     }
-                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitMm) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitIn) && ((TextView)quant).Text != "" && ((TextView)quant).Text != "." && ((TextView)quant).Text != "-" && ((TextView)quant).Text != "-.")
+                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitMm) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitIn) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                     {
-				    double inputQuantity1Mm = Convert.ToDouble(((TextView)quant).Text, System.Globalization.CultureInfo.InvariantCulture);
+				    double inputQuantity1Mm = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
 				    // This factor is one thousandth of the metre-to-inch factor, so it does not
 				    // match the centimetre-to-inch factor divided by ten.
-				    double convertMm2In = Convert.ToDouble("0.03936996", System.Globalization.CultureInfo.InvariantCulture);
-				    ((TextView)quant).Text = (convertMm2In * inputQuantity1Mm).ToString();
+				    double convertMm2In = 0.03936996;
+				    quant.Text = (convertMm2In * inputQuantity1Mm).ToString();
                     }
-                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitMm) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitM) && ((TextView)quant).Text != "" && ((TextView)quant).Text != "." && ((TextView)quant).Text != "-" && ((TextView)quant).Text != "-.")
+                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitMm) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitM) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                     {
-				    double inputQuantity1Mm = Convert.ToDouble(((TextView)quant).Text, System.Globalization.CultureInfo.InvariantCulture);
-				    double convertMm2M = Convert.ToDouble("0.001", System.Globalization.CultureInfo.InvariantCulture);
-				    ((TextView)quant).Text = (convertMm2M * inputQuantity1Mm).ToString();
+				    double inputQuantity1Mm = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
+				    double convertMm2M = 0.001;
+				    quant.Text = (convertMm2M * inputQuantity1Mm).ToString();
                     }
-                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitMm) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitCm) && ((TextView)quant).Text != "" && ((TextView)quant).Text != "." && ((TextView)quant).Text != "-" && ((TextView)quant).Text != "-.")
+                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitMm) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitCm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                    {
-				   double inputQuantity1Mm = Convert.ToDouble(((TextView)quant).Text, System.Globalization.CultureInfo.InvariantCulture);
-				   double convertMm2Cm = Convert.ToDouble("0.1", System.Globalization.CultureInfo.InvariantCulture);
-				   ((TextView)quant).Text = (convertMm2Cm * inputQuantity1Mm).ToString();
+				   double inputQuantity1Mm = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
+				   double convertMm2Cm = 0.1;
+				   quant.Text = (convertMm2Cm * inputQuantity1Mm).ToString();
                    }
-                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitMm) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitMm) && ((TextView)quant).Text != "" && ((TextView)quant).Text != "." && ((TextView)quant).Text != "-" && ((TextView)quant).Text != "-.")
+                if (strMaterial1UnitName == Resources.GetString(Resource.String.UnitMm) && ((Spinner)senderR).SelectedItem.ToString() == Resources.GetString(Resource.String.UnitMm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                    {
-				   double inputQuantity1Mm = Convert.ToDouble(((TextView)quant).Text, System.Globalization.CultureInfo.InvariantCulture);
-				   double convertMm2Mm = Convert.ToDouble("1", System.Globalization.CultureInfo.InvariantCulture);
-				   ((TextView)quant).Text = (convertMm2Mm * inputQuantity1Mm).ToString();
+				   double inputQuantity1Mm = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
+				   double convertMm2Mm = 1.0;
+				   quant.Text = (convertMm2Mm * inputQuantity1Mm).ToString();
                    }
 				#endregion
                 #endregion

@@ -114,7 +114,7 @@ namespace LorreNo.FragmentsGeo {
         /// thread.
         /// </summary>
         public void ShowProgress(bool showProgress) {
-            Activity.RunOnUiThread((System.Action)(() => {
+            Activity.RunOnUiThread(() => {
                 if (showProgress) {
                     reportCreatePb.Visibility = ViewStates.Visible;
                 }
@@ -122,7 +122,7 @@ namespace LorreNo.FragmentsGeo {
                 if (!showProgress) {
                     reportCreatePb.Visibility = ViewStates.Invisible;
                 }
-            }));
+            });
         }
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace LorreNo.FragmentsGeo {
         /// callbacks. Invisible is used rather than Gone, so the layout keeps its space.
         /// </summary>
         public void ShowProgressVisualizeReport(bool showProgress) {
-            Activity.RunOnUiThread((System.Action)(() => {
+            Activity.RunOnUiThread(() => {
                 if (showProgress) {
                     reportVisualizePb.Visibility = ViewStates.Visible;
                 }
@@ -138,7 +138,7 @@ namespace LorreNo.FragmentsGeo {
                 if (!showProgress) {
                     reportVisualizePb.Visibility = ViewStates.Invisible;
                 }
-            }));
+            });
         }
 
         public override Android.Views.View OnCreateView(LayoutInflater inflater, ViewGroup container,
