@@ -385,18 +385,18 @@ namespace LorreNo.FragmentsGeo
             /// </summary>
             public void AfterTextChanged(IEditable s)
             {
-                string unitosPiso = quant.Text.ToString();
+                string quantityText = quant.Text.ToString();
                 string pngUserUnitQuantity = spinnerUnitQuantity.SelectedItem.ToString();
                 if (pngUserUnitQuantity == GetString(Resource.String.pwa_m_unit))
                 {
-                    if (unitosPiso != "" && unitosPiso != "," && unitosPiso != "." && unitosPiso != "-.")
+                    if (quantityText != "" && quantityText != "," && quantityText != "." && quantityText != "-.")
                     {
                         // This parse uses the current culture, unlike the invariant-culture parses
                         // in spinner_ItemSelected.
-                        double aber = Convert.ToDouble(unitosPiso);
+                        double quantity = Convert.ToDouble(quantityText);
                         // The limits line up across units: 2 m ≈ 78.74 in ≈ 6.56 ft, since 2 ×
                         // 39.37 = 78.74 and 2 × 3.28 = 6.56.
-                        if (aber > 2)
+                        if (quantity > 2)
                         {
                             Android.Widget.Toast toast = Android.Widget.Toast.MakeText(Activity, Resource.String.pwa_metersLimit, ToastLength.Long); 
                             toast.Show();
@@ -407,10 +407,10 @@ namespace LorreNo.FragmentsGeo
 
                 if (pngUserUnitQuantity == GetString(Resource.String.pwa_cm_unit))
                 {
-                    if (unitosPiso != "" && unitosPiso != "," && unitosPiso != "." && unitosPiso != "-.")
+                    if (quantityText != "" && quantityText != "," && quantityText != "." && quantityText != "-.")
                     {
-                        double aber = Convert.ToDouble(unitosPiso);
-                        if (aber > 2000)
+                        double quantity = Convert.ToDouble(quantityText);
+                        if (quantity > 2000)
                         {
                             Android.Widget.Toast toast = Android.Widget.Toast.MakeText(Activity, Resource.String.pwa_metersLimit, ToastLength.Long);
                             toast.Show();
@@ -421,10 +421,10 @@ namespace LorreNo.FragmentsGeo
 
                 if (pngUserUnitQuantity == GetString(Resource.String.pwa_mt1_unit))
                 {
-                    if (unitosPiso != "" && unitosPiso != "," && unitosPiso != "." && unitosPiso != "-.")
+                    if (quantityText != "" && quantityText != "," && quantityText != "." && quantityText != "-.")
                     {
-                        double aber = Convert.ToDouble(unitosPiso);
-                        if (aber > 200)
+                        double quantity = Convert.ToDouble(quantityText);
+                        if (quantity > 200)
                         {
                             Android.Widget.Toast toast = Android.Widget.Toast.MakeText(Activity, Resource.String.pwa_metersLimit, ToastLength.Long);
                             toast.Show();
@@ -435,10 +435,10 @@ namespace LorreNo.FragmentsGeo
 
                 if (pngUserUnitQuantity == GetString(Resource.String.pwa_in_unit))
                 {
-                    if (unitosPiso != "" && unitosPiso != "," && unitosPiso != "." && unitosPiso != "-.")
+                    if (quantityText != "" && quantityText != "," && quantityText != "." && quantityText != "-.")
                     {
-                        double aber = Convert.ToDouble(unitosPiso);
-                        if (aber > 78.74)
+                        double quantity = Convert.ToDouble(quantityText);
+                        if (quantity > 78.74)
                         {
                             Android.Widget.Toast toast = Android.Widget.Toast.MakeText(Activity, Resource.String.pwa_metersLimit, ToastLength.Long);
                             toast.Show();
@@ -449,10 +449,10 @@ namespace LorreNo.FragmentsGeo
 
                 if (pngUserUnitQuantity == GetString(Resource.String.pwa_ft_unit))
                 {
-                    if (unitosPiso != "" && unitosPiso != "," && unitosPiso != "." && unitosPiso != "-.")
+                    if (quantityText != "" && quantityText != "," && quantityText != "." && quantityText != "-.")
                     {
-                        double aber = Convert.ToDouble(unitosPiso);
-                        if (aber > 6.56)
+                        double quantity = Convert.ToDouble(quantityText);
+                        if (quantity > 6.56)
                         {
                             Android.Widget.Toast toast = Android.Widget.Toast.MakeText(Activity, Resource.String.pwa_metersLimit, ToastLength.Long);
                             toast.Show();

@@ -312,20 +312,20 @@ namespace LorreNo.FragmentsGeo
             private void spinner_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
             {
                 // Step order matters here. PerformClick must come first, so that BeforeTextChanged
-                // stores the old unit before it is read into cantQA below.
+                // stores the old unit before it is read into previousUnit below.
                 Spinner spinner = (Spinner)sender;
                 unitChangeInProgress = true;
                 textQuantityOculto.PerformClick();
                 unitChangeInProgress = false;
-                // cantQA is the unit shown before this selection, and the spinner now holds the
+                // previousUnit is the unit shown before this selection, and the spinner now holds the
                 // target unit. Each branch below handles one pair and multiplies the value by a
                 // fixed factor.
-                string cantQA = ((QuantitiesPreferences.GetString("unitQuantityString", string.Empty)));
+                string previousUnit = ((QuantitiesPreferences.GetString("unitQuantityString", string.Empty)));
 
                 // The pairs are exclusive, so at most one branch changes quant on each selection.
                 // Pairs with the same unit multiply by 1, so the value stays the same but is
                 // written back in its ToString form.
-                if (cantQA == Resources.GetString(Resource.String.textSpinnerUnitDepth0First) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0First) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
+                if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0First) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0First) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     // The value is parsed with the invariant culture, so "." is the decimal
                     // separator regardless of device locale.
@@ -334,7 +334,7 @@ namespace LorreNo.FragmentsGeo
                     quant.Text = ((convertedValue1CB * convertedValueFin)).ToString();
                 }
 
-                if (cantQA == Resources.GetString(Resource.String.textSpinnerUnitDepth0First) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
+                if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0First) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue0_0328083CB = 0.0328083;
@@ -343,28 +343,28 @@ namespace LorreNo.FragmentsGeo
                     quant.Text = ((convertedValue0_0328083CB * convertedValueFin)).ToString();
                 }
 
-                if (cantQA == Resources.GetString(Resource.String.textSpinnerUnitDepth0First) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
+                if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0First) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue0_3937008CB = 0.3937008;
                     quant.Text = ((convertedValue0_3937008CB * convertedValueFin)).ToString();
                 }
 
-                if (cantQA == Resources.GetString(Resource.String.textSpinnerUnitDepth0First) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
+                if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0First) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue0_01CB = 0.01;
                     quant.Text = ((convertedValue0_01CB * convertedValueFin)).ToString();
                 }
 
-                if (cantQA == Resources.GetString(Resource.String.textSpinnerUnitDepth0First) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
+                if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0First) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue10CB = 10.0;
                     quant.Text = ((convertedValue10CB * convertedValueFin)).ToString();
                 }
 
-                if (cantQA == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0First) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
+                if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0First) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue30_48CB = 30.48;
@@ -373,21 +373,21 @@ namespace LorreNo.FragmentsGeo
                     quant.Text = ((convertedValue30_48CB * convertedValueFin)).ToString();
                 }
 
-                if (cantQA == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
+                if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue1CB = 1.0;
                     quant.Text = ((convertedValue1CB * convertedValueFin)).ToString();
                 }
 
-                if (cantQA == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
+                if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue12CB = 12.0;
                     quant.Text = ((convertedValue12CB * convertedValueFin)).ToString();
                 }
 
-                if (cantQA == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
+                if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue0_3048CB = 0.3048;
@@ -396,21 +396,21 @@ namespace LorreNo.FragmentsGeo
                     quant.Text = ((convertedValue0_3048CB * convertedValueFin)).ToString();
                 }
 
-                if (cantQA == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
+                if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue304_8CB = 304.8;
                     quant.Text = ((convertedValue304_8CB * convertedValueFin)).ToString();
                 }
 
-                if (cantQA == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0First) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
+                if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0First) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue2_54CB = 2.54;
                     quant.Text = ((convertedValue2_54CB * convertedValueFin)).ToString();
                 }
 
-                if (cantQA == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
+                if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue0_08333CB = 0.08333;
@@ -419,42 +419,42 @@ namespace LorreNo.FragmentsGeo
                     quant.Text = ((convertedValue0_08333CB * convertedValueFin)).ToString();
                 }
 
-                if (cantQA == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
+                if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue1CB = 1.0;
                     quant.Text = ((convertedValue1CB * convertedValueFin)).ToString();
                 }
 
-                if (cantQA == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
+                if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue0_0254CB = 0.0254;
                     quant.Text = ((convertedValue0_0254CB * convertedValueFin)).ToString();
                 }
 
-                if (cantQA == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
+                if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue25_4CB = 25.4;
                     quant.Text = ((convertedValue25_4CB * convertedValueFin)).ToString();
                 }
 
-                if (cantQA == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0First) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
+                if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0First) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue100CB = 100.0;
                     quant.Text = ((convertedValue100CB * convertedValueFin)).ToString();
                 }
 
-                if (cantQA == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
+                if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue3_28083CB = 3.28083;
                     quant.Text = ((convertedValue3_28083CB * convertedValueFin)).ToString();
                 }
 
-                if (cantQA == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
+                if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue39_36996CB = 39.36996;
@@ -464,14 +464,14 @@ namespace LorreNo.FragmentsGeo
                     quant.Text = ((convertedValue39_36996CB * convertedValueFin)).ToString();
                 }
 
-                if (cantQA == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
+                if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue1CB = 1.0;
                     quant.Text = ((convertedValue1CB * convertedValueFin)).ToString();
                 }
 
-                if (cantQA == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
+                if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue1000CB = 1000.0;
@@ -480,28 +480,28 @@ namespace LorreNo.FragmentsGeo
                     quant.Text = ((convertedValue1000CB * convertedValueFin)).ToString();
                 }
 
-                if (cantQA == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0First) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
+                if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0First) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue0_1CB = 0.1;
                     quant.Text = ((convertedValue0_1CB * convertedValueFin)).ToString();
                 }
 
-                if (cantQA == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
+                if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue0_00328083CB = 0.00328083;
                     quant.Text = ((convertedValue0_00328083CB * convertedValueFin)).ToString();
                 }
 
-                if (cantQA == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
+                if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue0_03936996CB = 0.03936996;
                     quant.Text = ((convertedValue0_03936996CB * convertedValueFin)).ToString();
                 }
 
-                if (cantQA == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
+                if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue0_001CB = 0.001;
@@ -510,7 +510,7 @@ namespace LorreNo.FragmentsGeo
                     quant.Text = ((convertedValue0_001CB * convertedValueFin)).ToString();
                 }
 
-                if (cantQA == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
+                if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue1CB = 1.0;

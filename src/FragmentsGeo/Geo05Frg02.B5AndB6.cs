@@ -51,218 +51,218 @@ namespace LorreNo.FragmentsGeo
                 // textQuantityOculto, which fires BeforeTextChanged, and that stores the old text
                 // as "unitQuantityString". The key is written with Apply, so this read relies on
                 // the in-memory preference value already being updated.
-                string UnitPreferences = QuantitiesPreferences.GetString("unitQuantityString", string.Empty);
+                string previousUnit = QuantitiesPreferences.GetString("unitQuantityString", string.Empty);
                 //--------------------------------------------------------------------------------------------------------------
-                if (UnitPreferences == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (previousUnit == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar cm a cm
-                    double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+                    double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // Multiplying by 1 keeps the number but rewrites the text in the current
                     // culture's number format, the same as every other branch.
-                    double A = 1.0;
-                    quant.Text = (A * Q).ToString();
+                    double factor = 1.0;
+                    quant.Text = (factor * value).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (previousUnit == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar cm a ft
-                    double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+                    double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // Factor for centimetres to feet; 100 cm becomes 3.28083 ft. It is one
                     // hundredth of the metre-to-feet factor.
-                    double A = 0.0328083;
-                    quant.Text = (A * Q).ToString();
+                    double factor = 0.0328083;
+                    quant.Text = (factor * value).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (previousUnit == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar cm a in
-                    double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+                    double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // Factor for centimetres to inches; 2.54 cm becomes very close to 1 in.
-                    double A = 0.3937008;
-                    quant.Text = (A * Q).ToString();
+                    double factor = 0.3937008;
+                    quant.Text = (factor * value).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (previousUnit == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar cm a m
-                    double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+                    double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // Factor for centimetres to metres; 250 cm becomes 2.5 m.
-                    double A = 0.01;
-                    quant.Text = (A * Q).ToString();
+                    double factor = 0.01;
+                    quant.Text = (factor * value).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (previousUnit == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar cm a mm
-                    double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+                    double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // Factor for centimetres to millimetres; 2.5 cm becomes 25 mm.
-                    double A = 10.0;
-                    quant.Text = (A * Q).ToString();
+                    double factor = 10.0;
+                    quant.Text = (factor * value).ToString();
                 }
                 //--------------------------------------------------------------------------------------------------------------
-                if (UnitPreferences == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (previousUnit == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar ft a cm
-                    double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+                    double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // Factor for feet to centimetres; 2 ft becomes 60.96 cm.
-                    double A = 30.48;
-                    quant.Text = (A * Q).ToString();
+                    double factor = 30.48;
+                    quant.Text = (factor * value).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (previousUnit == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar ft a ft
-                    double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+                    double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // An identical unit converts by 1. Only the number formatting of the text can
                     // change.
-                    double A = 1.0;
-                    quant.Text = (A * Q).ToString();
+                    double factor = 1.0;
+                    quant.Text = (factor * value).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (previousUnit == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar ft a in
-                    double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+                    double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // Factor for feet to inches; 3 ft becomes 36 in.
-                    double A = 12.0;
-                    quant.Text = (A * Q).ToString();
+                    double factor = 12.0;
+                    quant.Text = (factor * value).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (previousUnit == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar ft a m
-                    double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+                    double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // Factor for feet to metres; 10 ft becomes 3.048 m.
-                    double A = 0.3048;
-                    quant.Text = (A * Q).ToString();
+                    double factor = 0.3048;
+                    quant.Text = (factor * value).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (previousUnit == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar ft a mm
-                    double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+                    double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // Factor for feet to millimetres; 2 ft becomes 609.6 mm.
-                    double A = 304.8;
-                    quant.Text = (A * Q).ToString();
+                    double factor = 304.8;
+                    quant.Text = (factor * value).ToString();
                 }
                 //--------------------------------------------------------------------------------------------------------------
-                if (UnitPreferences == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (previousUnit == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar in a cm
-                    double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+                    double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // Factor for inches to centimetres; 12 in becomes 30.48 cm.
-                    double A = 2.54;
-                    quant.Text = (A * Q).ToString();
+                    double factor = 2.54;
+                    quant.Text = (factor * value).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (previousUnit == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar in a ft
-                    double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+                    double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // This is a rounded 1/12, so 12 in becomes 0.99996 ft, not exactly 1.
                     // Converting back and forth drifts.
-                    double A = 0.08333;
-                    quant.Text = (A * Q).ToString();
+                    double factor = 0.08333;
+                    quant.Text = (factor * value).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (previousUnit == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar in a in
-                    double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+                    double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // An identical unit converts by 1. Only the number formatting of the text can
                     // change.
-                    double A = 1.0;
-                    quant.Text = (A * Q).ToString();
+                    double factor = 1.0;
+                    quant.Text = (factor * value).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (previousUnit == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar in a m
-                    double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+                    double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // Factor for inches to metres; 100 in becomes 2.54 m.
-                    double A = 0.0254;
-                    quant.Text = (A * Q).ToString();
+                    double factor = 0.0254;
+                    quant.Text = (factor * value).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (previousUnit == Resources.GetString(Resource.String.inch) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar in a mm
-                    double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+                    double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // Factor for inches to millimetres; 2 in becomes 50.8 mm.
-                    double A = 25.4;
-                    quant.Text = (A * Q).ToString();
+                    double factor = 25.4;
+                    quant.Text = (factor * value).ToString();
                 }
                 //--------------------------------------------------------------------------------------------------------------
-                if (UnitPreferences == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (previousUnit == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar m a cm
-                    double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+                    double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // Factor for metres to centimetres; 1.5 m becomes 150 cm.
-                    double A = 100.0;
-                    quant.Text = (A * Q).ToString();
+                    double factor = 100.0;
+                    quant.Text = (factor * value).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (previousUnit == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar m a ft
-                    double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+                    double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // Factor for metres to feet; 10 m becomes 32.8083 ft.
-                    double A = 3.28083;
-                    quant.Text = (A * Q).ToString();
+                    double factor = 3.28083;
+                    quant.Text = (factor * value).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (previousUnit == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar m a in
-                    double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+                    double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // Factor for metres to inches; 1 m becomes 39.36996 in.
-                    double A = 39.36996;
-                    quant.Text = (A * Q).ToString();
+                    double factor = 39.36996;
+                    quant.Text = (factor * value).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (previousUnit == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar m a m
-                    double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+                    double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // An identical unit converts by 1. Only the number formatting of the text can
                     // change.
-                    double A = 1.0;
-                    quant.Text = (A * Q).ToString();
+                    double factor = 1.0;
+                    quant.Text = (factor * value).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (previousUnit == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar m a mm
-                    double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+                    double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // Factor for metres to millimetres; 0.25 m becomes 250 mm.
-                    double A = 1000.0;
-                    quant.Text = (A * Q).ToString();
+                    double factor = 1000.0;
+                    quant.Text = (factor * value).ToString();
                 }
                 //--------------------------------------------------------------------------------------------------------------
-                if (UnitPreferences == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (previousUnit == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar mm a cm
-                    double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+                    double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // Factor for millimetres to centimetres; 45 mm becomes 4.5 cm.
-                    double A = 0.1;
-                    quant.Text = (A * Q).ToString();
+                    double factor = 0.1;
+                    quant.Text = (factor * value).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (previousUnit == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar mm a ft
-                    double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+                    double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // Factor for millimetres to feet; 1000 mm becomes 3.28083 ft.
-                    double A = 0.00328083;
-                    quant.Text = (A * Q).ToString();
+                    double factor = 0.00328083;
+                    quant.Text = (factor * value).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (previousUnit == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.inch) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar mm a in
-                    double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+                    double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // Factor for millimetres to inches; 1000 mm becomes 39.36996 in.
-                    double A = 0.03936996;
-                    quant.Text = (A * Q).ToString();
+                    double factor = 0.03936996;
+                    quant.Text = (factor * value).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (previousUnit == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar mm a m
-                    double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+                    double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // Factor for millimetres to metres; 1500 mm becomes 1.5 m.
-                    double A = 0.001;
-                    quant.Text = (A * Q).ToString();
+                    double factor = 0.001;
+                    quant.Text = (factor * value).ToString();
                 }
-                if (UnitPreferences == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                if (previousUnit == Resources.GetString(Resource.String.mm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.mm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     //operación pasar mm a mm
-                    double Q = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
+                    double value = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
                     // An identical unit converts by 1. Only the number formatting of the text can
                     // change.
-                    double A = 1.0;
-                    quant.Text = (A * Q).ToString();
+                    double factor = 1.0;
+                    quant.Text = (factor * value).ToString();
                 }
             }
         }

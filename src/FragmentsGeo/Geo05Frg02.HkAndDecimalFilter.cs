@@ -161,8 +161,8 @@ namespace LorreNo.FragmentsGeo
                 // and 2 × 3.28 ≈ 6.56 (generic_18). Keep them in step if any one changes.
                 if (quantUnit == (Resources.GetString(Resource.String.generic_psf_mssg1)) && quantInput != "" && quantInput !="," && quantInput != "." && quantInput != "-.")
                 {
-                    double movementtsQuant = (Convert.ToDouble(quantInput));
-                    if (movementtsQuant > 2)
+                    double metresQuant = (Convert.ToDouble(quantInput));
+                    if (metresQuant > 2)
                     {
                         Toast toast4 = Toast.MakeText(Activity, Resource.String.geo_k_8_mssg5, ToastLength.Long);
                         toast4.Show();
@@ -175,8 +175,8 @@ namespace LorreNo.FragmentsGeo
                 if (quantUnit == (Resources.GetString(Resource.String.generic_35))
                     && quantInput != "" && quantInput != "." && quantInput != "-.")
                 {
-                    double kipsQuant = (Convert.ToDouble(quantInput));
-                    if (kipsQuant > 2000)
+                    double millimetresQuant = (Convert.ToDouble(quantInput));
+                    if (millimetresQuant > 2000)
                     {
                         Toast toast5 = Toast.MakeText(Activity, Resource.String.geo_k_8_mssg5, ToastLength.Long);
                         toast5.Show();
@@ -187,8 +187,8 @@ namespace LorreNo.FragmentsGeo
                 if ((quantUnit == (Resources.GetString(Resource.String.generic_kn)))
                     && quantInput != "" && quantInput != "." && quantInput != "-.")
                 {
-                    double knQuant = (Convert.ToDouble(quantInput));
-                    if (knQuant > 200)
+                    double centimetresQuant = (Convert.ToDouble(quantInput));
+                    if (centimetresQuant > 200)
                     {
                         Toast toast6 = Toast.MakeText(Activity, Resource.String.geo_k_8_mssg5, ToastLength.Long);
                         toast6.Show();
@@ -199,8 +199,8 @@ namespace LorreNo.FragmentsGeo
                 if ((quantUnit == (Resources.GetString(Resource.String.generic_57)))
                     && quantInput != "" && quantInput != "." && quantInput != "-.")
                 {
-                    double kinchQuant = (Convert.ToDouble(quantInput));
-                    if (kinchQuant > 78.74)
+                    double inchesQuant = (Convert.ToDouble(quantInput));
+                    if (inchesQuant > 78.74)
                     {
                         Toast toast7 = Toast.MakeText(Activity, Resource.String.geo_k_8_mssg5, ToastLength.Long);
                         toast7.Show();
@@ -211,8 +211,8 @@ namespace LorreNo.FragmentsGeo
                 if ((quantUnit == (Resources.GetString(Resource.String.generic_18)))
                     && quantInput != "" && quantInput != "." && quantInput != "-.")
                 {
-                    double kftQuant = (Convert.ToDouble(quantInput));
-                    if (kftQuant > 6.56)
+                    double feetQuant = (Convert.ToDouble(quantInput));
+                    if (feetQuant > 6.56)
                     {
                         Toast toast8 = Toast.MakeText(Activity, Resource.String.geo_k_8_mssg5, ToastLength.Long);
                         toast8.Show();

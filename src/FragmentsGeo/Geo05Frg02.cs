@@ -50,9 +50,9 @@ namespace LorreNo.FragmentsGeo
             // The current culture is cloned and given "." as decimal separator so that numbers
             // formatted or parsed on this thread keep a point, matching the values stored as
             // strings in preferences.
-            CultureInfo originalCI = (CultureInfo)Thread.CurrentThread.CurrentCulture.Clone();
-            originalCI.NumberFormat.NumberDecimalSeparator = ".";
-            Thread.CurrentThread.CurrentCulture = originalCI;
+            CultureInfo pointCulture = (CultureInfo)Thread.CurrentThread.CurrentCulture.Clone();
+            pointCulture.NumberFormat.NumberDecimalSeparator = ".";
+            Thread.CurrentThread.CurrentCulture = pointCulture;
 
             // The view is inflated and wired only once; later calls return the cached _rootView2,
             // so the click handlers below are never attached twice.
