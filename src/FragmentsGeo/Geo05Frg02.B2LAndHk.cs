@@ -176,8 +176,8 @@ namespace LorreNo.FragmentsGeo
                 {
                     return;
                 }
-                string cantB2L0 = (quant.Text).ToString();
-                string unidadB2L0 = (spinnerUnitQuantity.SelectedItem).ToString();
+                string cantB2L0 = quant.Text;
+                string unidadB2L0 = spinnerUnitQuantity.SelectedItem.ToString();
                 double convertedValueFinBV;
                 if (cantB2L0 != "" && cantB2L0 != "," && cantB2L0 != "." && double.TryParse(cantB2L0, out convertedValueFinBV))
                 {
@@ -320,7 +320,7 @@ namespace LorreNo.FragmentsGeo
                 // previousUnit is the unit shown before this selection, and the spinner now holds the
                 // target unit. Each branch below handles one pair and multiplies the value by a
                 // fixed factor.
-                string previousUnit = ((QuantitiesPreferences.GetString("unitQuantityString", string.Empty)));
+                string previousUnit = QuantitiesPreferences.GetString("unitQuantityString", string.Empty);
 
                 // The pairs are exclusive, so at most one branch changes quant on each selection.
                 // Pairs with the same unit multiply by 1, so the value stays the same but is
@@ -331,7 +331,7 @@ namespace LorreNo.FragmentsGeo
                     // separator regardless of device locale.
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue1CB = 1.0;
-                    quant.Text = ((convertedValue1CB * convertedValueFin)).ToString();
+                    quant.Text = (convertedValue1CB * convertedValueFin).ToString();
                 }
 
                 if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0First) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
@@ -340,28 +340,28 @@ namespace LorreNo.FragmentsGeo
                     Double convertedValue0_0328083CB = 0.0328083;
                     // Example: a value of 100 in textSpinnerUnitDepth0First becomes 100 ×
                     // 0.0328083 = 3.28083 in textSpinnerUnitDepth1US.
-                    quant.Text = ((convertedValue0_0328083CB * convertedValueFin)).ToString();
+                    quant.Text = (convertedValue0_0328083CB * convertedValueFin).ToString();
                 }
 
                 if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0First) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue0_3937008CB = 0.3937008;
-                    quant.Text = ((convertedValue0_3937008CB * convertedValueFin)).ToString();
+                    quant.Text = (convertedValue0_3937008CB * convertedValueFin).ToString();
                 }
 
                 if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0First) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue0_01CB = 0.01;
-                    quant.Text = ((convertedValue0_01CB * convertedValueFin)).ToString();
+                    quant.Text = (convertedValue0_01CB * convertedValueFin).ToString();
                 }
 
                 if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0First) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue10CB = 10.0;
-                    quant.Text = ((convertedValue10CB * convertedValueFin)).ToString();
+                    quant.Text = (convertedValue10CB * convertedValueFin).ToString();
                 }
 
                 if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0First) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
@@ -370,21 +370,21 @@ namespace LorreNo.FragmentsGeo
                     Double convertedValue30_48CB = 30.48;
                     // This is the inverse of the factor above. For example, 2 becomes 2 × 30.48 =
                     // 60.96.
-                    quant.Text = ((convertedValue30_48CB * convertedValueFin)).ToString();
+                    quant.Text = (convertedValue30_48CB * convertedValueFin).ToString();
                 }
 
                 if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue1CB = 1.0;
-                    quant.Text = ((convertedValue1CB * convertedValueFin)).ToString();
+                    quant.Text = (convertedValue1CB * convertedValueFin).ToString();
                 }
 
                 if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue12CB = 12.0;
-                    quant.Text = ((convertedValue12CB * convertedValueFin)).ToString();
+                    quant.Text = (convertedValue12CB * convertedValueFin).ToString();
                 }
 
                 if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
@@ -393,21 +393,21 @@ namespace LorreNo.FragmentsGeo
                     Double convertedValue0_3048CB = 0.3048;
                     // Example: 10 becomes 10 × 0.3048 = 3.048 in textSpinnerUnitDepth0Metric. That
                     // is below the cap of 2 only when the value is 6.56 or less before conversion.
-                    quant.Text = ((convertedValue0_3048CB * convertedValueFin)).ToString();
+                    quant.Text = (convertedValue0_3048CB * convertedValueFin).ToString();
                 }
 
                 if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue304_8CB = 304.8;
-                    quant.Text = ((convertedValue304_8CB * convertedValueFin)).ToString();
+                    quant.Text = (convertedValue304_8CB * convertedValueFin).ToString();
                 }
 
                 if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0First) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue2_54CB = 2.54;
-                    quant.Text = ((convertedValue2_54CB * convertedValueFin)).ToString();
+                    quant.Text = (convertedValue2_54CB * convertedValueFin).ToString();
                 }
 
                 if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
@@ -416,42 +416,42 @@ namespace LorreNo.FragmentsGeo
                     Double convertedValue0_08333CB = 0.08333;
                     // The factor has five decimals, so a round trip through 12 does not come back
                     // exactly. For example, 12 × 0.08333 = 0.99996.
-                    quant.Text = ((convertedValue0_08333CB * convertedValueFin)).ToString();
+                    quant.Text = (convertedValue0_08333CB * convertedValueFin).ToString();
                 }
 
                 if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue1CB = 1.0;
-                    quant.Text = ((convertedValue1CB * convertedValueFin)).ToString();
+                    quant.Text = (convertedValue1CB * convertedValueFin).ToString();
                 }
 
                 if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue0_0254CB = 0.0254;
-                    quant.Text = ((convertedValue0_0254CB * convertedValueFin)).ToString();
+                    quant.Text = (convertedValue0_0254CB * convertedValueFin).ToString();
                 }
 
                 if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue25_4CB = 25.4;
-                    quant.Text = ((convertedValue25_4CB * convertedValueFin)).ToString();
+                    quant.Text = (convertedValue25_4CB * convertedValueFin).ToString();
                 }
 
                 if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0First) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue100CB = 100.0;
-                    quant.Text = ((convertedValue100CB * convertedValueFin)).ToString();
+                    quant.Text = (convertedValue100CB * convertedValueFin).ToString();
                 }
 
                 if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue3_28083CB = 3.28083;
-                    quant.Text = ((convertedValue3_28083CB * convertedValueFin)).ToString();
+                    quant.Text = (convertedValue3_28083CB * convertedValueFin).ToString();
                 }
 
                 if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
@@ -461,14 +461,14 @@ namespace LorreNo.FragmentsGeo
                     // The factor here is 39.36996, while the textSpinnerUnitDepth0First to
                     // textSpinnerUnitDepth0Ft factor is 0.3937008. The two paths therefore give
                     // slightly different results for the same length.
-                    quant.Text = ((convertedValue39_36996CB * convertedValueFin)).ToString();
+                    quant.Text = (convertedValue39_36996CB * convertedValueFin).ToString();
                 }
 
                 if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue1CB = 1.0;
-                    quant.Text = ((convertedValue1CB * convertedValueFin)).ToString();
+                    quant.Text = (convertedValue1CB * convertedValueFin).ToString();
                 }
 
                 if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
@@ -477,28 +477,28 @@ namespace LorreNo.FragmentsGeo
                     Double convertedValue1000CB = 1000.0;
                     // Example: 1.5 becomes 1500 in textSpinnerUnitDepth3, which is still under
                     // that unit's cap of 2000.
-                    quant.Text = ((convertedValue1000CB * convertedValueFin)).ToString();
+                    quant.Text = (convertedValue1000CB * convertedValueFin).ToString();
                 }
 
                 if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0First) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue0_1CB = 0.1;
-                    quant.Text = ((convertedValue0_1CB * convertedValueFin)).ToString();
+                    quant.Text = (convertedValue0_1CB * convertedValueFin).ToString();
                 }
 
                 if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth1US) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue0_00328083CB = 0.00328083;
-                    quant.Text = ((convertedValue0_00328083CB * convertedValueFin)).ToString();
+                    quant.Text = (convertedValue0_00328083CB * convertedValueFin).ToString();
                 }
 
                 if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Ft) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue0_03936996CB = 0.03936996;
-                    quant.Text = ((convertedValue0_03936996CB * convertedValueFin)).ToString();
+                    quant.Text = (convertedValue0_03936996CB * convertedValueFin).ToString();
                 }
 
                 if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth0Metric) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
@@ -507,14 +507,14 @@ namespace LorreNo.FragmentsGeo
                     Double convertedValue0_001CB = 0.001;
                     // Example: 2000, the cap for textSpinnerUnitDepth3, becomes 2, the cap for
                     // textSpinnerUnitDepth0Metric.
-                    quant.Text = ((convertedValue0_001CB * convertedValueFin)).ToString();
+                    quant.Text = (convertedValue0_001CB * convertedValueFin).ToString();
                 }
 
                 if (previousUnit == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.textSpinnerUnitDepth3) && (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-."))
                 {
                     Double convertedValueFin = Convert.ToDouble(quant.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Double convertedValue1CB = 1.0;
-                    quant.Text = ((convertedValue1CB * convertedValueFin)).ToString();
+                    quant.Text = (convertedValue1CB * convertedValueFin).ToString();
                 }
 
                 AfterTextChanged(null);
