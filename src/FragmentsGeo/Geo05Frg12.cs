@@ -1156,6 +1156,7 @@ namespace LorreNo.FragmentsGeo {
                                                 editorReport.Commit();
                                                 SavePDF saveOverwrite = new SavePDF();
                                                 await saveOverwrite.SaveAndView(ProjectSavedName + ".pdf", "application/pdf", stream, (AppCompatActivity)Activity);
+                                                QuantitiesPreferences.Edit().PutString("ProjectSavedName", ProjectSavedName).Apply();
                                                 Toast msg2 = Toast.MakeText(Activity,
                                                 Resources.GetString(Resource.String.str_Report_FileSavedDocuments1),
                                                 ToastLength.Long);
@@ -1189,7 +1190,7 @@ namespace LorreNo.FragmentsGeo {
                                             SavePDF save2 = new SavePDF();
                                             await save2.SaveAndView(ProjectSavedName + ".pdf", "application/pdf", stream, (AppCompatActivity)Activity);
 
-                                            // The project name is stored only on this path.
+                                            // The project name is stored here, as on the overwrite path.
                                             // OnResume and the parent screen's buttons use it to
                                             // find the file.
                                             var editor = QuantitiesPreferences.Edit();

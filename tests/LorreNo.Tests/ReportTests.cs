@@ -109,6 +109,7 @@ namespace LorreNo.Tests
             Do("back");
 
             File.WriteAllText(file, "old");
+            Prefs("Quantities").Edit().PutString("ProjectSavedName", "WallB").Apply();   // another project saved since
             ShowProjectLocalSave();
             Do("type text_quantity " + name, "tap buttonConfirm");
             WaitFor("[toast] " + Text(Resource.String.str_Report_FileOverWritten));
@@ -116,6 +117,7 @@ namespace LorreNo.Tests
             Assert.Equal("old", File.ReadAllText(file));
             Assert.Contains("[toast] " + Text(Resource.String.str_Report_FileSavedDocuments1), Do("tap android:button1"));
             Assert.Equal(7, Pages(file));
+            Assert.Equal(name, Prefs("Quantities").GetString("ProjectSavedName", ""));
 
             Do("back", "menu geo05_report");
             Assert.Equal(Text(Resource.String.str_Report_VisualizationEnabled), TextOf(Resource.Id.textProjectVisualEnabled));
