@@ -144,10 +144,13 @@ namespace LorreNo
                 if (purchase == null)
                 {
 
-                    // A null result triggers one second purchase attempt, whose result is ignored;
-                    // the failure toast shows regardless.
-                    var purchase1 = await CrossInAppBilling.Current.PurchaseAsync(productId, ItemType.InAppPurchase, "apppayload");
+                    // A null result triggers one second purchase attempt, whose result then decides
+                    // as the first one's does.
+                    purchase = await CrossInAppBilling.Current.PurchaseAsync(productId, ItemType.InAppPurchase, "apppayload");
+                }
 
+                if (purchase == null)
+                {
                     var toast3 = Toast.MakeText(global::Android.App.Application.Context, Resource.String.purchasefail, ToastLength.Long);
                     toast3.Show();
 
