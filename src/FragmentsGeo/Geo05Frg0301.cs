@@ -121,7 +121,7 @@ namespace LorreNo.FragmentsGeo
                     string PrGammaS = QuantitiesPreferences.GetString("cantidadGammaS", string.Empty);
                     if (switchEdge.Checked)
                     {
-                        if (PrB6 != null && PrB6 != "" && PrB2 != null && PrB2 != "" && PrLSR != null && PrLSR != "" && PrBeta != null && PrBeta != "" && PrPhi != null && PrPhi != "")
+                        if (PrHt != null && PrHt != "" && PrHtt != null && PrHtt != "" && PrB6 != null && PrB6 != "" && PrB2 != null && PrB2 != "" && PrLSR != null && PrLSR != "" && PrBeta != null && PrBeta != "" && PrPhi != null && PrPhi != "" && PrGammaS != null && PrGammaS != "")
                         {
                             // designTheory was read once when the view was created and is captured
                             // by this handler. A theory chosen later is not seen until the view is

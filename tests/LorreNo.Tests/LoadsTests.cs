@@ -67,6 +67,8 @@ namespace LorreNo.Tests
             StartDesign("Rankine", "SI");
             Do("menu geo05_loads");
             Assert.Contains("[toast] " + Text(Resource.String.msgFillAllDataCoulomb), Do("tap llEdge"));
+            Inputs("cantidadPhi", "30", "cantidadBeta", "0", "cantidadB6", "1.8");   // Ht, Htt and GammaS still missing
+            Assert.Contains("[toast] " + Text(Resource.String.msgFillAllDataCoulomb), Do("tap llEdge"));
             Assert.Contains("[toast] " + Text(Resource.String.msgFillAllDataCollision), Do("tap llCollision"));
             var screen = Do("screen");
             Assert.Contains(screen, l => l.Contains("switchEdge Switch") && l.EndsWith(" unchecked"));
