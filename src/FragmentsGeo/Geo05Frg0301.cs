@@ -499,11 +499,13 @@ namespace LorreNo.FragmentsGeo
 
                     }
                     // This runs both after a manual switch-off and after the rejection above. It
-                    // resets only the option flag and leaves cantidadVehH/cantidadVehV unchanged.
+                    // resets the option flag and zeroes cantidadVehH/cantidadVehV.
                     if (!switchEdge.Checked)
                     {
                         ISharedPreferencesEditor editorQuantityPrefs = QuantitiesPreferences.Edit();
                         editorQuantityPrefs.PutString("EdgeOption", "No");
+                        editorQuantityPrefs.PutString("cantidadVehH", "0");
+                        editorQuantityPrefs.PutString("cantidadVehV", "0");
                         editorQuantityPrefs.Apply();
                         textQtyEdge.Text = GetString(Resource.String.msgNo);
                     }
@@ -573,7 +575,7 @@ namespace LorreNo.FragmentsGeo
                     }
                     if (!switchCollision.Checked)
                     {
-                        // Unlike the edge switch, turning collision off also zeroes the stored
+                        // As the edge switch does, turning collision off also zeroes the stored
                         // force, here as the literal string "0".
                         ISharedPreferencesEditor editorQuantityPrefs = QuantitiesPreferences.Edit();
                         editorQuantityPrefs.PutString("CollisionOption", "No");

@@ -90,8 +90,9 @@ namespace LorreNo.Tests
             Do("tap llEdge", "tap llCollision");
             Assert.Equal(("1685.7716", "2520"), (Quantity("cantidadVehH"), Quantity("cantidadVehV")));   // Ka 0.2973 x 3.5 x 120 x 13.5; 3.5 x 120 x 6
             Assert.Equal("2.9983", Quantity("cantidadPc"));                                              // 54 / (1.75 + 13.5 + 2.76)
-            Do("tap llCollision");
+            Do("tap llCollision", "tap llEdge");
             Assert.Equal(("No", "0", "No"), (Quantity("CollisionOption"), Quantity("cantidadPc"), TextOf("CollisionYes")));
+            Assert.Equal(("No", "0", "0"), (Quantity("EdgeOption"), Quantity("cantidadVehH"), Quantity("cantidadVehV")));
         }
     }
 
