@@ -179,11 +179,10 @@ namespace LorreNo.FragmentsGeo
                                             // 0.333·1.5·18·2.5 ≈ 22.48.
                                             double cantidadH = PtActiveCoulomb * dblFoc * dblGammaS * (dblHt + dblHtt);
                                             editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                            // The "#.####" format keeps at most four decimals and
-                                            // drops trailing zeros. A result of exactly 0 formats
-                                            // as an empty string, not "0", so any reader of this
-                                            // key has to treat "" as zero.
-                                            editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("#.####"));
+                                            // The "0.####" format keeps at most four decimals and
+                                            // drops trailing zeros. A result of exactly 0 is
+                                            // stored as "0".
+                                            editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("0.####"));
                                             editorQuantityPrefs.Apply();
                                             // Vertical vehicle load = height factor × soil unit
                                             // weight × (B6 − B2 − LSR). Worked example: factor
@@ -192,7 +191,7 @@ namespace LorreNo.FragmentsGeo
                                             // negative and is stored as it is.
                                             double cantidadV = dblFoc * dblGammaS * (dblB6 - dblB2 - dblLSR);
                                             editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                            editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("#.####"));
+                                            editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("0.####"));
                                             editorQuantityPrefs.Apply();
                                         }
                                         if ((dblHt >= 3) && (dblHt < 6))
@@ -204,11 +203,11 @@ namespace LorreNo.FragmentsGeo
                                             textQtyEdge.Text = GetString(Resource.String.msgYes);
                                             double cantidadH = PtActiveCoulomb * dblFoc * dblGammaS * (dblHt + dblHtt);
                                             editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                            editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("#.####"));
+                                            editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("0.####"));
                                             editorQuantityPrefs.Apply();
                                             double cantidadV = dblFoc * dblGammaS * (dblB6 - dblB2 - dblLSR);
                                             editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                            editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("#.####"));
+                                            editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("0.####"));
                                             editorQuantityPrefs.Apply();
                                         }
                                         if (dblHt >= 6)
@@ -220,11 +219,11 @@ namespace LorreNo.FragmentsGeo
                                             textQtyEdge.Text = GetString(Resource.String.msgYes);
                                             double cantidadH = PtActiveCoulomb * dblFoc * dblGammaS * (dblHt + dblHtt);
                                             editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                            editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("#.####"));
+                                            editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("0.####"));
                                             editorQuantityPrefs.Apply();
                                             double cantidadV = dblFoc * dblGammaS * (dblB6 - dblB2 - dblLSR);
                                             editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                            editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("#.####"));
+                                            editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("0.####"));
                                             editorQuantityPrefs.Apply();
                                         }
                                     }
@@ -237,11 +236,11 @@ namespace LorreNo.FragmentsGeo
                                         textQtyEdge.Text = GetString(Resource.String.msgYes);
                                         double cantidadH = PtActiveCoulomb * dblFoc * dblGammaS * (dblHt + dblHtt);
                                         editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                        editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("#.####"));
+                                        editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("0.####"));
                                         editorQuantityPrefs.Apply();
                                         double cantidadV = dblFoc * dblGammaS * (dblB6 - dblB2 - dblLSR);
                                         editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                        editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("#.####"));
+                                        editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("0.####"));
                                         editorQuantityPrefs.Apply();
                                     }
                                 }
@@ -261,11 +260,11 @@ namespace LorreNo.FragmentsGeo
                                             textQtyEdge.Text = GetString(Resource.String.msgYes);
                                             double cantidadH = PtActiveCoulomb * dblFoc * dblGammaS * (dblHt + dblHtt);
                                             editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                            editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("#.####"));
+                                            editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("0.####"));
                                             editorQuantityPrefs.Apply();
                                             double cantidadV = dblFoc * dblGammaS * (dblB6 - dblB2 - dblLSR);
                                             editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                            editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("#.####"));
+                                            editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("0.####"));
                                             editorQuantityPrefs.Apply();
                                         }
                                         if ((dblHt >= 10) && (dblHt < 20))
@@ -277,11 +276,11 @@ namespace LorreNo.FragmentsGeo
                                             textQtyEdge.Text = GetString(Resource.String.msgYes);
                                             double cantidadH = PtActiveCoulomb * dblFoc * dblGammaS * (dblHt + dblHtt);
                                             editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                            editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("#.####"));
+                                            editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("0.####"));
                                             editorQuantityPrefs.Apply();
                                             double cantidadV = dblFoc * dblGammaS * (dblB6 - dblB2 - dblLSR);
                                             editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                            editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("#.####"));
+                                            editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("0.####"));
                                             editorQuantityPrefs.Apply();
                                         }
                                         if (dblHt >= 20)
@@ -293,11 +292,11 @@ namespace LorreNo.FragmentsGeo
                                             textQtyEdge.Text = GetString(Resource.String.msgYes);
                                             double cantidadH = PtActiveCoulomb * dblFoc * dblGammaS * (dblHt + dblHtt);
                                             editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                            editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("#.####"));
+                                            editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("0.####"));
                                             editorQuantityPrefs.Apply();
                                             double cantidadV = dblFoc * dblGammaS * (dblB6 - dblB2 - dblLSR);
                                             editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                            editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("#.####"));
+                                            editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("0.####"));
                                             editorQuantityPrefs.Apply();
                                         }
                                     }
@@ -310,11 +309,11 @@ namespace LorreNo.FragmentsGeo
                                         textQtyEdge.Text = GetString(Resource.String.msgYes);
                                         double cantidadH = PtActiveCoulomb * dblFoc * dblGammaS * (dblHt + dblHtt);
                                         editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                        editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("#.####"));
+                                        editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("0.####"));
                                         editorQuantityPrefs.Apply();
                                         double cantidadV = dblFoc * dblGammaS * (dblB6 - dblB2 - dblLSR);
                                         editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                        editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("#.####"));
+                                        editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("0.####"));
                                         editorQuantityPrefs.Apply();
                                     }
                                 }
@@ -358,11 +357,11 @@ namespace LorreNo.FragmentsGeo
                                             textQtyEdge.Text = GetString(Resource.String.msgYes);
                                             double cantidadH = PtActiveRankine * dblFoc * dblGammaS * (dblHt + dblHtt);
                                             editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                            editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("#.####"));
+                                            editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("0.####"));
                                             editorQuantityPrefs.Apply();
                                             double cantidadV = dblFoc * dblGammaS * (dblB6 - dblB2 - dblLSR);
                                             editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                            editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("#.####"));
+                                            editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("0.####"));
                                             editorQuantityPrefs.Apply();
                                         }
                                         if ((dblHt >= 3) && (dblHt < 6))
@@ -374,11 +373,11 @@ namespace LorreNo.FragmentsGeo
                                             textQtyEdge.Text = GetString(Resource.String.msgYes);
                                             double cantidadH = PtActiveRankine * dblFoc * dblGammaS * (dblHt + dblHtt);
                                             editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                            editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("#.####"));
+                                            editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("0.####"));
                                             editorQuantityPrefs.Apply();
                                             double cantidadV = dblFoc * dblGammaS * (dblB6 - dblB2 - dblLSR);
                                             editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                            editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("#.####"));
+                                            editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("0.####"));
                                             editorQuantityPrefs.Apply();
                                         }
                                         if (dblHt >= 6)
@@ -390,11 +389,11 @@ namespace LorreNo.FragmentsGeo
                                             textQtyEdge.Text = GetString(Resource.String.msgYes);
                                             double cantidadH = PtActiveRankine * dblFoc * dblGammaS * (dblHt + dblHtt);
                                             editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                            editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("#.####"));
+                                            editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("0.####"));
                                             editorQuantityPrefs.Apply();
                                             double cantidadV = dblFoc * dblGammaS * (dblB6 - dblB2 - dblLSR);
                                             editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                            editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("#.####"));
+                                            editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("0.####"));
                                             editorQuantityPrefs.Apply();
                                         }
                                     }
@@ -407,11 +406,11 @@ namespace LorreNo.FragmentsGeo
                                         textQtyEdge.Text = GetString(Resource.String.msgYes);
                                         double cantidadH = PtActiveRankine * dblFoc * dblGammaS * (dblHt + dblHtt);
                                         editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                        editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("#.####"));
+                                        editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("0.####"));
                                         editorQuantityPrefs.Apply();
                                         double cantidadV = dblFoc * dblGammaS * (dblB6 - dblB2 - dblLSR);
                                         editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                        editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("#.####"));
+                                        editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("0.####"));
                                         editorQuantityPrefs.Apply();
                                     }
                                 }
@@ -428,11 +427,11 @@ namespace LorreNo.FragmentsGeo
                                             textQtyEdge.Text = GetString(Resource.String.msgYes);
                                             double cantidadH = PtActiveRankine * dblFoc * dblGammaS * (dblHt + dblHtt);
                                             editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                            editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("#.####"));
+                                            editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("0.####"));
                                             editorQuantityPrefs.Apply();
                                             double cantidadV = dblFoc * dblGammaS * (dblB6 - dblB2 - dblLSR);
                                             editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                            editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("#.####"));
+                                            editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("0.####"));
                                             editorQuantityPrefs.Apply();
                                         }
                                         if ((dblHt >= 10) && (dblHt < 20))
@@ -444,11 +443,11 @@ namespace LorreNo.FragmentsGeo
                                             textQtyEdge.Text = GetString(Resource.String.msgYes);
                                             double cantidadH = PtActiveRankine * dblFoc * dblGammaS * (dblHt + dblHtt);
                                             editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                            editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("#.####"));
+                                            editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("0.####"));
                                             editorQuantityPrefs.Apply();
                                             double cantidadV = dblFoc * dblGammaS * (dblB6 - dblB2 - dblLSR);
                                             editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                            editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("#.####"));
+                                            editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("0.####"));
                                             editorQuantityPrefs.Apply();
                                         }
                                         if (dblHt >= 20)
@@ -460,11 +459,11 @@ namespace LorreNo.FragmentsGeo
                                             textQtyEdge.Text = GetString(Resource.String.msgYes);
                                             double cantidadH = PtActiveRankine * dblFoc * dblGammaS * (dblHt + dblHtt);
                                             editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                            editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("#.####"));
+                                            editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("0.####"));
                                             editorQuantityPrefs.Apply();
                                             double cantidadV = dblFoc * dblGammaS * (dblB6 - dblB2 - dblLSR);
                                             editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                            editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("#.####"));
+                                            editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("0.####"));
                                             editorQuantityPrefs.Apply();
                                         }
                                     }
@@ -477,11 +476,11 @@ namespace LorreNo.FragmentsGeo
                                         textQtyEdge.Text = GetString(Resource.String.msgYes);
                                         double cantidadH = PtActiveRankine * dblFoc * dblGammaS * (dblHt + dblHtt);
                                         editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                        editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("#.####"));
+                                        editorQuantityPrefs.PutString("cantidadVehH", cantidadH.ToString("0.####"));
                                         editorQuantityPrefs.Apply();
                                         double cantidadV = dblFoc * dblGammaS * (dblB6 - dblB2 - dblLSR);
                                         editorQuantityPrefs = QuantitiesPreferences.Edit();
-                                        editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("#.####"));
+                                        editorQuantityPrefs.PutString("cantidadVehV", cantidadV.ToString("0.####"));
                                         editorQuantityPrefs.Apply();
                                     }
                                 }

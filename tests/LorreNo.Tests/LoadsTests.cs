@@ -43,6 +43,9 @@ namespace LorreNo.Tests
             Do("tap llEdge", "tap llCollision");
             Assert.Equal(("28.35", "34.02", "Yes", "Yes"), (Quantity("cantidadVehH"), Quantity("cantidadVehV"), Quantity("EdgeOption"), TextOf("textQtyEdge")));
             Assert.Equal(("40.9556", "Yes", "Yes"), (Quantity("cantidadPc"), Quantity("CollisionOption"), TextOf("CollisionYes")));
+            Inputs("cantidadLoadsSurchargeR", "1.8");
+            Do("tap llEdge", "tap llEdge");
+            Assert.Equal(("16.2", "0"), (Quantity("cantidadVehH"), Quantity("cantidadVehV")));   // 1/3 x 0.6 x 18 x 4.5; B6 - B2R - LSR = 0
         }
 
         [Fact]
