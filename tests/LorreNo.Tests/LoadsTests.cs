@@ -43,6 +43,9 @@ namespace LorreNo.Tests
             Do("tap llEdge", "tap llCollision");
             Assert.Equal(("28.35", "34.02", "Yes", "Yes"), (Quantity("cantidadVehH"), Quantity("cantidadVehV"), Quantity("EdgeOption"), TextOf("textQtyEdge")));
             Assert.Equal(("40.9556", "Yes", "Yes"), (Quantity("cantidadPc"), Quantity("CollisionOption"), TextOf("CollisionYes")));
+            Inputs("cantidadLoadsSurchargeR", "1.8");
+            Do("tap llEdge", "tap llEdge");
+            Assert.Equal(("16.2", "0"), (Quantity("cantidadVehH"), Quantity("cantidadVehV")));   // 1/3 x 0.6 x 18 x 4.5; B6 - B2R - LSR = 0
         }
 
         [Fact]
@@ -67,6 +70,8 @@ namespace LorreNo.Tests
             StartDesign("Rankine", "SI");
             Do("menu geo05_loads");
             Assert.Contains("[toast] " + Text(Resource.String.msgFillAllDataCoulomb), Do("tap llEdge"));
+            Inputs("cantidadPhi", "30", "cantidadBeta", "0", "cantidadB6", "1.8");   // Ht, Htt and GammaS still missing
+            Assert.Contains("[toast] " + Text(Resource.String.msgFillAllDataCoulomb), Do("tap llEdge"));
             Assert.Contains("[toast] " + Text(Resource.String.msgFillAllDataCollision), Do("tap llCollision"));
             var screen = Do("screen");
             Assert.Contains(screen, l => l.Contains("switchEdge Switch") && l.EndsWith(" unchecked"));
@@ -88,8 +93,9 @@ namespace LorreNo.Tests
             Do("tap llEdge", "tap llCollision");
             Assert.Equal(("1685.7716", "2520"), (Quantity("cantidadVehH"), Quantity("cantidadVehV")));   // Ka 0.2973 x 3.5 x 120 x 13.5; 3.5 x 120 x 6
             Assert.Equal("2.9983", Quantity("cantidadPc"));                                              // 54 / (1.75 + 13.5 + 2.76)
-            Do("tap llCollision");
+            Do("tap llCollision", "tap llEdge");
             Assert.Equal(("No", "0", "No"), (Quantity("CollisionOption"), Quantity("cantidadPc"), TextOf("CollisionYes")));
+            Assert.Equal(("No", "0", "0"), (Quantity("EdgeOption"), Quantity("cantidadVehH"), Quantity("cantidadVehV")));
         }
     }
 
