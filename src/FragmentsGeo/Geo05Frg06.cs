@@ -866,7 +866,7 @@ namespace LorreNo.FragmentsGeo
 
                         //Check Rankine Stability Condition
 
-                        if (Math.Atan(doubleCantidadB6 / (doubleCantidadHt + doubleCantidadHtt))*57.2958 <= 45
+                        if (Math.Atan(doubleCantidadB6 / (doubleCantidadHt + doubleCantidadHtt))*57.2958 >= 45
                                                                                             + 0.5 * doubleCantidadBeta
                                                                                             - 0.5 * doubleCantidadPhi
                                                                                             - 28.6479 * (Math.Asin(Math.Sin(doubleCantidadBeta/57.2958) / Math.Sin(doubleCantidadPhi/57.2958))))
@@ -877,7 +877,7 @@ namespace LorreNo.FragmentsGeo
                             // below, together with the other results.
                             shrPreferencesEditor.PutString("RankineCheck", "Yes");
                             }
-                            if (Math.Atan(doubleCantidadB6 / (doubleCantidadHt + doubleCantidadHtt))*57.2958 > 45
+                            if (Math.Atan(doubleCantidadB6 / (doubleCantidadHt + doubleCantidadHtt))*57.2958 < 45
                                                                                              + 0.5 * doubleCantidadBeta
                                                                                              - 0.5 * doubleCantidadPhi
                                                                                              - 28.6479 * (Math.Asin(Math.Sin(doubleCantidadBeta/57.2958) / Math.Sin(doubleCantidadPhi/57.2958))))

@@ -62,7 +62,7 @@ namespace LorreNo.Tests
             Assert.Equal(("3", "1.5", "60.75"), (TextOf("Geo05Frg06_textKpCoulomb"), TextOf("Geo05Frg06_textHpCoulomb"), TextOf("Geo05Frg06_textPpCoulomb")));
             Assert.Equal(("13.3333", "0", "0", "0.00", "200"), (TextOf("Geo05Frg06_textQsurchargeH"), TextOf("Geo05Frg06_textQvehicleH"),
                 TextOf("Geo05Frg06_textPc"), TextOf("Geo05Frg06_textHydroU_A"), TextOf("Geo05Frg06_textWTotal")));
-            Assert.Equal(Text(Resource.String.Geo05Frg06_Message04), TextOf("Geo05Frg06_textRankineCheck"));
+            Assert.Equal(Text(Resource.String.Geo05Frg06_Message03), TextOf("Geo05Frg06_textRankineCheck"));
 
             Do("tap Geo05Frg06_btnActiveCoulomb", "tap Geo05Frg06_btnPasiveCoulomb");
             Assert.Equal(("Expand", "Expand"), (TextOf("Geo05Frg06_textCoulomb1"), TextOf("Geo05Frg06_textCoulomb2")));
@@ -85,10 +85,10 @@ namespace LorreNo.Tests
         }
 
         [Fact]
-        public void RankineCheckFailsForAWideHeelAndABackfillSteeperThanPhiIsRefused()
+        public void RankineCheckPassesForAWideHeelAndABackfillSteeperThanPhiIsRefused()
         {
             OpenDesign("Rankine", "cantidadB6=5");
-            Assert.Equal(Text(Resource.String.Geo05Frg06_Message03), TextOf("Geo05Frg06_textRankineCheck"));
+            Assert.Equal(Text(Resource.String.Geo05Frg06_Message04), TextOf("Geo05Frg06_textRankineCheck"));
 
             Prefs("Quantities").Edit().PutString("cantidadBeta", "35").Apply();
             Assert.Contains("[toast] " + Text(Resource.String.Wall_DesignTheory_Warning01), Do("menu geo05_design"));
