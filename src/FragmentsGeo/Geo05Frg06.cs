@@ -250,7 +250,7 @@ namespace LorreNo.FragmentsGeo
                 textUnitPc.Text = this.Resources.GetString(Resource.String.U_pound_feet);
                 textUnitPaH.Text = this.Resources.GetString(Resource.String.U_pound_feet);
                 textUnitPaV.Text = this.Resources.GetString(Resource.String.U_pound_feet);
-                textUnitWTotal.Text = this.Resources.GetString(Resource.String.U_kN_M);
+                textUnitWTotal.Text = this.Resources.GetString(Resource.String.U_pound_feet);
             }
 
             // UNITS SI
@@ -307,7 +307,7 @@ namespace LorreNo.FragmentsGeo
                 textUnitPc.Text = this.Resources.GetString(Resource.String.U_t_M);
                 textUnitPaH.Text = this.Resources.GetString(Resource.String.U_t_M);
                 textUnitPaV.Text = this.Resources.GetString(Resource.String.U_t_M);
-                textUnitWTotal.Text = this.Resources.GetString(Resource.String.U_kN_M);
+                textUnitWTotal.Text = this.Resources.GetString(Resource.String.U_t_M);
             }
 
             // DESING THEORY

@@ -82,6 +82,13 @@ namespace LorreNo.Tests
             Assert.Equal(48 - 40 / Math.Sqrt(3) + 50.0 / 18, Number("Geo05Frg06_textPaCoulomb"), 1);
             Assert.Equal(60.75 + 15 * Math.Sqrt(3), Number("Geo05Frg06_textPpCoulomb"), 2);
             Assert.Null(TextOf("Geo05Frg06_textRankineCheck"));
+
+            Prefs("Units").Edit().PutString("UnitsSet", "Metric").Apply();
+            Do("menu geo05_design");
+            Assert.Equal("t/m", TextOf("Geo05Frg06_textUnitWTotal"));
+            Prefs("Units").Edit().PutString("UnitsSet", "US").Apply();
+            Do("menu geo05_design");
+            Assert.Equal("lb/ft", TextOf("Geo05Frg06_textUnitWTotal"));
         }
 
         [Fact]
