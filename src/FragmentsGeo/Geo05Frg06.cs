@@ -486,8 +486,8 @@ namespace LorreNo.FragmentsGeo
                                                     * Math.Cos((90 - doubleCantidaTita + doubleCantidadDelta) / 57.2958);
                             double cantidadWT_A_V = (diff_1 * doubleCantidadGammaW * (diff_1 / 2))
                                                     * Math.Sin((90 - doubleCantidaTita + doubleCantidadDelta) / 57.2958);
-                            // The passive-side water load uses the height Ha - Ht + Hts but keeps
-                            // the active wet depth for its second factor.
+                            // The passive-side water load uses the toe's height Hp (Ha - Ht + Hts here)
+                            // but keeps the active wet depth for its second factor.
                             double cantidadWT_P = p_gw_height_diff * doubleCantidadGammaW * (diff_1 / 2);
                             textQtyP_water_p.Text = cantidadWT_P.ToString("#.##");
                             textQtyP_water_a.Text = cantidadWT_A.ToString("#.##");
@@ -776,7 +776,7 @@ namespace LorreNo.FragmentsGeo
                             {
                                 double doubleCantidadGammaW = 0.0624;
                                 double diff_1 = cantidadHa - doubleCantidadWT;
-                                double p_gw_height_diff = cantidadHa - doubleCantidadHt + doubleCantidadHts;
+                                double p_gw_height_diff = cantidadHp;
                                 double cantidadWT_A = diff_1 * doubleCantidadGammaW * (diff_1 / 2);
                                 double cantidadWT_A_H = (diff_1 * doubleCantidadGammaW * (diff_1 / 2))
                                                         * Math.Cos(doubleCantidadBeta / 57.2958);
@@ -800,7 +800,7 @@ namespace LorreNo.FragmentsGeo
                             {
                                 double doubleCantidadGammaW = 9.81;
                                 double diff_1 = cantidadHa - doubleCantidadWT;
-                                double p_gw_height_diff = cantidadHa - doubleCantidadHt + doubleCantidadHts;
+                                double p_gw_height_diff = cantidadHp;
                                 double cantidadWT_A = diff_1 * doubleCantidadGammaW * (diff_1 / 2);
                                 double cantidadWT_A_H = (diff_1 * doubleCantidadGammaW * (diff_1 / 2))
                                                         * Math.Cos(doubleCantidadBeta / 57.2958);
@@ -825,7 +825,7 @@ namespace LorreNo.FragmentsGeo
                             {
                                 double doubleCantidadGammaW = 1000;
                                 double diff_1 = cantidadHa - doubleCantidadWT;
-                                double p_gw_height_diff = cantidadHa - doubleCantidadHt + doubleCantidadHts;
+                                double p_gw_height_diff = cantidadHp;
                                 double cantidadWT_A = diff_1 * doubleCantidadGammaW * (diff_1 / 2);
                                 double cantidadWT_A_H = (diff_1 * doubleCantidadGammaW * (diff_1 / 2))
                                                         * Math.Cos(doubleCantidadBeta / 57.2958);

@@ -97,6 +97,10 @@ namespace LorreNo.Tests
             OpenDesign("Rankine", "cantidadB6=5");
             Assert.Equal(Text(Resource.String.Geo05Frg06_Message04), TextOf("Geo05Frg06_textRankineCheck"));
 
+            Prefs("Quantities").Edit().PutString("cantidadBeta", "10").PutString("cantidadWT", "1").Apply();
+            Do("menu geo05_design");
+            Assert.Equal("28.56", TextOf("Geo05Frg06_textHydroU_P"));   // over Hp, not over Ha - Ht + Hts with the rise over the heel
+
             Prefs("Quantities").Edit().PutString("cantidadBeta", "35").Apply();
             Assert.Contains("[toast] " + Text(Resource.String.Wall_DesignTheory_Warning01), Do("menu geo05_design"));
         }
