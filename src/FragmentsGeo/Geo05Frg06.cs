@@ -681,7 +681,8 @@ namespace LorreNo.FragmentsGeo
                     double doubleCantidadPhi = Convert.ToDouble(cantidadPhi);
                     // Rankine needs Phi >= Beta. Otherwise cos²β - cos²φ is negative, its square
                     // root is NaN, and the asin in the validity check goes out of range. In that
-                    // case only a warning toast is shown.
+                    // case a warning toast is shown and the saved Ka is cleared, so the stability
+                    // tab computes nothing.
                     if (doubleCantidadPhi >= doubleCantidadBeta)
                     {
                         double doubleCantidaTita = Convert.ToDouble(cantidadTita);
@@ -929,6 +930,8 @@ namespace LorreNo.FragmentsGeo
                     }
                     else if (doubleCantidadPhi < doubleCantidadBeta)
                     {
+                        shrPreferencesEditor.PutString("cantidadKa", string.Empty);
+                        shrPreferencesEditor.Apply();
                         Toast regularToast = Toast.MakeText(Activity, Resource.String.Wall_DesignTheory_Warning01, ToastLength.Long);
                         regularToast.Show();
                     }

@@ -103,6 +103,8 @@ namespace LorreNo.Tests
 
             Prefs("Quantities").Edit().PutString("cantidadBeta", "35").Apply();
             Assert.Contains("[toast] " + Text(Resource.String.Wall_DesignTheory_Warning01), Do("menu geo05_design"));
+            Do("menu geo05_stability");
+            Assert.Equal("", TextOf("textAnalysisSlippingWall1"));   // not from the Ka saved for beta 10
         }
 
         [Fact]
