@@ -555,9 +555,8 @@ namespace LorreNo.FragmentsGeo
 					double dblSH1MS21 = Math.Abs(Math.Max(dblSH1MS19, dblSH1MS20));
 					// Uniform pressure over the effective width B − 2e. Example before scaling: V
 					// = 300, B = 3, e = 0.5 gives 300 / 2 = 150. If e = B/2 the divisor is zero
-					// and the result is Infinity. In the US Coulomb block the value is not wrapped
-					// in Math.Abs, unlike the other five blocks.
-					double dblSH1MS22 = dblVerticalSum / (dblB - 2 * dbleActual) * 0.00694;
+					// and the result is Infinity.
+					double dblSH1MS22 = Math.Abs(dblVerticalSum / (dblB - 2 * dbleActual)) * 0.00694;
 
 					// "#.####" keeps up to four decimals and drops zeros that are not needed, so
 					// 0.5 shows as ".5" and exactly 0 shows as an empty string.

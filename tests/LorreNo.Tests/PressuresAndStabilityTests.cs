@@ -89,6 +89,9 @@ namespace LorreNo.Tests
             Prefs("Units").Edit().PutString("UnitsSet", "US").Apply();
             Do("menu geo05_design");
             Assert.Equal("lb/ft", TextOf("Geo05Frg06_textUnitWTotal"));
+            Prefs("Quantities").Edit().PutString("cantidadM1", "0").PutString("cantidadSigmaSRW", "1").Apply();   // e 1.54, past B/2
+            Do("menu geo05_stability");
+            Assert.Equal(("Failed", "2.4209"), (TextOf("textAnalysisBasePressureWall1_"), TextOf("textAnalysisBasePressureWall2_")));
         }
 
         [Fact]
