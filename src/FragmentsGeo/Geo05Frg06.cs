@@ -250,7 +250,7 @@ namespace LorreNo.FragmentsGeo
                 textUnitPc.Text = this.Resources.GetString(Resource.String.U_pound_feet);
                 textUnitPaH.Text = this.Resources.GetString(Resource.String.U_pound_feet);
                 textUnitPaV.Text = this.Resources.GetString(Resource.String.U_pound_feet);
-                textUnitWTotal.Text = this.Resources.GetString(Resource.String.U_kN_M);
+                textUnitWTotal.Text = this.Resources.GetString(Resource.String.U_pound_feet);
             }
 
             // UNITS SI
@@ -307,7 +307,7 @@ namespace LorreNo.FragmentsGeo
                 textUnitPc.Text = this.Resources.GetString(Resource.String.U_t_M);
                 textUnitPaH.Text = this.Resources.GetString(Resource.String.U_t_M);
                 textUnitPaV.Text = this.Resources.GetString(Resource.String.U_t_M);
-                textUnitWTotal.Text = this.Resources.GetString(Resource.String.U_kN_M);
+                textUnitWTotal.Text = this.Resources.GetString(Resource.String.U_t_M);
             }
 
             // DESING THEORY
@@ -486,8 +486,8 @@ namespace LorreNo.FragmentsGeo
                                                     * Math.Cos((90 - doubleCantidaTita + doubleCantidadDelta) / 57.2958);
                             double cantidadWT_A_V = (diff_1 * doubleCantidadGammaW * (diff_1 / 2))
                                                     * Math.Sin((90 - doubleCantidaTita + doubleCantidadDelta) / 57.2958);
-                            // The passive-side water load uses the height Ha - Ht + Hts but keeps
-                            // the active wet depth for its second factor.
+                            // The passive-side water load uses the toe's height Hp (Ha - Ht + Hts here)
+                            // but keeps the active wet depth for its second factor.
                             double cantidadWT_P = p_gw_height_diff * doubleCantidadGammaW * (diff_1 / 2);
                             textQtyP_water_p.Text = cantidadWT_P.ToString("#.##");
                             textQtyP_water_a.Text = cantidadWT_A.ToString("#.##");
@@ -681,7 +681,8 @@ namespace LorreNo.FragmentsGeo
                     double doubleCantidadPhi = Convert.ToDouble(cantidadPhi);
                     // Rankine needs Phi >= Beta. Otherwise cos²β - cos²φ is negative, its square
                     // root is NaN, and the asin in the validity check goes out of range. In that
-                    // case only a warning toast is shown.
+                    // case a warning toast is shown and the saved Ka is cleared, so the stability
+                    // tab computes nothing.
                     if (doubleCantidadPhi >= doubleCantidadBeta)
                     {
                         double doubleCantidaTita = Convert.ToDouble(cantidadTita);
@@ -776,7 +777,7 @@ namespace LorreNo.FragmentsGeo
                             {
                                 double doubleCantidadGammaW = 0.0624;
                                 double diff_1 = cantidadHa - doubleCantidadWT;
-                                double p_gw_height_diff = cantidadHa - doubleCantidadHt + doubleCantidadHts;
+                                double p_gw_height_diff = cantidadHp;
                                 double cantidadWT_A = diff_1 * doubleCantidadGammaW * (diff_1 / 2);
                                 double cantidadWT_A_H = (diff_1 * doubleCantidadGammaW * (diff_1 / 2))
                                                         * Math.Cos(doubleCantidadBeta / 57.2958);
@@ -800,7 +801,7 @@ namespace LorreNo.FragmentsGeo
                             {
                                 double doubleCantidadGammaW = 9.81;
                                 double diff_1 = cantidadHa - doubleCantidadWT;
-                                double p_gw_height_diff = cantidadHa - doubleCantidadHt + doubleCantidadHts;
+                                double p_gw_height_diff = cantidadHp;
                                 double cantidadWT_A = diff_1 * doubleCantidadGammaW * (diff_1 / 2);
                                 double cantidadWT_A_H = (diff_1 * doubleCantidadGammaW * (diff_1 / 2))
                                                         * Math.Cos(doubleCantidadBeta / 57.2958);
@@ -825,7 +826,7 @@ namespace LorreNo.FragmentsGeo
                             {
                                 double doubleCantidadGammaW = 1000;
                                 double diff_1 = cantidadHa - doubleCantidadWT;
-                                double p_gw_height_diff = cantidadHa - doubleCantidadHt + doubleCantidadHts;
+                                double p_gw_height_diff = cantidadHp;
                                 double cantidadWT_A = diff_1 * doubleCantidadGammaW * (diff_1 / 2);
                                 double cantidadWT_A_H = (diff_1 * doubleCantidadGammaW * (diff_1 / 2))
                                                         * Math.Cos(doubleCantidadBeta / 57.2958);
@@ -866,7 +867,7 @@ namespace LorreNo.FragmentsGeo
 
                         //Check Rankine Stability Condition
 
-                        if (Math.Atan(doubleCantidadB6 / (doubleCantidadHt + doubleCantidadHtt))*57.2958 <= 45
+                        if (Math.Atan(doubleCantidadB6 / (doubleCantidadHt + doubleCantidadHtt))*57.2958 >= 45
                                                                                             + 0.5 * doubleCantidadBeta
                                                                                             - 0.5 * doubleCantidadPhi
                                                                                             - 28.6479 * (Math.Asin(Math.Sin(doubleCantidadBeta/57.2958) / Math.Sin(doubleCantidadPhi/57.2958))))
@@ -877,7 +878,7 @@ namespace LorreNo.FragmentsGeo
                             // below, together with the other results.
                             shrPreferencesEditor.PutString("RankineCheck", "Yes");
                             }
-                            if (Math.Atan(doubleCantidadB6 / (doubleCantidadHt + doubleCantidadHtt))*57.2958 > 45
+                            if (Math.Atan(doubleCantidadB6 / (doubleCantidadHt + doubleCantidadHtt))*57.2958 < 45
                                                                                              + 0.5 * doubleCantidadBeta
                                                                                              - 0.5 * doubleCantidadPhi
                                                                                              - 28.6479 * (Math.Asin(Math.Sin(doubleCantidadBeta/57.2958) / Math.Sin(doubleCantidadPhi/57.2958))))
@@ -929,6 +930,8 @@ namespace LorreNo.FragmentsGeo
                     }
                     else if (doubleCantidadPhi < doubleCantidadBeta)
                     {
+                        shrPreferencesEditor.PutString("cantidadKa", string.Empty);
+                        shrPreferencesEditor.Apply();
                         Toast regularToast = Toast.MakeText(Activity, Resource.String.Wall_DesignTheory_Warning01, ToastLength.Long);
                         regularToast.Show();
                     }

@@ -62,7 +62,7 @@ namespace LorreNo.Tests
             Assert.Equal(("3", "1.5", "60.75"), (TextOf("Geo05Frg06_textKpCoulomb"), TextOf("Geo05Frg06_textHpCoulomb"), TextOf("Geo05Frg06_textPpCoulomb")));
             Assert.Equal(("13.3333", "0", "0", "0.00", "200"), (TextOf("Geo05Frg06_textQsurchargeH"), TextOf("Geo05Frg06_textQvehicleH"),
                 TextOf("Geo05Frg06_textPc"), TextOf("Geo05Frg06_textHydroU_A"), TextOf("Geo05Frg06_textWTotal")));
-            Assert.Equal(Text(Resource.String.Geo05Frg06_Message04), TextOf("Geo05Frg06_textRankineCheck"));
+            Assert.Equal(Text(Resource.String.Geo05Frg06_Message03), TextOf("Geo05Frg06_textRankineCheck"));
 
             Do("tap Geo05Frg06_btnActiveCoulomb", "tap Geo05Frg06_btnPasiveCoulomb");
             Assert.Equal(("Expand", "Expand"), (TextOf("Geo05Frg06_textCoulomb1"), TextOf("Geo05Frg06_textCoulomb2")));
@@ -82,16 +82,32 @@ namespace LorreNo.Tests
             Assert.Equal(48 - 40 / Math.Sqrt(3) + 50.0 / 18, Number("Geo05Frg06_textPaCoulomb"), 1);
             Assert.Equal(60.75 + 15 * Math.Sqrt(3), Number("Geo05Frg06_textPpCoulomb"), 2);
             Assert.Null(TextOf("Geo05Frg06_textRankineCheck"));
+
+            Prefs("Units").Edit().PutString("UnitsSet", "Metric").Apply();
+            Do("menu geo05_design");
+            Assert.Equal("t/m", TextOf("Geo05Frg06_textUnitWTotal"));
+            Prefs("Units").Edit().PutString("UnitsSet", "US").Apply();
+            Do("menu geo05_design");
+            Assert.Equal("lb/ft", TextOf("Geo05Frg06_textUnitWTotal"));
+            Prefs("Quantities").Edit().PutString("cantidadM1", "0").PutString("cantidadSigmaSRW", "1").Apply();   // e 1.54, past B/2
+            Do("menu geo05_stability");
+            Assert.Equal(("Failed", "2.4209"), (TextOf("textAnalysisBasePressureWall1_"), TextOf("textAnalysisBasePressureWall2_")));
         }
 
         [Fact]
-        public void RankineCheckFailsForAWideHeelAndABackfillSteeperThanPhiIsRefused()
+        public void RankineCheckPassesForAWideHeelAndABackfillSteeperThanPhiIsRefused()
         {
             OpenDesign("Rankine", "cantidadB6=5");
-            Assert.Equal(Text(Resource.String.Geo05Frg06_Message03), TextOf("Geo05Frg06_textRankineCheck"));
+            Assert.Equal(Text(Resource.String.Geo05Frg06_Message04), TextOf("Geo05Frg06_textRankineCheck"));
+
+            Prefs("Quantities").Edit().PutString("cantidadBeta", "10").PutString("cantidadWT", "1").Apply();
+            Do("menu geo05_design");
+            Assert.Equal("28.56", TextOf("Geo05Frg06_textHydroU_P"));   // over Hp, not over Ha - Ht + Hts with the rise over the heel
 
             Prefs("Quantities").Edit().PutString("cantidadBeta", "35").Apply();
             Assert.Contains("[toast] " + Text(Resource.String.Wall_DesignTheory_Warning01), Do("menu geo05_design"));
+            Do("menu geo05_stability");
+            Assert.Equal("", TextOf("textAnalysisSlippingWall1"));   // not from the Ka saved for beta 10
         }
 
         [Fact]
