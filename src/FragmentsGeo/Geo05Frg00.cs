@@ -1152,6 +1152,7 @@ namespace LorreNo.FragmentsGeo
             EditText quant;
             TextView textQuantityOculto;
             View rootView;
+            bool savedWithOk;
 
             public override View OnCreateView(LayoutInflater inflater, ViewGroup container,
                 Bundle savedInstanceState)
@@ -1195,6 +1196,7 @@ namespace LorreNo.FragmentsGeo
                         editor0.PutString("cantidadPhi", input0);
                         editor0.PutString("InputListoPhi", "Yes");
                         editor0.Apply();
+                        savedWithOk = true;
                         Dismiss();
                     }
                 };
@@ -1265,8 +1267,8 @@ namespace LorreNo.FragmentsGeo
 
                 // GLOBALS:
                 ISharedPreferences QuantitiesPreferences = Android.App.Application.Context.GetSharedPreferences("Quantities", FileCreationMode.Private);
-                // Also refreshes the main delta field, because closing this dialog under Coulomb
-                // derives delta from phi.
+                // Also refreshes the main delta field, because a phi saved with OK under Coulomb
+                // derives delta from it.
                 TextView textQtyPhi = (TextView)Activity.FindViewById(Resource.Id.tvQuantityPhi),
                          textQuantityDelta = (TextView)Activity.FindViewById(Resource.Id.tvQuantityDelta);
                 ImageView imgWarnQtyPhi = (ImageView)Activity.FindViewById(Resource.Id.imgQuantityPhi),
@@ -1278,7 +1280,7 @@ namespace LorreNo.FragmentsGeo
                     textQtyPhi.Text = input00;
                     imgWarnQtyPhi.SetImageResource(Resource.Drawable.twinkle);
                 }
-                if (xDesignTheory == "CoulombDesignTheory" && input00 != "" && input00 != "." && input00 != "-" && input00 != "-.")
+                if (savedWithOk && xDesignTheory == "CoulombDesignTheory" && input00 != "" && input00 != "." && input00 != "-" && input00 != "-.")
                 {
                     // A stored value that cannot be parsed as a number only shows the error toast,
                     // and no delta is written.
@@ -1288,7 +1290,7 @@ namespace LorreNo.FragmentsGeo
                         // Under Coulomb, wall friction is preset to two thirds of the friction
                         // angle. For example, phi = 30 gives delta = 20. Both the screen field and
                         // "cantidadDelta" are overwritten, so any delta entered earlier is
-                        // replaced whenever this dialog closes with a value.
+                        // replaced whenever a phi is saved with OK; Cancel leaves it.
                         double input0 = (2 * input02) / 3;
                         imgWarnQuantityDelta.SetImageResource(Resource.Drawable.twinkle);
                         textQuantityDelta.Text = input0.ToString();
@@ -1318,6 +1320,7 @@ namespace LorreNo.FragmentsGeo
             EditText quant;
             TextView textQuantityOculto;
             View rootView;
+            bool savedWithOk;
 
             public override View OnCreateView(LayoutInflater inflater, ViewGroup container,
                 Bundle savedInstanceState)
@@ -1357,6 +1360,7 @@ namespace LorreNo.FragmentsGeo
                         editor0.PutString("cantidadPhiF", input0);
                         editor0.PutString("InputListoPhiF", "Yes");
                         editor0.Apply();
+                        savedWithOk = true;
                         Dismiss();
                     }
                 };
@@ -1438,14 +1442,14 @@ namespace LorreNo.FragmentsGeo
                     textQtyPhi.Text = input00;
                     imgWarnQtyPhi.SetImageResource(Resource.Drawable.twinkle);
                 }
-                if (xDesignTheory == "CoulombDesignTheory" && input00 != "" && input00 != "." && input00 != "-" && input00 != "-.")
+                if (savedWithOk && xDesignTheory == "CoulombDesignTheory" && input00 != "" && input00 != "." && input00 != "-" && input00 != "-.")
                 {
                     try
                     {
                         double input02 = Convert.ToDouble(input00);
                         // Base friction delta is preset to two thirds of the base friction angle.
-                        // For example, phi = 36 gives delta = 24, and this replaces any earlier
-                        // "cantidadDeltaF".
+                        // For example, phi = 36 gives delta = 24, and a phi saved with OK replaces
+                        // any earlier "cantidadDeltaF"; Cancel leaves it.
                         double input0 = (2 * input02) / 3;
                         imgWarnQuantityDelta.SetImageResource(Resource.Drawable.twinkle);
                         textQuantityDelta.Text = input0.ToString();

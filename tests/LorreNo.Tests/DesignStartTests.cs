@@ -83,6 +83,10 @@ namespace LorreNo.Tests
             Do("tap llPhi", "type upField 30", "tap buttonOk");
             Assert.Equal("20", TextOf("tvQuantityDelta"));
             Assert.Equal("20", Quantity("cantidadDelta"));
+            // Cancel in the phi and phiF dialogs keeps the deltas entered.
+            Do("tap llPhiF", "type upField 30", "tap buttonOk", "tap llDelta", "type upField 15", "tap buttonOk", "tap llDeltaF", "type upField 15", "tap buttonOk",
+               "tap llPhi", "type upField 36", "tap buttonCancel", "tap llPhiF", "tap buttonCancel");
+            Assert.Equal(("15", "15", "15"), (TextOf("tvQuantityDelta"), Quantity("cantidadDelta"), Quantity("cantidadDeltaF")));
         }
 
         [Fact]
