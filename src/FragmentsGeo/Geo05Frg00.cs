@@ -1153,6 +1153,7 @@ namespace LorreNo.FragmentsGeo
             TextView textQuantityOculto;
             View rootView;
             bool savedWithOk;
+            string phiNorma;
 
             public override View OnCreateView(LayoutInflater inflater, ViewGroup container,
                 Bundle savedInstanceState)
@@ -1195,6 +1196,7 @@ namespace LorreNo.FragmentsGeo
                         var editor0 = QuantitiesPreferences.Edit();
                         editor0.PutString("cantidadPhi", input0);
                         editor0.PutString("InputListoPhi", "Yes");
+                        editor0.PutString("InputListoPhi_Norma", phiNorma);
                         editor0.Apply();
                         savedWithOk = true;
                         Dismiss();
@@ -1209,21 +1211,17 @@ namespace LorreNo.FragmentsGeo
                 if (input0 != "" && input0 != "," && input0 != "." && input0 != "-.")
                 {
                     double input1 = Convert.ToDouble(input0);
-                    // Friction angles outside 0 to 50 degrees show a warning and store "No" in
-                    // "InputListoPhi_Norma". The value can still be saved with the button.
+                    // Friction angles outside 0 to 50 degrees show a warning, and OK stores "No"
+                    // in "InputListoPhi_Norma". The value can still be saved with the button.
                     if (input1 > 50 || input1 < 0)
                     {
                         var toast1 = Toast.MakeText(Activity, Resource.String.NotificationPhi, ToastLength.Long);
                         toast1.Show();
-                        var editor1 = QuantitiesPreferences.Edit();
-                        editor1.PutString("InputListoPhi_Norma", "No");
-                        editor1.Apply();
+                        phiNorma = "No";
                     }
                     else
                     {
-                        var editor1 = QuantitiesPreferences.Edit();
-                        editor1.PutString("InputListoPhi_Norma", "Yes");
-                        editor1.Apply();
+                        phiNorma = "Yes";
                     }
                 }
             }
@@ -1321,6 +1319,7 @@ namespace LorreNo.FragmentsGeo
             TextView textQuantityOculto;
             View rootView;
             bool savedWithOk;
+            string phiFNorma;
 
             public override View OnCreateView(LayoutInflater inflater, ViewGroup container,
                 Bundle savedInstanceState)
@@ -1359,6 +1358,7 @@ namespace LorreNo.FragmentsGeo
                         var editor0 = QuantitiesPreferences.Edit();
                         editor0.PutString("cantidadPhiF", input0);
                         editor0.PutString("InputListoPhiF", "Yes");
+                        editor0.PutString("InputListoPhiF_Norma", phiFNorma);
                         editor0.Apply();
                         savedWithOk = true;
                         Dismiss();
@@ -1373,21 +1373,17 @@ namespace LorreNo.FragmentsGeo
                 if (input0 != "" && input0 != "," && input0 != "." && input0 != "-.")
                 {
                     double input1 = Convert.ToDouble(input0);
-                    // Base friction angles outside 0 to 50 degrees store "No" in
+                    // Base friction angles outside 0 to 50 degrees make OK store "No" in
                     // "InputListoPhiF_Norma". Saving is still allowed.
                     if (input1 > 50 || input1 < 0)
                     {
                         var toast1 = Toast.MakeText(Activity, Resource.String.NotificationPhi, ToastLength.Long);
                         toast1.Show();
-                        var editor1 = QuantitiesPreferences.Edit();
-                        editor1.PutString("InputListoPhiF_Norma", "No");
-                        editor1.Apply();
+                        phiFNorma = "No";
                     }
                     else
                     {
-                        var editor1 = QuantitiesPreferences.Edit();
-                        editor1.PutString("InputListoPhiF_Norma", "Yes");
-                        editor1.Apply();
+                        phiFNorma = "Yes";
                     }
                 }
             }
@@ -1479,6 +1475,7 @@ namespace LorreNo.FragmentsGeo
             EditText quant;
             TextView textQuantityOculto;
             View rootView;
+            string betaNorma;
 
             public override View OnCreateView(LayoutInflater inflater, ViewGroup container,
                 Bundle savedInstanceState)
@@ -1517,6 +1514,7 @@ namespace LorreNo.FragmentsGeo
                         var editor0 = QuantitiesPreferences.Edit();
                         editor0.PutString("cantidadBeta", input0);
                         editor0.PutString("InputListoBeta", "Yes");
+                        editor0.PutString("InputListoBeta_Norma", betaNorma);
                         editor0.Apply();
                         Dismiss();
                     }
@@ -1530,20 +1528,17 @@ namespace LorreNo.FragmentsGeo
                 if (input0 != "" && input0 != "," && input0 != "." && input0 != "-.")
                 {
                     double input1 = Convert.ToDouble(input0);
-                    // Slope angles outside 0 to 50 degrees store "No" in "InputListoBeta_Norma".
+                    // Slope angles outside 0 to 50 degrees make OK store "No" in
+                    // "InputListoBeta_Norma".
                     if (input1 > 50 || input1 < 0)
                     {
                         var toast1 = Toast.MakeText(Activity, Resource.String.NotificationBeta, ToastLength.Long);
                         toast1.Show();
-                        var editor1 = QuantitiesPreferences.Edit();
-                        editor1.PutString("InputListoBeta_Norma", "No");
-                        editor1.Apply();
+                        betaNorma = "No";
                     }
                     else
                     {
-                        var editor1 = QuantitiesPreferences.Edit();
-                        editor1.PutString("InputListoBeta_Norma", "Yes");
-                        editor1.Apply();
+                        betaNorma = "Yes";
                     }
                 }
             }

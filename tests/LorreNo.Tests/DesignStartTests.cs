@@ -97,6 +97,10 @@ namespace LorreNo.Tests
             Assert.Contains("[toast] " + Text(Resource.String.NotificationNoQuantityFlag), Do("tap llPhi", "tap buttonOk"));
             Assert.Contains("[toast] " + Text(Resource.String.NotificationPhi), Do("type upField 55", "tap buttonOk"));
             Assert.Equal("No", Quantity("InputListoPhi_Norma"));
+            // An angle typed and cancelled leaves the range flags as saved.
+            Do("tap llPhi", "type upField 30", "tap buttonOk", "tap llPhi", "type upField 60", "tap buttonCancel",
+               "tap llPhiF", "type upField 60", "tap buttonCancel", "tap llBeta", "type upField 60", "tap buttonCancel");
+            Assert.Equal(("Yes", "", ""), (Quantity("InputListoPhi_Norma"), Quantity("InputListoPhiF_Norma"), Quantity("InputListoBeta_Norma")));
 
             var lines = Do("tap llUnitWeight", "pick spinnerUnitQuantity pcf", "type upField 120", "tap buttonOk");
             Assert.Contains("[toast] " + Text(Resource.String.NotificationNotMatchUnitsUnitWeight), lines);
