@@ -2801,12 +2801,12 @@ namespace LorreNo.FragmentsGeo
                 // it is.
                 buttonQntProceed.Click += delegate
                 {
-                    if (quant.Text == "" || quant.Text == "." || quant.Text == "-" || quant.Text == "-.")
+                    if (quant.Text == "" || quant.Text == "." || quant.Text == "-" || quant.Text == "-." || quant.Text == "..")
                     {
                         var toast = Toast.MakeText(Activity, Resource.String.NotificationNoQuantityFlag, ToastLength.Long);
                         toast.Show();
                     }
-                    if (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                    if (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-." && quant.Text != "..")
                     {
                         string input0 = quant.Text.ToString();
                         var editor0 = QuantitiesPreferences.Edit();
@@ -2907,12 +2907,12 @@ namespace LorreNo.FragmentsGeo
                 // it is.
                 buttonQntProceed.Click += delegate
                 {
-                    if (quant.Text == "" || quant.Text == "." || quant.Text == "-" || quant.Text == "-.")
+                    if (quant.Text == "" || quant.Text == "." || quant.Text == "-" || quant.Text == "-." || quant.Text == "..")
                     {
                         var toast = Toast.MakeText(Activity, Resource.String.NotificationNoQuantityFlag, ToastLength.Long);
                         toast.Show();
                     }
-                    if (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                    if (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-." && quant.Text != "..")
                     {
                         string input0 = quant.Text.ToString();
                         var editor0 = QuantitiesPreferences.Edit();
@@ -3011,12 +3011,12 @@ namespace LorreNo.FragmentsGeo
                 // it is.
                 buttonQntProceed.Click += delegate
                 {
-                    if (quant.Text == "" || quant.Text == "." || quant.Text == "-" || quant.Text == "-.")
+                    if (quant.Text == "" || quant.Text == "." || quant.Text == "-" || quant.Text == "-." || quant.Text == "..")
                     {
                         var toast = Toast.MakeText(Activity, Resource.String.NotificationNoQuantityFlag, ToastLength.Long);
                         toast.Show();
                     }
-                    if (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                    if (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-." && quant.Text != "..")
                     {
                         string input0 = quant.Text.ToString();
                         var editor0 = QuantitiesPreferences.Edit();

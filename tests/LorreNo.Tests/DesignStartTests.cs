@@ -101,6 +101,10 @@ namespace LorreNo.Tests
             Do("tap llPhi", "type upField 30", "tap buttonOk", "tap llPhi", "type upField 60", "tap buttonCancel",
                "tap llPhiF", "type upField 60", "tap buttonCancel", "tap llBeta", "type upField 60", "tap buttonCancel");
             Assert.Equal(("Yes", "", ""), (Quantity("InputListoPhi_Norma"), Quantity("InputListoPhiF_Norma"), Quantity("InputListoBeta_Norma")));
+            // ".." is refused by the safety-factor dialogs, as "" is.
+            foreach (var sf in new[] { "Overtuning", "Slipping", "Bearing" })
+                Assert.Contains("[toast] " + Text(Resource.String.NotificationNoQuantityFlag), Do("tap llSF_" + sf, "type upField ..", "tap buttonOk", "tap buttonCancel"));
+            Assert.Equal(("", "", ""), (Quantity("cantidadFS_Overtuning"), Quantity("cantidadFS_Slipping"), Quantity("cantidadFS_Bearing")));
 
             var lines = Do("tap llUnitWeight", "pick spinnerUnitQuantity pcf", "type upField 120", "tap buttonOk");
             Assert.Contains("[toast] " + Text(Resource.String.NotificationNotMatchUnitsUnitWeight), lines);
