@@ -723,9 +723,8 @@ namespace LorreNo.FragmentsGeo
                 if (input0 != "" && input0 != "." && input0 != "-." && input0 != ".." && input0 != "," && input0 != "-" && input0 != ",,")
                 {
                     double input1 = Convert.ToDouble(input0);
-                    // The unit checked here is the last saved "unidadHts", not the unit currently
-                    // chosen in the spinner.
-                    string unitHts = QuantitiesPreferences.GetString("unidadHts", string.Empty);
+                    // The unit checked here is the one chosen in the spinner.
+                    string unitHts = spinnerUnitQuantity.SelectedItem.ToString();
                     if (unitHts == Resources.GetString(Resource.String.UnitAbbreviation6))
                     {
                         // A height below 0.1, in either metres or feet, shows the limit toast and
@@ -1002,7 +1001,7 @@ namespace LorreNo.FragmentsGeo
                 if (input0 != "" && input0 != "." && input0 != "-." && input0 != ".." && input0 != "," && input0 != "-" && input0 != ",,")
                 {
                     double input1 = Convert.ToDouble(input0);
-                    string unitHts = QuantitiesPreferences.GetString("unidadWT", string.Empty);
+                    string unitHts = spinnerUnitQuantity.SelectedItem.ToString();
                     if (unitHts == Resources.GetString(Resource.String.UnitAbbreviation6))
                     {
                         if (input1 < 0.1)

@@ -105,6 +105,10 @@ namespace LorreNo.Tests
             foreach (var sf in new[] { "Overtuning", "Slipping", "Bearing" })
                 Assert.Contains("[toast] " + Text(Resource.String.NotificationNoQuantityFlag), Do("tap llSF_" + sf, "type upField ..", "tap buttonOk", "tap buttonCancel"));
             Assert.Equal(("", "", ""), (Quantity("cantidadFS_Overtuning"), Quantity("cantidadFS_Slipping"), Quantity("cantidadFS_Bearing")));
+            // The 0.1 minimum of Hts and WT holds on their first entry too, in the unit picked.
+            Do("tap switchHts");
+            foreach (var ll in new[] { "llHts", "llWT" })
+                Assert.Contains("[toast] " + Text(Resource.String.NotificationHtsLimitValue), Do("tap " + ll, "pick spinnerUnitQuantity m", "type upField 0.05", "tap buttonCancel"));
 
             var lines = Do("tap llUnitWeight", "pick spinnerUnitQuantity pcf", "type upField 120", "tap buttonOk");
             Assert.Contains("[toast] " + Text(Resource.String.NotificationNotMatchUnitsUnitWeight), lines);
