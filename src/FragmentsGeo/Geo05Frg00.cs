@@ -723,9 +723,8 @@ namespace LorreNo.FragmentsGeo
                 if (input0 != "" && input0 != "." && input0 != "-." && input0 != ".." && input0 != "," && input0 != "-" && input0 != ",,")
                 {
                     double input1 = Convert.ToDouble(input0);
-                    // The unit checked here is the last saved "unidadHts", not the unit currently
-                    // chosen in the spinner.
-                    string unitHts = QuantitiesPreferences.GetString("unidadHts", string.Empty);
+                    // The unit checked here is the one chosen in the spinner.
+                    string unitHts = spinnerUnitQuantity.SelectedItem.ToString();
                     if (unitHts == Resources.GetString(Resource.String.UnitAbbreviation6))
                     {
                         // A height below 0.1, in either metres or feet, shows the limit toast and
@@ -1002,7 +1001,7 @@ namespace LorreNo.FragmentsGeo
                 if (input0 != "" && input0 != "." && input0 != "-." && input0 != ".." && input0 != "," && input0 != "-" && input0 != ",,")
                 {
                     double input1 = Convert.ToDouble(input0);
-                    string unitHts = QuantitiesPreferences.GetString("unidadWT", string.Empty);
+                    string unitHts = spinnerUnitQuantity.SelectedItem.ToString();
                     if (unitHts == Resources.GetString(Resource.String.UnitAbbreviation6))
                     {
                         if (input1 < 0.1)
@@ -1152,6 +1151,8 @@ namespace LorreNo.FragmentsGeo
             EditText quant;
             TextView textQuantityOculto;
             View rootView;
+            bool savedWithOk;
+            string phiNorma;
 
             public override View OnCreateView(LayoutInflater inflater, ViewGroup container,
                 Bundle savedInstanceState)
@@ -1194,7 +1195,9 @@ namespace LorreNo.FragmentsGeo
                         var editor0 = QuantitiesPreferences.Edit();
                         editor0.PutString("cantidadPhi", input0);
                         editor0.PutString("InputListoPhi", "Yes");
+                        editor0.PutString("InputListoPhi_Norma", phiNorma);
                         editor0.Apply();
+                        savedWithOk = true;
                         Dismiss();
                     }
                 };
@@ -1207,21 +1210,17 @@ namespace LorreNo.FragmentsGeo
                 if (input0 != "" && input0 != "," && input0 != "." && input0 != "-.")
                 {
                     double input1 = Convert.ToDouble(input0);
-                    // Friction angles outside 0 to 50 degrees show a warning and store "No" in
-                    // "InputListoPhi_Norma". The value can still be saved with the button.
+                    // Friction angles outside 0 to 50 degrees show a warning, and OK stores "No"
+                    // in "InputListoPhi_Norma". The value can still be saved with the button.
                     if (input1 > 50 || input1 < 0)
                     {
                         var toast1 = Toast.MakeText(Activity, Resource.String.NotificationPhi, ToastLength.Long);
                         toast1.Show();
-                        var editor1 = QuantitiesPreferences.Edit();
-                        editor1.PutString("InputListoPhi_Norma", "No");
-                        editor1.Apply();
+                        phiNorma = "No";
                     }
                     else
                     {
-                        var editor1 = QuantitiesPreferences.Edit();
-                        editor1.PutString("InputListoPhi_Norma", "Yes");
-                        editor1.Apply();
+                        phiNorma = "Yes";
                     }
                 }
             }
@@ -1265,8 +1264,8 @@ namespace LorreNo.FragmentsGeo
 
                 // GLOBALS:
                 ISharedPreferences QuantitiesPreferences = Android.App.Application.Context.GetSharedPreferences("Quantities", FileCreationMode.Private);
-                // Also refreshes the main delta field, because closing this dialog under Coulomb
-                // derives delta from phi.
+                // Also refreshes the main delta field, because a phi saved with OK under Coulomb
+                // derives delta from it.
                 TextView textQtyPhi = (TextView)Activity.FindViewById(Resource.Id.tvQuantityPhi),
                          textQuantityDelta = (TextView)Activity.FindViewById(Resource.Id.tvQuantityDelta);
                 ImageView imgWarnQtyPhi = (ImageView)Activity.FindViewById(Resource.Id.imgQuantityPhi),
@@ -1278,7 +1277,7 @@ namespace LorreNo.FragmentsGeo
                     textQtyPhi.Text = input00;
                     imgWarnQtyPhi.SetImageResource(Resource.Drawable.twinkle);
                 }
-                if (xDesignTheory == "CoulombDesignTheory" && input00 != "" && input00 != "." && input00 != "-" && input00 != "-.")
+                if (savedWithOk && xDesignTheory == "CoulombDesignTheory" && input00 != "" && input00 != "." && input00 != "-" && input00 != "-.")
                 {
                     // A stored value that cannot be parsed as a number only shows the error toast,
                     // and no delta is written.
@@ -1288,7 +1287,7 @@ namespace LorreNo.FragmentsGeo
                         // Under Coulomb, wall friction is preset to two thirds of the friction
                         // angle. For example, phi = 30 gives delta = 20. Both the screen field and
                         // "cantidadDelta" are overwritten, so any delta entered earlier is
-                        // replaced whenever this dialog closes with a value.
+                        // replaced whenever a phi is saved with OK; Cancel leaves it.
                         double input0 = (2 * input02) / 3;
                         imgWarnQuantityDelta.SetImageResource(Resource.Drawable.twinkle);
                         textQuantityDelta.Text = input0.ToString();
@@ -1318,6 +1317,8 @@ namespace LorreNo.FragmentsGeo
             EditText quant;
             TextView textQuantityOculto;
             View rootView;
+            bool savedWithOk;
+            string phiFNorma;
 
             public override View OnCreateView(LayoutInflater inflater, ViewGroup container,
                 Bundle savedInstanceState)
@@ -1356,7 +1357,9 @@ namespace LorreNo.FragmentsGeo
                         var editor0 = QuantitiesPreferences.Edit();
                         editor0.PutString("cantidadPhiF", input0);
                         editor0.PutString("InputListoPhiF", "Yes");
+                        editor0.PutString("InputListoPhiF_Norma", phiFNorma);
                         editor0.Apply();
+                        savedWithOk = true;
                         Dismiss();
                     }
                 };
@@ -1369,21 +1372,17 @@ namespace LorreNo.FragmentsGeo
                 if (input0 != "" && input0 != "," && input0 != "." && input0 != "-.")
                 {
                     double input1 = Convert.ToDouble(input0);
-                    // Base friction angles outside 0 to 50 degrees store "No" in
+                    // Base friction angles outside 0 to 50 degrees make OK store "No" in
                     // "InputListoPhiF_Norma". Saving is still allowed.
                     if (input1 > 50 || input1 < 0)
                     {
                         var toast1 = Toast.MakeText(Activity, Resource.String.NotificationPhi, ToastLength.Long);
                         toast1.Show();
-                        var editor1 = QuantitiesPreferences.Edit();
-                        editor1.PutString("InputListoPhiF_Norma", "No");
-                        editor1.Apply();
+                        phiFNorma = "No";
                     }
                     else
                     {
-                        var editor1 = QuantitiesPreferences.Edit();
-                        editor1.PutString("InputListoPhiF_Norma", "Yes");
-                        editor1.Apply();
+                        phiFNorma = "Yes";
                     }
                 }
             }
@@ -1438,14 +1437,14 @@ namespace LorreNo.FragmentsGeo
                     textQtyPhi.Text = input00;
                     imgWarnQtyPhi.SetImageResource(Resource.Drawable.twinkle);
                 }
-                if (xDesignTheory == "CoulombDesignTheory" && input00 != "" && input00 != "." && input00 != "-" && input00 != "-.")
+                if (savedWithOk && xDesignTheory == "CoulombDesignTheory" && input00 != "" && input00 != "." && input00 != "-" && input00 != "-.")
                 {
                     try
                     {
                         double input02 = Convert.ToDouble(input00);
                         // Base friction delta is preset to two thirds of the base friction angle.
-                        // For example, phi = 36 gives delta = 24, and this replaces any earlier
-                        // "cantidadDeltaF".
+                        // For example, phi = 36 gives delta = 24, and a phi saved with OK replaces
+                        // any earlier "cantidadDeltaF"; Cancel leaves it.
                         double input0 = (2 * input02) / 3;
                         imgWarnQuantityDelta.SetImageResource(Resource.Drawable.twinkle);
                         textQuantityDelta.Text = input0.ToString();
@@ -1475,6 +1474,7 @@ namespace LorreNo.FragmentsGeo
             EditText quant;
             TextView textQuantityOculto;
             View rootView;
+            string betaNorma;
 
             public override View OnCreateView(LayoutInflater inflater, ViewGroup container,
                 Bundle savedInstanceState)
@@ -1513,6 +1513,7 @@ namespace LorreNo.FragmentsGeo
                         var editor0 = QuantitiesPreferences.Edit();
                         editor0.PutString("cantidadBeta", input0);
                         editor0.PutString("InputListoBeta", "Yes");
+                        editor0.PutString("InputListoBeta_Norma", betaNorma);
                         editor0.Apply();
                         Dismiss();
                     }
@@ -1526,20 +1527,17 @@ namespace LorreNo.FragmentsGeo
                 if (input0 != "" && input0 != "," && input0 != "." && input0 != "-.")
                 {
                     double input1 = Convert.ToDouble(input0);
-                    // Slope angles outside 0 to 50 degrees store "No" in "InputListoBeta_Norma".
+                    // Slope angles outside 0 to 50 degrees make OK store "No" in
+                    // "InputListoBeta_Norma".
                     if (input1 > 50 || input1 < 0)
                     {
                         var toast1 = Toast.MakeText(Activity, Resource.String.NotificationBeta, ToastLength.Long);
                         toast1.Show();
-                        var editor1 = QuantitiesPreferences.Edit();
-                        editor1.PutString("InputListoBeta_Norma", "No");
-                        editor1.Apply();
+                        betaNorma = "No";
                     }
                     else
                     {
-                        var editor1 = QuantitiesPreferences.Edit();
-                        editor1.PutString("InputListoBeta_Norma", "Yes");
-                        editor1.Apply();
+                        betaNorma = "Yes";
                     }
                 }
             }
@@ -2802,12 +2800,12 @@ namespace LorreNo.FragmentsGeo
                 // it is.
                 buttonQntProceed.Click += delegate
                 {
-                    if (quant.Text == "" || quant.Text == "." || quant.Text == "-" || quant.Text == "-.")
+                    if (quant.Text == "" || quant.Text == "." || quant.Text == "-" || quant.Text == "-." || quant.Text == "..")
                     {
                         var toast = Toast.MakeText(Activity, Resource.String.NotificationNoQuantityFlag, ToastLength.Long);
                         toast.Show();
                     }
-                    if (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                    if (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-." && quant.Text != "..")
                     {
                         string input0 = quant.Text.ToString();
                         var editor0 = QuantitiesPreferences.Edit();
@@ -2908,12 +2906,12 @@ namespace LorreNo.FragmentsGeo
                 // it is.
                 buttonQntProceed.Click += delegate
                 {
-                    if (quant.Text == "" || quant.Text == "." || quant.Text == "-" || quant.Text == "-.")
+                    if (quant.Text == "" || quant.Text == "." || quant.Text == "-" || quant.Text == "-." || quant.Text == "..")
                     {
                         var toast = Toast.MakeText(Activity, Resource.String.NotificationNoQuantityFlag, ToastLength.Long);
                         toast.Show();
                     }
-                    if (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                    if (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-." && quant.Text != "..")
                     {
                         string input0 = quant.Text.ToString();
                         var editor0 = QuantitiesPreferences.Edit();
@@ -3012,12 +3010,12 @@ namespace LorreNo.FragmentsGeo
                 // it is.
                 buttonQntProceed.Click += delegate
                 {
-                    if (quant.Text == "" || quant.Text == "." || quant.Text == "-" || quant.Text == "-.")
+                    if (quant.Text == "" || quant.Text == "." || quant.Text == "-" || quant.Text == "-." || quant.Text == "..")
                     {
                         var toast = Toast.MakeText(Activity, Resource.String.NotificationNoQuantityFlag, ToastLength.Long);
                         toast.Show();
                     }
-                    if (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
+                    if (quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-." && quant.Text != "..")
                     {
                         string input0 = quant.Text.ToString();
                         var editor0 = QuantitiesPreferences.Edit();

@@ -83,6 +83,10 @@ namespace LorreNo.Tests
             Do("tap llPhi", "type upField 30", "tap buttonOk");
             Assert.Equal("20", TextOf("tvQuantityDelta"));
             Assert.Equal("20", Quantity("cantidadDelta"));
+            // Cancel in the phi and phiF dialogs keeps the deltas entered.
+            Do("tap llPhiF", "type upField 30", "tap buttonOk", "tap llDelta", "type upField 15", "tap buttonOk", "tap llDeltaF", "type upField 15", "tap buttonOk",
+               "tap llPhi", "type upField 36", "tap buttonCancel", "tap llPhiF", "tap buttonCancel");
+            Assert.Equal(("15", "15", "15"), (TextOf("tvQuantityDelta"), Quantity("cantidadDelta"), Quantity("cantidadDeltaF")));
         }
 
         [Fact]
@@ -93,6 +97,18 @@ namespace LorreNo.Tests
             Assert.Contains("[toast] " + Text(Resource.String.NotificationNoQuantityFlag), Do("tap llPhi", "tap buttonOk"));
             Assert.Contains("[toast] " + Text(Resource.String.NotificationPhi), Do("type upField 55", "tap buttonOk"));
             Assert.Equal("No", Quantity("InputListoPhi_Norma"));
+            // An angle typed and cancelled leaves the range flags as saved.
+            Do("tap llPhi", "type upField 30", "tap buttonOk", "tap llPhi", "type upField 60", "tap buttonCancel",
+               "tap llPhiF", "type upField 60", "tap buttonCancel", "tap llBeta", "type upField 60", "tap buttonCancel");
+            Assert.Equal(("Yes", "", ""), (Quantity("InputListoPhi_Norma"), Quantity("InputListoPhiF_Norma"), Quantity("InputListoBeta_Norma")));
+            // ".." is refused by the safety-factor dialogs, as "" is.
+            foreach (var sf in new[] { "Overtuning", "Slipping", "Bearing" })
+                Assert.Contains("[toast] " + Text(Resource.String.NotificationNoQuantityFlag), Do("tap llSF_" + sf, "type upField ..", "tap buttonOk", "tap buttonCancel"));
+            Assert.Equal(("", "", ""), (Quantity("cantidadFS_Overtuning"), Quantity("cantidadFS_Slipping"), Quantity("cantidadFS_Bearing")));
+            // The 0.1 minimum of Hts and WT holds on their first entry too, in the unit picked.
+            Do("tap switchHts");
+            foreach (var ll in new[] { "llHts", "llWT" })
+                Assert.Contains("[toast] " + Text(Resource.String.NotificationHtsLimitValue), Do("tap " + ll, "pick spinnerUnitQuantity m", "type upField 0.05", "tap buttonCancel"));
 
             var lines = Do("tap llUnitWeight", "pick spinnerUnitQuantity pcf", "type upField 120", "tap buttonOk");
             Assert.Contains("[toast] " + Text(Resource.String.NotificationNotMatchUnitsUnitWeight), lines);
