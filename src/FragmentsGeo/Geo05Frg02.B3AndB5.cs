@@ -331,7 +331,8 @@ namespace LorreNo.FragmentsGeo
             public void AfterTextChanged(IEditable s)
             {
                 // The remaining length is cantidadBt minus cantidadB3. Both are stored strings
-                // written elsewhere. The cap is skipped when either one is empty.
+                // written elsewhere. The cap is skipped when either one is empty, or while the
+                // selected unit is not Bt's saved unit.
                 string QuantityBt = QuantitiesPreferences.GetString("cantidadBt", string.Empty);
                 string QuantityB3 = QuantitiesPreferences.GetString("cantidadB3", string.Empty);
                 string QuntityB5Test = quant.Text.ToString();
@@ -348,7 +349,7 @@ namespace LorreNo.FragmentsGeo
                     string UnitTypeB5Test = spinnerUnitQuantity.SelectedItem.ToString();
                     // Example: with cantidadBt "5" and cantidadB3 "2", 3 remains. Typing 4 shows
                     // the "remaining" toast and replaces the text with "3".
-                    if (QuntityB5TestNum > Remaining_QuantityB5Test)
+                    if (QuntityB5TestNum > Remaining_QuantityB5Test && UnitTypeB5Test == QuantitiesPreferences.GetString("unidadBt", string.Empty))
                     {
                         Toast toast = Android.Widget.Toast.MakeText(Activity, Resource.String.remaining, ToastLength.Long);
                         toast.Show();
@@ -402,12 +403,18 @@ namespace LorreNo.FragmentsGeo
                 }
             }
             /// <summary>
-            /// This is reached by the PerformClick in spinner_ItemSelected. Changing the label's
-            /// text here triggers BeforeTextChanged, which persists the outgoing unit.
+            /// This is reached by the PerformClick in spinner_ItemSelected. It persists the
+            /// outgoing unit, then changes the label's text without the watcher, so no cap runs
+            /// before the conversion.
             /// </summary>
             public void OnClick(View v)
             {
+                var QuantitiesPreferences_Editor = QuantitiesPreferences.Edit();
+                QuantitiesPreferences_Editor.PutString("unitQuantityString", textQuantityOculto.Text.ToString());
+                QuantitiesPreferences_Editor.Apply();
+                textQuantityOculto.RemoveTextChangedListener(this);
                 textQuantityOculto.Text = spinnerUnitQuantity.SelectedItem.ToString();
+                textQuantityOculto.AddTextChangedListener(this);
             }
             /// <summary>
             /// This runs after the dialog closes by either button. Cancel also reaches it, so

@@ -377,14 +377,15 @@ namespace LorreNo.FragmentsGeo
             public void AfterTextChanged(IEditable s)
             {
                 // Checks the typed value against the remaining length. The check is skipped until
-                // all four stored lengths exist and the text is more than a lone point or comma.
+                // all four stored lengths exist and the text is more than a lone point or comma,
+                // and while the selected unit is not Bt's saved unit.
                 string quantity = quant.Text.ToString();
                 string valueBt = QuantitiesPreferences.GetString("cantidadBt", string.Empty);
                 string valueB2 = QuantitiesPreferences.GetString("cantidadB2", string.Empty);
                 string valueB2R = QuantitiesPreferences.GetString("cantidadB2R", string.Empty);
                 string valueB2L = QuantitiesPreferences.GetString("cantidadB2L", string.Empty);
 
-                if (quantity != "" && quantity != "," && quantity != "." && quantity != "-." && valueBt != "" && valueB2 != "" && valueB2R != "" && valueB2L != "")
+                if (quantity != "" && quantity != "," && quantity != "." && quantity != "-." && valueBt != "" && valueB2 != "" && valueB2R != "" && valueB2L != "" && spinnerUnitQuantityW6.SelectedItem.ToString() == QuantitiesPreferences.GetString("unidadBt", string.Empty))
                 {
                     // These parses use the current culture, while the spinner conversion parses
                     // with the invariant culture. On a comma-decimal device the same text can read
@@ -448,9 +449,14 @@ namespace LorreNo.FragmentsGeo
             }
             public void OnClick(View v)
             {
-                // Mirrors the selected unit into the hidden view. Its text change is what triggers
-                // BeforeTextChanged to store the unit.
+                // Stores the previous unit, then mirrors the selected unit into the hidden view
+                // without the watcher, so no cap runs before the conversion.
+                ISharedPreferencesEditor editor = QuantitiesPreferences.Edit();
+                editor.PutString("unitQuantityString", this.textQuantityOculto.Text.ToString());
+                editor.Apply();
+                this.textQuantityOculto.RemoveTextChangedListener(this);
                 this.textQuantityOculto.Text = this.spinnerUnitQuantityW6.SelectedItem.ToString();
+                this.textQuantityOculto.AddTextChangedListener(this);
             }
             /// <summary>
             /// Copies the saved value and unit into the host activity's views when the dialog

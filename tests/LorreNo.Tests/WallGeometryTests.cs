@@ -40,6 +40,9 @@ namespace LorreNo.Tests
             Assert.Equal((Text(Resource.String.Precast), "Precast"), (TextOf("concreteSiteCastT"), Quantity("concreteCast")));
             Do("tap llCastType");
             Assert.Equal((Text(Resource.String.InPlace), "InPlace"), (TextOf("concreteSiteCastT"), Quantity("concreteCast")));
+            // B6 is capped in Bt's unit, after the conversion.
+            Do("tap llFoundationB6", "pick spinnerUnit cm", "type quant 150", "pick spinnerUnit m");
+            Assert.Equal("1.5", TextOf("quant"));
         }
 
         [Fact]
@@ -84,7 +87,8 @@ namespace LorreNo.Tests
             Do("tap llFoundationBt", "pick spinnerUnitQuantity m", "type QuantityInput 2.5", "tap buttonQntTextProceed",
                "tap llFoundationB3", "pick spinnerUnitQuantity m", "type textQuantity 0.4", "tap buttonQntProceed",
                "tap llFoundationHk", "type quant 0.6", "pick spinnerUnitQuantity m", "tap buttonQntProceed",
-               "tap llFoundationB5", "pick spinnerUnitQuantity m");
+               "tap llFoundationB5", "pick spinnerUnitQuantity cm", "type quant 150", "pick spinnerUnitQuantity m");
+            Assert.Equal("1.5", TextOf("quant"));
             Assert.Contains("[toast] " + Text(Resource.String.remaining), Do("type quant 3"));
             Assert.Equal("2.1", TextOf("quant"));
             Do("tap buttonQntProceed");
