@@ -388,18 +388,18 @@ namespace LorreNo.FragmentsGeo
                         this.quant.Text = "10";
                         return;
                     }
-                    if (Entered_quantity > 1000 && unidadBt == this.Resources.GetString(Resource.String.mm))
+                    if (Entered_quantity > 10000 && unidadBt == this.Resources.GetString(Resource.String.mm))
+                    {
+                        Toast toast = Toast.MakeText(this.Activity, Resource.String.Message58, ToastLength.Long);
+                        toast.Show();
+                        this.quant.Text = "10000";
+                        return;
+                    }
+                    if (Entered_quantity > 1000 && unidadBt == this.Resources.GetString(Resource.String.@in))
                     {
                         Toast toast = Toast.MakeText(this.Activity, Resource.String.Message58, ToastLength.Long);
                         toast.Show();
                         this.quant.Text = "1000";
-                        return;
-                    }
-                    if (Entered_quantity > 100 && unidadBt == this.Resources.GetString(Resource.String.@in))
-                    {
-                        Toast toast = Toast.MakeText(this.Activity, Resource.String.Message58, ToastLength.Long);
-                        toast.Show();
-                        this.quant.Text = "100";
                         return;
                     }
                     if (Entered_quantity > 393.7 && unidadBt == this.Resources.GetString(Resource.String.inches))

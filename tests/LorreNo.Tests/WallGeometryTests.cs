@@ -139,6 +139,8 @@ namespace LorreNo.Tests
             Do("tap buttonQntProceed", "tap llFoundationB2", "pick test_unit_quant m");
             Assert.Contains("[toast] " + Text(Resource.String.qaMaxMsj), Do("type test_quant 3"));
             Assert.Equal("2", TextOf("test_quant"));
+            Do("tap cancelButton", "tap llFoundationBt", "pick spinnerUnitQuantity cm", "type QuantityInput 1200");
+            Assert.Equal("1000", TextOf("QuantityInput"));
         }
 
         [Fact]
