@@ -159,7 +159,7 @@ namespace LorreNo.FragmentsGeo
                     // with the invariant culture.
                     double dqnt = Convert.ToDouble(qnt);
 
-                    // The caps are 2 m, 2000 cm, 200 lb, 78.74 in and 6.56 ft. Over the cap, the
+                    // The caps are 2 m, 200 cm, 200 lb, 78.74 in and 6.56 ft. Over the cap, the
                     // box is reset to the cap and a toast is shown.
                     if (unit == Resources.GetString(Resource.String.m) && dqnt > 2.0000)
                     {
@@ -169,11 +169,11 @@ namespace LorreNo.FragmentsGeo
                         // attached only to the hidden view.
                         quant.Text = "2";
                     }
-                    if (unit == Resources.GetString(Resource.String.cm) && dqnt > 2000.0000)
+                    if (unit == Resources.GetString(Resource.String.cm) && dqnt > 200.0000)
                     {
                         Toast errormessage = Toast.MakeText(Activity, Resource.String.toolessquantity, ToastLength.Long);
                         errormessage.Show();
-                        quant.Text = "2000";
+                        quant.Text = "200";
                     }
                     if (unit == Resources.GetString(Resource.String.lb) && dqnt > 200.0000)
                     {
@@ -352,7 +352,7 @@ namespace LorreNo.FragmentsGeo
                 if (UnidadeOriginal == Resources.GetString(Resource.String.ft) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = 304.8;
+                    var QuantValue2 = 30.48;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 if (UnidadeOriginal == Resources.GetString(Resource.String.in1) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.lb) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
@@ -380,11 +380,11 @@ namespace LorreNo.FragmentsGeo
                     var QuantValue2 = 0.0254;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
-                // Example: 2 in × 25.4 = 50.8.
+                // Example: 2 in × 2.54 = 5.08 cm.
                 if (UnidadeOriginal == Resources.GetString(Resource.String.in1) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = 25.4;
+                    var QuantValue2 = 2.54;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 if (UnidadeOriginal == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.lb) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
@@ -416,7 +416,7 @@ namespace LorreNo.FragmentsGeo
                 if (UnidadeOriginal == Resources.GetString(Resource.String.m) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.cm) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = 1000.0;
+                    var QuantValue2 = 100.0;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 if (UnidadeOriginal == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.lb) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
@@ -428,20 +428,20 @@ namespace LorreNo.FragmentsGeo
                 if (UnidadeOriginal == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.ft) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = 0.00328083;
+                    var QuantValue2 = 0.0328083;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 if (UnidadeOriginal == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.in1) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = 0.03936996;
+                    var QuantValue2 = 0.3937008;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
-                // Example: 1500 cm × 0.001 = 1.5.
+                // Example: 150 cm × 0.01 = 1.5.
                 if (UnidadeOriginal == Resources.GetString(Resource.String.cm) && spinner.SelectedItem.ToString() == Resources.GetString(Resource.String.m) && quant.Text != "" && quant.Text != "." && quant.Text != "-" && quant.Text != "-.")
                 {
                     var QuantValue1 = Convert.ToDouble(quant.Text, CultureInfo.InvariantCulture);
-                    var QuantValue2 = 0.001;
+                    var QuantValue2 = 0.01;
                     quant.Text = (QuantValue2 * QuantValue1).ToString();
                 }
                 // The same-unit cases multiply by 1. They still reformat the text through a

@@ -69,6 +69,8 @@ namespace LorreNo.Tests
             Assert.Equal(("1.5", "ft"), (TextOf("quantityHttOculto"), TextOf("quantityHtt")));
             Assert.Equal(("80", "Yes"), (TextOf("quantityTittOculto"), Quantity("InputListoTita_Norma")));
             Assert.Equal(("150", "pcf"), (TextOf("textGammaC"), TextOf("textGammaC_Unit")));
+            Do("tap llFoundationB2R", "pick spinner_unitsquantity cm", "type qntBox 50", "pick spinner_unitsquantity m");
+            Assert.Equal("0.5", TextOf("qntBox"));
         }
 
         [Fact]
