@@ -391,7 +391,7 @@ namespace LorreNo.FragmentsGeo
                     imageB1_C.SetImageResource(Resource.Drawable.pressureField_check);
                 }
 
-                string quantity = quant.Text.ToString();
+                string quantity = cantidad;
 
                 if (quantity != "" && quantity != "." && quantity != "-." && quantity != ",")
                 {

@@ -72,10 +72,9 @@ namespace LorreNo.FragmentsGeo
 				// This is the wall height saved elsewhere under "cantidadHt". It is read in
 				// whatever unit it was stored in, and is compared directly against the base below.
 				string inputHt2 = preferencesQ.GetString("cantidadHt", string.Empty);
-				// The scale and the 40% check use the text still in the field at destroy time, not
-				// the stored "cantidadBt". The two can differ if the field was edited after
-				// saving.
-				string strInputQuantity2AsString = quant.Text.ToString();
+				// The scale and the 40% check use the stored "cantidadBt", not the text left in
+				// the field, which a cancelled edit can leave different.
+				string strInputQuantity2AsString = strInputQBt;
 
 				if (strInputQuantity2AsString != "" && strInputQuantity2AsString != "." && strInputQuantity2AsString != "," && strMaterial1UnitName == Resources.GetString(Resource.String.UnitM) && inputHt2 != "")
 					{

@@ -32,7 +32,7 @@ namespace LorreNo.FragmentsGeo
             /// <summary>
             /// Runs when the dialog is destroyed, whether it was confirmed or cancelled. It copies
             /// the saved value and unit back to the calling screen and re-evaluates the design
-            /// limit for the value still in the box.
+            /// limit for the saved value.
             /// </summary>
             public override void OnDestroy()
             {
@@ -62,7 +62,7 @@ namespace LorreNo.FragmentsGeo
                     quantityCheckToUpdate.SetImageResource(Resource.Drawable.CheckRightSmallFrame4);
 
                 }
-                string quantity = quant.Text.ToString();
+                string quantity = quantityttSaved;
                 // Text that holds only a separator is skipped because it cannot be converted. A
                 // lone "-" still reaches the conversion below.
                 if (quantity != "" && quantity != "," && quantity != "." && quantity != "-.")
@@ -465,6 +465,14 @@ namespace LorreNo.FragmentsGeo
                     quantityOcultoToUpdate.Text = quantityToBeUpdated;
                     quantityCheckToUpdate.SetImageResource(Resource.Drawable.CheckRightSmallFrame4);
 
+                }
+                // The range flag follows the typed text, so it is set again from the saved value.
+                if (quantityToBeUpdated != "" && quantityToBeUpdated != "," && quantityToBeUpdated != "." && quantityToBeUpdated != "-.")
+                {
+                    double quantityValue = Convert.ToDouble(quantityToBeUpdated);
+                    ISharedPreferencesEditor editor = QuantitiesPreferences.Edit();
+                    editor.PutString("InputListoTita_Norma", quantityValue > 90 || quantityValue < 70 ? "No" : "Yes");
+                    editor.Apply();
                 }
             }
 

@@ -40,6 +40,10 @@ namespace LorreNo.Tests
             Assert.Equal((Text(Resource.String.Precast), "Precast"), (TextOf("concreteSiteCastT"), Quantity("concreteCast")));
             Do("tap llCastType");
             Assert.Equal((Text(Resource.String.InPlace), "InPlace"), (TextOf("concreteSiteCastT"), Quantity("concreteCast")));
+            // A value typed and cancelled leaves the saved value's flags.
+            Do("tap llFoundationBt", "type QuantityInput 1", "tap buttonQntTextCancel", "tap llFoundationB2", "type test_quant 0.2", "tap cancelButton",
+               "tap llFoundationHtt", "type edtQuantity 0.1", "tap buttonLan1");
+            Assert.Equal(("Yes", "Yes", "Yes"), (Quantity("InputListoBt_Norma"), Quantity("InputListoB2_Norma_m"), Quantity("InputListoHtt_Norma")));
             // B6 is capped in Bt's unit, after the conversion.
             Do("tap llFoundationB6", "pick spinnerUnit cm", "type quant 150", "pick spinnerUnit m");
             Assert.Equal("1.5", TextOf("quant"));
@@ -69,6 +73,8 @@ namespace LorreNo.Tests
             Assert.Equal(("1.5", "ft"), (TextOf("quantityHttOculto"), TextOf("quantityHtt")));
             Assert.Equal(("80", "Yes"), (TextOf("quantityTittOculto"), Quantity("InputListoTita_Norma")));
             Assert.Equal(("150", "pcf"), (TextOf("textGammaC"), TextOf("textGammaC_Unit")));
+            Do("tap llFoundationTita", "type entradaCantTita 60", "tap cancelInputQntTita");
+            Assert.Equal("Yes", Quantity("InputListoTita_Norma"));
             Do("tap llFoundationB2R", "pick spinner_unitsquantity cm", "type qntBox 50", "pick spinner_unitsquantity m");
             Assert.Equal("0.5", TextOf("qntBox"));
         }
