@@ -40,6 +40,13 @@ namespace LorreNo.Tests
             Assert.Equal((Text(Resource.String.Precast), "Precast"), (TextOf("concreteSiteCastT"), Quantity("concreteCast")));
             Do("tap llCastType");
             Assert.Equal((Text(Resource.String.InPlace), "InPlace"), (TextOf("concreteSiteCastT"), Quantity("concreteCast")));
+            // A value typed and cancelled leaves the saved value's flags.
+            Do("tap llFoundationBt", "type QuantityInput 1", "tap buttonQntTextCancel", "tap llFoundationB2", "type test_quant 0.2", "tap cancelButton",
+               "tap llFoundationHtt", "type edtQuantity 0.1", "tap buttonLan1");
+            Assert.Equal(("Yes", "Yes", "Yes"), (Quantity("InputListoBt_Norma"), Quantity("InputListoB2_Norma_m"), Quantity("InputListoHtt_Norma")));
+            // B6 is capped in Bt's unit, after the conversion.
+            Do("tap llFoundationB6", "pick spinnerUnit cm", "type quant 150", "pick spinnerUnit m");
+            Assert.Equal("1.5", TextOf("quant"));
         }
 
         [Fact]
@@ -66,6 +73,10 @@ namespace LorreNo.Tests
             Assert.Equal(("1.5", "ft"), (TextOf("quantityHttOculto"), TextOf("quantityHtt")));
             Assert.Equal(("80", "Yes"), (TextOf("quantityTittOculto"), Quantity("InputListoTita_Norma")));
             Assert.Equal(("150", "pcf"), (TextOf("textGammaC"), TextOf("textGammaC_Unit")));
+            Do("tap llFoundationTita", "type entradaCantTita 60", "tap cancelInputQntTita");
+            Assert.Equal("Yes", Quantity("InputListoTita_Norma"));
+            Do("tap llFoundationB2R", "pick spinner_unitsquantity cm", "type qntBox 50", "pick spinner_unitsquantity m");
+            Assert.Equal("0.5", TextOf("qntBox"));
         }
 
         [Fact]
@@ -84,7 +95,8 @@ namespace LorreNo.Tests
             Do("tap llFoundationBt", "pick spinnerUnitQuantity m", "type QuantityInput 2.5", "tap buttonQntTextProceed",
                "tap llFoundationB3", "pick spinnerUnitQuantity m", "type textQuantity 0.4", "tap buttonQntProceed",
                "tap llFoundationHk", "type quant 0.6", "pick spinnerUnitQuantity m", "tap buttonQntProceed",
-               "tap llFoundationB5", "pick spinnerUnitQuantity m");
+               "tap llFoundationB5", "pick spinnerUnitQuantity cm", "type quant 150", "pick spinnerUnitQuantity m");
+            Assert.Equal("1.5", TextOf("quant"));
             Assert.Contains("[toast] " + Text(Resource.String.remaining), Do("type quant 3"));
             Assert.Equal("2.1", TextOf("quant"));
             Do("tap buttonQntProceed");
@@ -135,6 +147,8 @@ namespace LorreNo.Tests
             Do("tap buttonQntProceed", "tap llFoundationB2", "pick test_unit_quant m");
             Assert.Contains("[toast] " + Text(Resource.String.qaMaxMsj), Do("type test_quant 3"));
             Assert.Equal("2", TextOf("test_quant"));
+            Do("tap cancelButton", "tap llFoundationBt", "pick spinnerUnitQuantity cm", "type QuantityInput 1200");
+            Assert.Equal("1000", TextOf("QuantityInput"));
         }
 
         [Fact]
