@@ -3,6 +3,7 @@ using Plugin.CurrentActivity;
 using Android.Content;
 using Android.Net;
 using Android.OS;
+using Android.Support.V4.Content;
 using Java.IO;
 using File = Java.IO.File;
 using System.IO;
@@ -28,11 +29,12 @@ namespace LorreNo
             try
             {
                 string file = fileName + ".pdf";
-                Android.Net.Uri uri = Android.Net.Uri.Parse("file://" + filePath + file);
+                Android.Net.Uri uri = FileProvider.GetUriForFile(context, context.PackageName + ".fileprovider", new File(filePath + file));
                 var mimeType = "application/pdf";
                 Intent shareIntent = new Intent(Intent.ActionSend);
                 shareIntent.PutExtra(Intent.ExtraStream, uri);
                 shareIntent.SetType(mimeType);
+                shareIntent.AddFlags(ActivityFlags.GrantReadUriPermission);
 
                 Intent intentShareFile = Intent.CreateChooser(shareIntent, title ?? "" );
                 intentShareFile.SetFlags(ActivityFlags.ClearTop);

@@ -12,7 +12,7 @@ using StandIn;
 namespace Android.Content
 {
     public enum FileCreationMode { Private = 0, Append = 32768, WorldReadable = 1, WorldWriteable = 2 }
-    [Flags] public enum ActivityFlags { ClearTop = 67108864, NewTask = 268435456 }
+    [Flags] public enum ActivityFlags { GrantReadUriPermission = 1, ClearTop = 67108864, NewTask = 268435456 }
 
     public abstract class Context : Java.Lang.Object
     {
@@ -72,6 +72,7 @@ namespace Android.Content
 
         public Intent SetType(string type) { Type = type; return this; }
         public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
+        public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
         public Intent SetAction(string action) { Action = action; return this; }
         public Intent SetData(Android.Net.Uri data) { Data = data; return this; }
         public Intent PutExtra(string name, string value) { extras[name] = value; return this; }
@@ -87,6 +88,17 @@ namespace Android.Content
             chooser.extras[ExtraIntent] = target;
             chooser.extras[ExtraTitle] = title;
             return chooser;
+        }
+
+        /// <summary>A file:// Uri that this intent, or the intent it carries, hands to another app.</summary>
+        internal string ExposedFileUri()
+        {
+            foreach (var v in extras.Values.Prepend(Data))
+            {
+                if (v is Android.Net.Uri u && u.ToString().StartsWith("file://")) return u.ToString();
+                if (v is Intent i && i.ExposedFileUri() is string inner) return inner;
+            }
+            return null;
         }
 
         /// <summary>What the device prints for an intent that leaves the app.</summary>
@@ -250,6 +262,11 @@ namespace Android.Preferences
 namespace Android.OS
 {
     public interface IParcelable { }
+
+    public class FileUriExposedException : Java.Lang.Exception
+    {
+        public FileUriExposedException(string message) : base(message) { }
+    }
 
     public enum BuildVersionCodes { N = 24, P = 28 }
 

@@ -267,6 +267,9 @@ namespace StandIn
         {
             if (intent.ComponentType == null)
             {
+                // Since Android 7 a file:// Uri handed to another app is refused where it is sent.
+                if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.N && intent.ExposedFileUri() is string file)
+                    throw new Android.OS.FileUriExposedException(file + " exposed beyond app through ClipData.Item.getUri()");
                 Print("[intent] " + intent.Describe());
                 return;
             }

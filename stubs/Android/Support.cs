@@ -1,5 +1,5 @@
 // Stand-in for the Android support libraries: fragments and dialog fragments with their manager and
-// transactions, AppCompat activities and widgets, and the design library's views and Snackbar.
+// transactions, AppCompat activities and widgets, the design library's views and Snackbar, and FileProvider.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -181,6 +181,34 @@ namespace Android.Support.V4.App
         internal override void OnFragmentsPaused()
         {
             foreach (var f in SupportFragmentManager.Fragments.Concat(Dialogs).ToList()) f.OnPause();
+        }
+    }
+}
+
+namespace Android.Support.V4.Content
+{
+    /// <summary>Gives a content:// Uri for a file under a root that the manifest's provider of that
+    /// authority names in its paths XML (external-path, files-path, cache-path).</summary>
+    public class FileProvider : Java.Lang.Object
+    {
+        public static Android.Net.Uri GetUriForFile(Context context, string authority, Java.IO.File file)
+        {
+            System.Xml.Linq.XNamespace android = "http://schemas.android.com/apk/res/android";
+            var provider = System.Xml.Linq.XDocument.Load(AppRes.Open("AndroidManifest.xml")).Descendants("provider")
+                .FirstOrDefault(p => (string)p.Attribute(android + "authorities") == authority)
+                ?? throw new ArgumentException("Couldn't find meta-data for provider with authority " + authority);
+            string paths = (string)provider.Elements("meta-data").First(m => (string)m.Attribute(android + "name") == "android.support.FILE_PROVIDER_PATHS").Attribute(android + "resource");
+            string path = file.AbsolutePath;
+            foreach (var root in AppRes.Xml("xml", AppRes.Id("xml", paths.Substring("@xml/".Length))).Elements())
+            {
+                string top = root.Name.LocalName switch { "external-path" => Host.ExternalStorage, "files-path" => Host.DataDir + "/files", "cache-path" => Host.DataDir + "/cache", _ => null };
+                if (top == null) continue;
+                string dir = System.IO.Path.GetFullPath(System.IO.Path.Combine(top, (string)root.Attribute("path") ?? "")).TrimEnd('/') + "/";
+                if (path.StartsWith(dir))
+                    return Android.Net.Uri.Parse("content://" + authority + "/" + System.Uri.EscapeDataString((string)root.Attribute("name"))
+                        + "/" + string.Join("/", path.Substring(dir.Length).Split('/').Select(System.Uri.EscapeDataString)));
+            }
+            throw new ArgumentException("Failed to find configured root that contains " + path);
         }
     }
 }

@@ -126,7 +126,8 @@ namespace LorreNo.Tests
             Assert.Contains("[pdf] 7 pages", view);
             Do("back");
             Assert.Contains("[intent] android.intent.action.CHOOSER - - android.intent.extra.INTENT={android.intent.action.SEND - application/pdf "
-                + "android.intent.extra.STREAM=file://" + file + "} android.intent.extra.TITLE=Sharing file...", Do("tap llReportShare"));
+                + "android.intent.extra.STREAM=content://com.miderix.retainingwall.fileprovider/projects/" + name + ".pdf} android.intent.extra.TITLE=Sharing file...",
+                Do("tap llReportShare"));   // not file://, which Android 7 refuses
             File.Delete(file);
             Assert.DoesNotContain(Lines, l => l.StartsWith("[error]"));
         }
