@@ -1628,10 +1628,6 @@ namespace LorreNo {
 
 			public const int str_Common_TypeProjectName = 2131820853;
 
-			public const int str_Common_unitKips = 2131820854;
-
-			public const int str_Common_unitPSF = 2131820855;
-
 			public const int str_DWG_ComingSoon = 2131820856;
 
 			public const int str_Gcol_IsolatedFrame = 2131820857;

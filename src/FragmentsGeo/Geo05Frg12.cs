@@ -862,17 +862,17 @@ namespace LorreNo.FragmentsGeo {
                                         loadsDesign23.Rows.Add(new object[2]
                                         {
                                 " " + Resources.GetString(Resource.String.str_Common_InputSurchargeService),
-                                " " + cantidadLoadsSurcharge+ " " + Resources.GetString(Resource.String.str_Common_unitPSF)
+                                " " + cantidadLoadsSurcharge+ " " + Resources.GetString(Resource.String.msgUnitkNbySqrMetre)
                                         });
                                         loadsDesign23.Rows.Add(new object[2]
                                         {
                                 " " + Resources.GetString(Resource.String.str_Common_InputPointLoadService),
-                                " " + cantidadLoadsPoint + " " + Resources.GetString(Resource.String.str_Common_unitKips)
+                                " " + cantidadLoadsPoint + " " + Resources.GetString(Resource.String.msgUnitkN)
                                         });
                                         loadsDesign23.Rows.Add(new object[2]
                                         {
                                 " " + Resources.GetString(Resource.String.str_Common_InputFormFrictionRefill),
-                                " " + cantidadLoadsFFR+ " " + Resources.GetString(Resource.String.str_Common_unitPSF)
+                                " " + cantidadLoadsFFR+ " " + Resources.GetString(Resource.String.msgUnitkNbySqrMetre)
                                         });
                                         loadsDesign23.Draw(secondPage, new Syncfusion.Drawing.PointF(0,210));
 
@@ -986,7 +986,7 @@ namespace LorreNo.FragmentsGeo {
                                         Stream streamGeo23 = assembly.GetManifestResourceStream("LorreNo.ReportMedia.img_report_coulombPaResult.png");
                                         PdfBitmap imageGeo23 = new PdfBitmap(streamGeo23);
                                         graphics3.DrawImage(imageGeo23, 0, 730);
-                                        graphics3.DrawString(cantidadPa_Coulomb + " " + Resources.GetString(Resource.String.MsgPSI), font3, PdfBrushes.Black, new Syncfusion.Drawing.PointF(40,730));
+                                        graphics3.DrawString(cantidadPa_Coulomb + " " + Resources.GetString(Resource.String.U_kN_M), font3, PdfBrushes.Black, new Syncfusion.Drawing.PointF(40,730));
 
                                         //FOURTH PAGE
                                         PdfPage fourthPage = reportDocument.Pages.Add();
@@ -1020,7 +1020,7 @@ namespace LorreNo.FragmentsGeo {
                                         Stream streamGeo15 = assembly.GetManifestResourceStream("LorreNo.ReportMedia.img_report_coulombPpResult.png");
                                         PdfBitmap imageGeo15 = new PdfBitmap(streamGeo15);
                                         graphics4.DrawImage(imageGeo15, 0, 480);
-                                        graphics4.DrawString(cantidadPp_Coulomb + " " + Resources.GetString(Resource.String.MsgPSI), font3, PdfBrushes.Black, new Syncfusion.Drawing.PointF(40,480));
+                                        graphics4.DrawString(cantidadPp_Coulomb + " " + Resources.GetString(Resource.String.U_kN_M), font3, PdfBrushes.Black, new Syncfusion.Drawing.PointF(40,480));
 
                                         Stream streamGeo16 = assembly.GetManifestResourceStream("LorreNo.ReportMedia.img_report_coulombTotal.png");
                                         PdfBitmap imageGeo16 = new PdfBitmap(streamGeo16);
@@ -1071,7 +1071,7 @@ namespace LorreNo.FragmentsGeo {
                                         Stream streamGeo25 = assembly.GetManifestResourceStream("LorreNo.ReportMedia.img_report_coulombPaeResult.png");
                                         PdfBitmap imageGeo25 = new PdfBitmap(streamGeo25);
                                         graphics6.DrawImage(imageGeo25, 0, 380);
-                                        graphics6.DrawString(cantidadPae_Coulomb + " " + Resources.GetString(Resource.String.MsgPSI), font3, PdfBrushes.Black, new Syncfusion.Drawing.PointF(40, 380));
+                                        graphics6.DrawString(cantidadPae_Coulomb + " " + Resources.GetString(Resource.String.U_kN_M), font3, PdfBrushes.Black, new Syncfusion.Drawing.PointF(40, 380));
 
                                         graphics6.DrawString(Resources.GetString(Resource.String.str_Report_Coulomb_Kpe), font3, PdfBrushes.Black, new Syncfusion.Drawing.PointF(0, 410));
                                         Stream streamGeo29 = assembly.GetManifestResourceStream("LorreNo.ReportMedia.img_report_coulombKpe.png");
@@ -1089,7 +1089,7 @@ namespace LorreNo.FragmentsGeo {
                                         Stream streamGeo32 = assembly.GetManifestResourceStream("LorreNo.ReportMedia.img_report_coulombPpeResult.png");
                                         PdfBitmap imageGeo32 = new PdfBitmap(streamGeo32);
                                         graphics6.DrawImage(imageGeo32, 0, 580);
-                                        graphics6.DrawString(cantidadPpe_Coulomb + " " + Resources.GetString(Resource.String.MsgPSI), font3, PdfBrushes.Black, new Syncfusion.Drawing.PointF(40, 580));
+                                        graphics6.DrawString(cantidadPpe_Coulomb + " " + Resources.GetString(Resource.String.U_kN_M), font3, PdfBrushes.Black, new Syncfusion.Drawing.PointF(40, 580));
 
                                         PdfTextElement Local2 = new PdfTextElement(Resources.GetString(Resource.String.str_Report_Psi), new PdfStandardFont(PdfFontFamily.Helvetica, 12));
                                         Local2.Draw(sixthPage, new Syncfusion.Drawing.RectangleF(0, 610, sixthPage.GetClientSize().Width, sixthPage.GetClientSize().Height));

@@ -95,7 +95,8 @@ namespace LorreNo.Tests
         {
             OpenReportTab();
             Prefs("Prices").Edit().PutString("cantidadProjectName", "Wall A").PutString("cantidadProjectCompany", "Acme").Apply();
-            Prefs("Quantities").Edit().PutString("cantidadPhi", "30").PutString("cantidadHt", "4.5").PutString("cantidadPa", "52.1").Apply();
+            Prefs("Quantities").Edit().PutString("cantidadPhi", "30").PutString("cantidadHt", "4.5").PutString("cantidadPa", "52.1")
+                .PutString("cantidadLoadsSurcharge", "12").PutString("cantidadLoadsPoint", "7").Apply();
             string name = "R" + Guid.NewGuid().ToString("N").Substring(0, 8), file = Projects + name + ".pdf";
             ShowProjectLocalSave();
             Assert.Contains("[toast] " + Text(Resource.String.str_Common_IncorrectDefinition), Do("tap buttonConfirm"));
@@ -104,6 +105,8 @@ namespace LorreNo.Tests
             WaitFor("[dismiss] ProjectLocalSave");
             Assert.Contains("[toast] " + Text(Resource.String.str_Report_FileSavedDocuments), Lines);
             Assert.Equal(7, Pages(file));
+            using (var pdf = UglyToad.PdfPig.PdfDocument.Open(file))   // SI units throughout
+                Assert.All(new[] { "12 kPa", "7 kN", "52.1 kN/m" }, unit => Assert.Contains(unit, string.Concat(pdf.GetPages().Select(p => p.Text))));
             Assert.Equal(name, Prefs("Quantities").GetString("ProjectSavedName", ""));
             Assert.Contains("[pdf] 7 pages", Do("tap llReportVisualize"));   // the name saved after the tab was built
             Do("back");
