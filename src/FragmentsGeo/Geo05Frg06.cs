@@ -473,9 +473,9 @@ namespace LorreNo.FragmentsGeo
                     {
                         if(unitsSystem== "US")
                         {
-                            // Water unit weight for the chosen unit system. Each branch uses its
-                            // own value: 0.0624 in US, 9.81 in SI and 1000 in Metric.
-                            double doubleCantidadGammaW = 0.0624;
+                            // Water unit weight in the soil's unit for the chosen unit system:
+                            // 62.4 pcf in US, 9.81 kN/m3 in SI and 1 t/m3 in Metric.
+                            double doubleCantidadGammaW = 62.4;
                             double diff_1 = cantidadHa - doubleCantidadWT;
                             double p_gw_height_diff = cantidadHa - doubleCantidadHt + doubleCantidadHts;
                             // This is the triangular water pressure resultant γw·d²/2. For
@@ -531,7 +531,7 @@ namespace LorreNo.FragmentsGeo
 
                         if (unitsSystem == "Metric")
                         {
-                            double doubleCantidadGammaW = 1000;
+                            double doubleCantidadGammaW = 1;
                             double diff_1 = cantidadHa - doubleCantidadWT;
                             double p_gw_height_diff = cantidadHa - doubleCantidadHt + doubleCantidadHts;
                             double cantidadWT_A = diff_1 * doubleCantidadGammaW * (diff_1 / 2);
@@ -775,7 +775,7 @@ namespace LorreNo.FragmentsGeo
                         {
                             if (unitsSystem == "US")
                             {
-                                double doubleCantidadGammaW = 0.0624;
+                                double doubleCantidadGammaW = 62.4;
                                 double diff_1 = cantidadHa - doubleCantidadWT;
                                 double p_gw_height_diff = cantidadHp;
                                 double cantidadWT_A = diff_1 * doubleCantidadGammaW * (diff_1 / 2);
@@ -824,7 +824,7 @@ namespace LorreNo.FragmentsGeo
 
                             if (unitsSystem == "Metric")
                             {
-                                double doubleCantidadGammaW = 1000;
+                                double doubleCantidadGammaW = 1;
                                 double diff_1 = cantidadHa - doubleCantidadWT;
                                 double p_gw_height_diff = cantidadHp;
                                 double cantidadWT_A = diff_1 * doubleCantidadGammaW * (diff_1 / 2);

@@ -84,13 +84,14 @@ namespace LorreNo.Tests
             Assert.Null(TextOf("Geo05Frg06_textRankineCheck"));
 
             Prefs("Units").Edit().PutString("UnitsSet", "Metric").Apply();
+            Prefs("Quantities").Edit().PutString("cantidadWT", "1").Apply();   // 3 of water: 1 t/m3, then 62.4 pcf
             Do("menu geo05_design");
-            Assert.Equal("t/m", TextOf("Geo05Frg06_textUnitWTotal"));
+            Assert.Equal(("t/m", "4.5"), (TextOf("Geo05Frg06_textUnitWTotal"), TextOf("Geo05Frg06_textHydroU_A")));
             Prefs("Units").Edit().PutString("UnitsSet", "US").Apply();
             Do("menu geo05_design");
-            Assert.Equal("lb/ft", TextOf("Geo05Frg06_textUnitWTotal"));
-            Prefs("Quantities").Edit().PutString("cantidadM1", "0").PutString("cantidadSigmaSRW", "1").Apply();   // e 1.54, past B/2
-            Do("menu geo05_stability");
+            Assert.Equal(("lb/ft", "280.8"), (TextOf("Geo05Frg06_textUnitWTotal"), TextOf("Geo05Frg06_textHydroU_A")));
+            Prefs("Quantities").Edit().PutString("cantidadWT", "10").PutString("cantidadM1", "0").PutString("cantidadSigmaSRW", "1").Apply();   // e 1.54, past B/2
+            Do("menu geo05_design", "menu geo05_stability");
             Assert.Equal(("Failed", "2.4209"), (TextOf("textAnalysisBasePressureWall1_"), TextOf("textAnalysisBasePressureWall2_")));
         }
 
