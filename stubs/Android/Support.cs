@@ -187,8 +187,8 @@ namespace Android.Support.V4.App
 
 namespace Android.Support.V4.Content
 {
-    /// <summary>Gives a content:// Uri for a file under a root that the manifest's provider of that
-    /// authority names in its paths XML (external-path, files-path, cache-path).</summary>
+    /// <summary>Gives a content:// Uri for a file under an external-path root that the manifest's
+    /// provider of that authority names in its paths XML.</summary>
     public class FileProvider : Java.Lang.Object
     {
         public static Android.Net.Uri GetUriForFile(Context context, string authority, Java.IO.File file)
@@ -199,11 +199,9 @@ namespace Android.Support.V4.Content
                 ?? throw new ArgumentException("Couldn't find meta-data for provider with authority " + authority);
             string paths = (string)provider.Elements("meta-data").First(m => (string)m.Attribute(android + "name") == "android.support.FILE_PROVIDER_PATHS").Attribute(android + "resource");
             string path = file.AbsolutePath;
-            foreach (var root in AppRes.Xml("xml", AppRes.Id("xml", paths.Substring("@xml/".Length))).Elements())
+            foreach (var root in AppRes.Xml("xml", AppRes.Id("xml", paths.Substring("@xml/".Length))).Elements("external-path"))
             {
-                string top = root.Name.LocalName switch { "external-path" => Host.ExternalStorage, "files-path" => Host.DataDir + "/files", "cache-path" => Host.DataDir + "/cache", _ => null };
-                if (top == null) continue;
-                string dir = System.IO.Path.GetFullPath(System.IO.Path.Combine(top, (string)root.Attribute("path") ?? "")).TrimEnd('/') + "/";
+                string dir = System.IO.Path.GetFullPath(System.IO.Path.Combine(Host.ExternalStorage, (string)root.Attribute("path") ?? "")).TrimEnd('/') + "/";
                 if (path.StartsWith(dir))
                     return Android.Net.Uri.Parse("content://" + authority + "/" + System.Uri.EscapeDataString((string)root.Attribute("name"))
                         + "/" + string.Join("/", path.Substring(dir.Length).Split('/').Select(System.Uri.EscapeDataString)));

@@ -84,7 +84,7 @@ namespace LorreNo.Tests
             Assert.Null(TextOf("Geo05Frg06_textRankineCheck"));
 
             Prefs("Units").Edit().PutString("UnitsSet", "Metric").Apply();
-            Prefs("Quantities").Edit().PutString("cantidadWT", "1").Apply();   // 3 of water: 1 t/m3, then 62.4 pcf
+            Prefs("Quantities").Edit().PutString("cantidadWT", "1").Apply();   // 3 m of water: 1 t/m3, then 62.4 pcf
             Do("menu geo05_design");
             Assert.Equal(("t/m", "4.5"), (TextOf("Geo05Frg06_textUnitWTotal"), TextOf("Geo05Frg06_textHydroU_A")));
             Prefs("Units").Edit().PutString("UnitsSet", "US").Apply();

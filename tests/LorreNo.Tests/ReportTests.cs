@@ -105,8 +105,9 @@ namespace LorreNo.Tests
             WaitFor("[dismiss] ProjectLocalSave");
             Assert.Contains("[toast] " + Text(Resource.String.str_Report_FileSavedDocuments), Lines);
             Assert.Equal(7, Pages(file));
-            using (var pdf = UglyToad.PdfPig.PdfDocument.Open(file))   // SI units throughout
-                Assert.All(new[] { "12 kPa", "7 kN", "52.1 kN/m" }, unit => Assert.Contains(unit, string.Concat(pdf.GetPages().Select(p => p.Text))));
+            string text;
+            using (var pdf = UglyToad.PdfPig.PdfDocument.Open(file)) text = string.Concat(pdf.GetPages().Select(p => p.Text));
+            Assert.All(new[] { "12 kPa", "7 kN", "52.1 kN/m" }, unit => Assert.Contains(unit, text));   // SI units throughout
             Assert.Equal(name, Prefs("Quantities").GetString("ProjectSavedName", ""));
             Assert.Contains("[pdf] 7 pages", Do("tap llReportVisualize"));   // the name saved after the tab was built
             Do("back");
